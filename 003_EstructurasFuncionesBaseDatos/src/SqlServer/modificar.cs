@@ -1,0 +1,102 @@
+using System;
+using System.IO;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using Estructuras.Estructura;
+using Estructuras.Comunes;
+
+namespace Estructuras.Funciones.BaseDatos.SqlServer
+{
+	public static class Modificar
+	{
+		public static List<long> ModificarDatos(TextReader entrada, string cadenaConexion, string sentencia, long frecuenciaCommit, Estructura.Estructura formatoEntrada)
+		{
+			SqlConnection cn;
+			try
+			{
+				cn = new SqlConnection(cadenaConexion);
+				cn.Open();
+			}
+			catch (Exception x)
+			{
+				throw new Estructuras.Comunes.Excepcion("Error al abrir la conexión con la base de datos: "+x.Message, 14001);
+			}
+
+			try
+			{
+				string msd = sentencia;
+				List<long> contador = new List<long>() {0, 0};
+
+				SqlCommand cd = cn.CreateCommand();
+				SqlTransaction tr = cn.BeginTransaction();
+
+				string linea = entrada.ReadLine();
+				while(linea != null) 
+				{
+					sentencia = msd;
+					if(linea.Length != formatoEntrada.LongitudRegistro) throw new Estructuras.Comunes.Excepcion("Error, la longitud del registro de entrada y del formato no coinciden", 14105);
+
+					foreach(string campo in formatoEntrada.obtenerCampos())
+					{
+						string valor = formatoEntrada.obtenerValorCampo(linea, campo).TrimEnd(null).Replace("'", "''");
+						sentencia = sentencia.Replace("%?"+campo.ToUpper()+"%", valor);
+						sentencia = sentencia.Replace("%?"+(campo as string)+"%", valor);
+						sentencia = sentencia.Replace("%?"+campo.ToLower()+"%", valor);
+					}
+
+					cd.CommandText = sentencia;
+					try
+					{
+						cd.Transaction = tr;
+						int res = cd.ExecuteNonQuery();
+						contador[1]+= res;
+					}
+					catch(Exception x)
+					{
+						tr.Rollback();
+						throw new Estructuras.Comunes.Excepcion("Error al ejecutar el código sql proporcionado: "+x.Message, 14401);
+					}
+					contador[0]++;
+					if(frecuenciaCommit > 0 && (contador[0]%frecuenciaCommit == 0))
+					{
+						tr.Commit();
+						tr = cn.BeginTransaction();
+					}
+					linea = entrada.ReadLine();
+				}
+
+				if(frecuenciaCommit == 0 || (frecuenciaCommit > 0 && (contador[0]%frecuenciaCommit != 0))) tr.Commit();
+
+				try
+				{
+					cn.Close();
+					cn.Dispose();
+				}
+				catch(Exception x)
+				{
+					throw new Estructuras.Comunes.Excepcion("Error al cerrar la conexión con la base de datos: "+x.Message, 14005);
+				}
+
+				return contador;
+			}
+			catch(Estructuras.Comunes.Excepcion x)
+			{
+				if(cn.State != System.Data.ConnectionState.Closed)
+				{
+					cn.Close();
+					cn.Dispose();
+				}
+				throw x;
+			}
+			catch(Exception x)
+			{
+				if(cn.State != System.Data.ConnectionState.Closed)
+				{
+					cn.Close();
+					cn.Dispose();
+				}
+				throw new Estructuras.Comunes.Excepcion("Error al ejecutar el código sql proporcionado en la base de datos; "+x.Message, 14400);
+			}
+		}
+	}
+}

@@ -1,0 +1,73 @@
+using System;
+using System.IO;
+using Estructuras.Comunes;
+using Estructuras.Estructura;
+using Estructuras.Funciones.Adaptar;
+
+namespace Estructuras.Consola.ConsolaAdaptarEstructura
+{
+public class ConsolaAdaptarEstructura
+{
+	static int Main(String[] args)
+	{
+		// Holds the record count returned by the conversion; it is printed as the total, not as an
+		// error count.
+		long error_global= 0;
+		try
+		{
+			Console.Error.WriteLine("Componente:\t" + "AdaptarEstructura");
+			Console.Error.WriteLine("Inicio:\t" + DateTime.Now.ToLocalTime());
+
+			//LECTURA DE PARÁMETROS
+			if(args.Length!=1)
+				throw new Excepcion("Se debe especificar una unica entrada, el fichero de configuracion.", 10000);
+			PAdaptarEstructura parametros= new PAdaptarEstructura();
+			parametros.leer(args[0]);
+
+			//ENTRADA/SALIDA DE DATOS
+			ObtenerElementos xml= new ObtenerElementos();
+			TextReader entrada= xml.ObtenerOrigenDatos(parametros.Entrada);
+			TextWriter salida= xml.ObtenerDestinoDatos(parametros.Salida);
+			Estructura.Estructura estructura_entrada= xml.ObtenerEstructura(parametros.EstructuraEntrada);
+			Estructura.Estructura estructura_salida= xml.ObtenerEstructura(parametros.EstructuraSalida);
+
+
+			//INICIO PROCESO
+			try
+			{
+				error_global= Adaptar.AdaptarEstructura(entrada, salida, estructura_entrada, estructura_salida);
+			}
+			catch(Excepcion e)
+			{
+				throw new Excepcion("Error al ejecutar la función: " + e.Message, e, e.Codigo);
+			}
+			catch(Exception e)
+			{
+				throw new Excepcion("Error al ejecutar la función: " + e.Message, e, 1000);
+			}
+
+
+			// Input and output are closed only after a successful conversion, before the end time
+			// is logged.
+			xml.CerrarOrigenDatos(entrada);
+			xml.CerrarDestinoDatos(salida);
+			Console.Error.WriteLine("Fin:\t" + DateTime.Now.ToLocalTime());
+
+			Console.Error.WriteLine("Registros totales:\t" + error_global.ToString());
+			return 0;
+		}
+		catch(Excepcion e)
+		{
+			Console.Error.WriteLine(e.Message);
+			// Exit code comes from the exception, so callers can tell failures apart; unexpected
+			// exceptions exit with 1.
+			return e.Codigo;
+		}
+		catch(Exception e)
+		{
+			Console.Error.WriteLine(e.Message);
+			return 1;
+		}
+	}
+}
+}

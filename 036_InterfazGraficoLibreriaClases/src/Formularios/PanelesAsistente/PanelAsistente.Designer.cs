@@ -1,0 +1,45 @@
+using System.Windows.Forms;
+using InterfazGrafico.LibreriaClases.Clases;
+
+namespace InterfazGrafico.LibreriaClases.Formularios.PanelesAsistente
+{
+	partial class PanelAsistente
+	{
+		/// <summary> 
+		/// Clean up any resources being used.
+		/// </summary>
+		/// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && (components != null))
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		#region Component Designer generated code
+
+		/// <summary> 
+		/// Required method for Designer support - do not modify 
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.SuspendLayout();
+			// 
+			// PanelAsistente
+			// 
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.Name = "PanelAsistente";
+			this.Size = new System.Drawing.Size(236, 212);
+			this.ResumeLayout(false);
+
+		}
+
+		#endregion
+
+		private System.ComponentModel.IContainer components = null;
+	}
+}

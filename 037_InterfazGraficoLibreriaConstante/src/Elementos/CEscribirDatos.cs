@@ -1,0 +1,90 @@
+namespace InterfazGrafico.LibreriaConstantes.Elementos
+{
+    /// <summary>
+    /// Names and paths for the EscribirDatos settings file. Unlike most steps, "estructura_entrada"
+    /// is placed under "configuracion", so RutaEstructuraEntrada is
+    /// "/EscribirDatos/configuracion/estructura_entrada" and not
+    /// "/EscribirDatos/estructura_entrada". Copying this path from another class would point at the
+    /// wrong node.
+    /// </summary>
+    public static class CEscribirDatos
+    {
+        /// <summary>
+        /// Constantes del Input
+        /// </summary>
+        public const string Entrada = "Entrada";
+        /// <summary>
+        /// Constantes del Output
+        /// </summary>
+        public const string Salida = "Salida";
+
+        /// <summary>
+        /// Constantes del delimitador de la cabecera y de los datos
+        /// </summary>
+        public const string Delimitador = "Delimitador";
+        /// <summary>
+        /// Constantes de la Cabecera generada
+        /// </summary>
+        public const string Cabecera = "Cabecera";
+        /// <summary>
+        /// Constantes de la EstructuraEntrada
+        /// </summary>
+        public const string EstructuraEntrada = "EstructuraEntrada";
+
+        /// <summary>
+        /// Raiz del fichero de configuracion
+        /// </summary>
+        public const string NodoRaiz = "EscribirDatos";
+        /// <summary>
+        /// The nodo entrada
+        /// </summary>
+        public const string NodoEntrada = "entrada";
+        /// <summary>
+        /// The nodo salida
+        /// </summary>
+        public const string NodoSalida = "salida";
+
+        /// <summary>
+        /// The nodo configuracion
+        /// </summary>
+        public const string NodoConfiguracion = "configuracion";
+        /// <summary>
+        /// The nodo delimitador
+        /// </summary>
+        public const string NodoDelimitador = "delimitador";
+        /// <summary>
+        /// The nodo cabecera
+        /// </summary>
+        public const string NodoCabecera = "cabecera";
+        /// <summary>
+        /// The nodo estructura entrada
+        /// </summary>
+        public const string NodoEstructuraEntrada = "estructura_entrada";
+
+        /// <summary>
+        /// The ruta nodo raiz
+        /// </summary>
+        public const string RutaNodoRaiz = @"/" + NodoRaiz;
+        /// <summary>
+        /// The ruta entrada
+        /// </summary>
+        public const string RutaEntrada = @"/" + NodoRaiz + @"/" + NodoEntrada;
+        /// <summary>
+        /// The ruta salida
+        /// </summary>
+        public const string RutaSalida = @"/" + NodoRaiz + @"/" + NodoSalida;
+
+        /// <summary>
+        /// The ruta delimitador
+        /// </summary>
+        public const string RutaDelimitador = @"/" + NodoRaiz + @"/" + NodoConfiguracion + @"/" + NodoDelimitador;
+        /// <summary>
+        /// The ruta cabecera
+        /// </summary>
+        public const string RutaCabecera = @"/" + NodoRaiz + @"/" + NodoConfiguracion + @"/" + NodoCabecera;
+        /// <summary>
+        /// The ruta estructura entrada
+        /// </summary>
+        public const string RutaEstructuraEntrada = @"/" + NodoRaiz + @"/" + NodoConfiguracion + @"/" + NodoEstructuraEntrada;
+    }
+}
