@@ -25,7 +25,7 @@ namespace Estructuras.Funciones.BaseDatos
         /// <param name="formatoEntrada">Formato de entrada</param>
         /// <returns>Lista de <Contador, Número de filas actualizadas/insertadas/borradas></returns>
         public static List<Int64> ModificarDatos(TextReader entrada, string cadenaConexion, 
-            string sentencia, Int64 frecuenciaCommit, Estructura formatoEntrada)
+            string sentencia, Int64 frecuenciaCommit, Estructura.Estructura formatoEntrada)
         {
             OdbcConnection conex;
             string sentenciaOriginal = sentencia;

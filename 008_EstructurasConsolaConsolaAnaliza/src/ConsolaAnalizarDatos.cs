@@ -35,8 +35,8 @@ namespace Estructuras.Consola.ConsolaAnalizarDatos
                 TextWriter Palabras = OrigenDatos.ObtenerDestinoDatos(Propiedades.Salida);
                 TextWriter DatosNoEncontrados = OrigenDatos.ObtenerDestinoDatos(Propiedades.SalidaPalabrasNoEncontradas);
                 TextWriter PatronesNoEncontrados = OrigenDatos.ObtenerDestinoDatos(Propiedades.SalidaPatronesNoEncontrados);
-                Estructura EstructuraEntrada = OrigenDatos.ObtenerEstructura(Propiedades.EstructuraEntrada);
-                Estructura EstructuraSalida = OrigenDatos.ObtenerEstructura(Propiedades.EstructuraSalida);
+                Estructura.Estructura EstructuraEntrada = OrigenDatos.ObtenerEstructura(Propiedades.EstructuraEntrada);
+                Estructura.Estructura EstructuraSalida = OrigenDatos.ObtenerEstructura(Propiedades.EstructuraSalida);
                 // leemos la definición de los datos
                 PDefinicionDatos PropiedadesDatos = new PDefinicionDatos(); 
                 PropiedadesDatos.leer(Propiedades.DefinicionDatos);

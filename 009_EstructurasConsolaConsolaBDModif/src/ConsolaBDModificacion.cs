@@ -44,7 +44,7 @@ namespace Estructuras.Consola.ConsolaBDModificacion
 					// rows affected.
 					switch (propiedades.TipoBD)
 					{
-						case TipoBaseDatos.MySql:
+						case TipoBaseDatos.ODBC:
 							contadorRegistros = Modificar.ModificarDatos(entrada, propiedades.CadenaConexion, propiedades.Sentencia, propiedades.Commit, estructuraEntrada);
 							break;													// Modificación de datos en base de datos MySql
 
@@ -52,7 +52,7 @@ namespace Estructuras.Consola.ConsolaBDModificacion
 							contadorRegistros = Funciones.BaseDatos.Oracle.Modificar.ModificarDatos(entrada, propiedades.CadenaConexion, propiedades.Sentencia, propiedades.Commit, estructuraEntrada);
 							break;													// Modificación de datos en base de datos Oracle
 
-						case TipoBaseDatos.SqlServer:
+						case TipoBaseDatos.SQLServer:
 							contadorRegistros = Funciones.BaseDatos.SqlServer.Modificar.ModificarDatos(entrada, propiedades.CadenaConexion, propiedades.Sentencia, propiedades.Commit, estructuraEntrada);
 							break;													// Modificación de datos en base de datos SqlServer
 

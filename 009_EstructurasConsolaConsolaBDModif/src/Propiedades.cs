@@ -97,7 +97,7 @@ namespace Estructuras.Consola.ConsolaBDModificacion
 			}
 			catch (Excepcion)
 			{
-				TipoBD = TipoBaseDatos.MySql;
+				TipoBD = TipoBaseDatos.ODBC;
 			}	
 			CadenaConexion = LeerXml.ObtenerValorCampo(ficheroEntrada, CBDModificacion.RutaCadenaConexion);
 			Sentencia = LeerXml.ObtenerValorCampo(ficheroEntrada, CBDModificacion.RutaSentencia);			

@@ -39,7 +39,7 @@ public class ConsolaBDSeleccionar
 			{
 				switch(param.TipoBD)
 				{
-					case TipoBaseDatos.Access:
+					case TipoBaseDatos.ODBC:
 						numRegsTotal = Seleccionar.SelectDatos(salida, param.CadenaConexion,
 							param.Sentencia, estructuraSalida);
 						break;
@@ -47,7 +47,7 @@ public class ConsolaBDSeleccionar
 						numRegsTotal = Estructuras.Funciones.BaseDatos.Oracle.Seleccionar.SelectDatos(salida, param.CadenaConexion,
 							param.Sentencia, estructuraSalida);
 						break;
-					case TipoBaseDatos.SqlServer:
+					case TipoBaseDatos.SQLServer:
 						numRegsTotal = Estructuras.Funciones.BaseDatos.SqlServer.Seleccionar.SelectDatos(salida, param.CadenaConexion,
 							param.Sentencia, estructuraSalida);
 						break;

@@ -64,7 +64,7 @@ public class PBDSeleccionar : Propiedades
 		}
 		catch(Excepcion)
 		{
-			TipoBD = TipoBaseDatos.Access;
+			TipoBD = TipoBaseDatos.ODBC;
 		}
 		CadenaConexion = LeerXml.ObtenerValorCampo(ficheroDoc, CBDSeleccionar.RutaCadenaConexion);
 		Sentencia = LeerXml.ObtenerValorCampo(ficheroDoc, CBDSeleccionar.RutaSentencia);

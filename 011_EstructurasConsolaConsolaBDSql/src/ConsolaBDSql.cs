@@ -57,13 +57,13 @@ namespace Estructuras.Consola.ConsolaBDSql
 					// one returns the number of records it processed.
 					switch(parametros.TipoBD)
 					{
-						case TipoBaseDatos.BDsql:
+						case TipoBaseDatos.ODBC:
 							numReg = Funciones.BaseDatos.Ejecutar.EjecutarSQL(entrada, ficheroSQL, parametros.CadenaConexion, estrEntrada);
 							break;
-						case TipoBaseDatos.BD_Oracle:
+						case TipoBaseDatos.Oracle:
 							numReg = Funciones.BaseDatos.Oracle.Ejecutar.EjecutarSQL(entrada, ficheroSQL, parametros.CadenaConexion, estrEntrada);
 							break;
-						case TipoBaseDatos.BD_SqlServer:
+						case TipoBaseDatos.SQLServer:
 							numReg = Funciones.BaseDatos.SqlServer.Ejecutar.EjecutarSQL(entrada, ficheroSQL, parametros.CadenaConexion, estrEntrada);
 							break;
 						default:

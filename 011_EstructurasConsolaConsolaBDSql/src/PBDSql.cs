@@ -82,7 +82,7 @@ namespace Estructuras.Consola.ConsolaBDSql
 			catch(Excepcion)
 			{
 				// Ponemos el valor por defecto.
-				TipoBD = TipoBaseDatos.BDsql;
+				TipoBD = TipoBaseDatos.ODBC;
 			}
 			CadenaConexion = LeerXml.ObtenerValorCampo(ficheroConfiguracion, CBDSql.RutaCadenaConexion);
 			FicheroSQL = LeerXml.ObtenerValorCampo(ficheroConfiguracion, CBDSql.RutaFicheroSQL);

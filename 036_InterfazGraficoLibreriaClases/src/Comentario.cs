@@ -6,7 +6,6 @@ using InterfazGrafico.LibreriaClases.Tipos;
 using System.Linq;
 using System.ComponentModel.Design.Serialization;
 using InterfazGrafico.LibreriaClases;
-using InterfazGrafico.LibreriaClases.Componentes;
 
 
 namespace InterfazGrafico.LibreriaClases

@@ -113,7 +113,7 @@ namespace Estructuras.Funciones.BaseDatos.Oracle
         public static Int64 ProcedimientoAlmacenadoParametros(TextReader entrada, TextWriter salida,
             string cadenaConexion, string nombreProcedimiento, Dictionary<string, string> parametrosEntrada,
             Dictionary<string, string> parametrosSalida, Int64 frecuenciaCommit,
-            Estructura formatoEntrada, Estructura formatoSalida)
+            Estructura.Estructura formatoEntrada, Estructura.Estructura formatoSalida)
         {
             OracleConnection conex;
 
@@ -251,7 +251,7 @@ namespace Estructuras.Funciones.BaseDatos.Oracle
         /// <param name="formatoEntrada">Formato de entrada</param>
         /// <returns>Número de registros procesados</returns>
         public static Int64 EjecutarSQL(TextReader entrada, TextReader ficheroSQL,
-                string cadenaConexion, Estructura formatoEntrada)
+                string cadenaConexion, Estructura.Estructura formatoEntrada)
         {
             OracleConnection conex;
 

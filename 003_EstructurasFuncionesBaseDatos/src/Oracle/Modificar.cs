@@ -27,7 +27,7 @@ namespace Estructuras.Funciones.BaseDatos.Oracle
         /// <param name="formatoEntrada">Formato de entrada</param>
         /// <returns>Lista de <Contador, Número de filas actualizadas/insertadas/borradas></returns>
         public static List<Int64> ModificarDatos(TextReader entrada, string cadenaConexion, string sentencia, Int64 frecuenciaCommit,
-            Estructura formatoEntrada)
+            Estructura.Estructura formatoEntrada)
         {
             OracleConnection conex;
             string sentenciaOriginal = sentencia;

@@ -24,7 +24,7 @@ namespace Estructuras.Funciones.BaseDatos.Oracle
         /// <param name="formatoSalida">Formato de salida</param>
         /// <returns>Número de registros procesados</returns>
         public static Int64 SelectDatos(TextWriter salida, string cadenaConexion, string sentenciaSelect, 
-            Estructura formatoSalida)
+            Estructura.Estructura formatoSalida)
         {
             OracleConnection conex;
 

@@ -25,7 +25,7 @@ namespace Estructuras.Funciones.BaseDatos.SqlServer
         /// <param name="formatoSalida">Formato de salida</param>
         /// <returns>Número de registros procesados</returns>
         public static Int64 SelectDatos(TextWriter salida, string cadenaConexion, string sentenciaSelect, 
-            Estructura formatoSalida)
+            Estructura.Estructura formatoSalida)
         {
             SqlConnection conex;
 

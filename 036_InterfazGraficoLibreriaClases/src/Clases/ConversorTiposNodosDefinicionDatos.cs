@@ -1,3 +1,4 @@
+using InterfazGrafico.LibreriaClases.Propiedades;
 namespace InterfazGrafico.LibreriaClases.Clases
 {
     /// <summary>

@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
-using InterfazGrafico.LibreriaClases.Controles;
 using InterfazGrafico.LibreriaClases.Propiedades;
 using InterfazGrafico.LibreriaClases.Clases;
-using Estructura;
 
 
 namespace InterfazGrafico.LibreriaClases.Formularios {

@@ -1,4 +1,3 @@
-using Estructura.Clases;
 using System;
 using System.ComponentModel;
 using System.Drawing;

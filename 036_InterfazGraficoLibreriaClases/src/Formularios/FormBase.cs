@@ -5,19 +5,13 @@ namespace InterfazGrafico.LibreriaClases.Formularios
 	using System.ComponentModel;
 	using System.Windows.Forms;
 
-	using InterfazGrafico.LibreriaClases.Configuracion;
 	using InterfazGrafico.LibreriaClases.Clases;
 	using InterfazGrafico.LibreriaClases.Tipos;
 	using InterfazGrafico.LibreriaClases.Propiedades;
-	using InterfazGrafico.LibreriaClases.Controles;
-	using InterfazGrafico.LibreriaClases.Utilidades;
 
 	using LibreriaConstantes;
 
 	using Estructuras.Estructura;
-	using ProgramasConf.Global;
-	using ProgramasConf.RedConf;
-	using ProgramasConf.Xml;
 
 	public class FormBase : System.Windows.Forms.Form
 	{

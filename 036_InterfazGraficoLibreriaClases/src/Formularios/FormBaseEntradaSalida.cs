@@ -5,17 +5,11 @@ namespace InterfazGrafico.LibreriaClases.Formularios
 	using System.ComponentModel;
 	using System.Windows.Forms;
 
-	using InterfazGrafico.LibreriaClases.Configuracion;
 	using InterfazGrafico.LibreriaClases.Clases;
-	using InterfazGrafico.LibreriaClases.Controles;
 	using InterfazGrafico.LibreriaClases.Propiedades;
 	using InterfazGrafico.LibreriaClases.Tipos;
-	using InterfazGrafico.LibreriaClases.Utilidades;
 
 	using Estructuras.Estructura;
-	using ProgramasConf.Global;
-	using ProgramasConf.RedConf;
-	using ProgramasConf.Xml;
 
 	using LibreriaConstantes;
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using InterfazGrafico.LibreriaClases.Clases;
 
 using InterfazGrafico.LibreriaClases.Propiedades;
 

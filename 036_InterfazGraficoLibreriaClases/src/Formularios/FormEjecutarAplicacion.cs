@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using InterfazGrafico.LibreriaClases.Propiedades;
-using Estructura;
 
 
 namespace InterfazGrafico.LibreriaClases.Formularios

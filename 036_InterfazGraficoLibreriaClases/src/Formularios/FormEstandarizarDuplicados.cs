@@ -17,6 +17,7 @@ namespace InterfazGrafico.LibreriaClases.Formularios
         private System.Windows.Forms.DataGridViewButtonColumn ColumnaCamposEstandarizar;
         private System.Windows.Forms.Button buttonClaves;
         private System.Windows.Forms.Label label9;
+        private System.ComponentModel.IContainer components = null;
         
         protected override void Dispose(bool disposing)
         {

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.IO;
 
 using InterfazGrafico.LibreriaClases.Tipos;
-using InterfazGrafico.LibreriaConstantes.Constantes;
 using InterfazGrafico.LibreriaClases.Clases;
 
 

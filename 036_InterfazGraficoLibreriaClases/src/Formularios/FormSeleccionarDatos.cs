@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using InterfazGrafico.LibreriaClases.Controles.Secuenciales;
 using InterfazGrafico.LibreriaClases.Propiedades;
 
 namespace InterfazGrafico.LibreriaClases.Formularios

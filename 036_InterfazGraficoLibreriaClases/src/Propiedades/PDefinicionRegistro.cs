@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using InterfazGrafico.LibreriaClases.Clases;
 using System.Xml;
-using InterfazGrafico.LibreriaClases.Estructuras;
 
 namespace InterfazGrafico.LibreriaClases.Propiedades
 {

@@ -4,7 +4,7 @@ using System.Xml;
 using InterfazGrafico.LibreriaClases.Clases;
 
 namespace InterfazGrafico.LibreriaClases.Propiedades {
-	public class PEjecutarAplicacion : Clases.Propiedades {
+	public class PEjecutarAplicacion : Propiedades {
 		
 		public string Aplicacion {
 			get { return getPropiedadString("Aplicacion"); }

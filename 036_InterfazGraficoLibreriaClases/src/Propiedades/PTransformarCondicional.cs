@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Xml;
 using InterfazGrafico.LibreriaClases.Clases;
-using LibreriaConstantes.Clases;
 namespace InterfazGrafico.LibreriaClases.Propiedades
 {
 	/// <summary>

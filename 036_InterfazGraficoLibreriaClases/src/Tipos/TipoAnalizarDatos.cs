@@ -1,9 +1,4 @@
-using InterfazGrafico.LibreriaClases.Componentes;
-using Estructura.AccesoDatos;
 using InterfazGrafico.LibreriaClases.Formularios;
-using Estructura.Utilidades;
-using Errores;
-using Estructura;
 
 namespace InterfazGrafico.LibreriaClases.Tipos
 {

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using InterfazGrafico.LibreriaClases.Clases;
 using InterfazGrafico.LibreriaClases.Formularios;
-using Estructura;
 using InterfazGrafico.LibreriaConstantes;
 
 namespace InterfazGrafico.LibreriaClases.Tipos {

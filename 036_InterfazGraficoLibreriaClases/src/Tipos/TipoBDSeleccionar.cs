@@ -1,8 +1,6 @@
 using System.Windows.Forms;
 
-using InterfazGrafico.LibreriaClases.Forms;
 using InterfazGrafico.LibreriaClases.Formularios;
-using InterfazGrafico.LibreriaClases.Metadatos;
 
 namespace InterfazGrafico.LibreriaClases.Tipos {
 	/// <summary>
@@ -11,7 +9,7 @@ namespace InterfazGrafico.LibreriaClases.Tipos {
 	/// </summary>
 	public class TipoBDSeleccionar : TipoControl {
 		public TipoBDSeleccionar()
-			: base(Propiedades.Imagenes.LeerBaseDatos, TipoComponente.BDSeleccionar, "BaseDatos Seleccionar", "basedatos_seleccionar.cfg", "Realiza una consulta SQL y envía los resultados a la salida") {
+			: base(Imagenes.LeerBaseDatos, TipoComponente.BDSeleccionar, "BaseDatos Seleccionar", "basedatos_seleccionar.cfg", "Realiza una consulta SQL y envía los resultados a la salida") {
 		}
 
 		public override FormBase obtenerFormulario(ControlBase control) {

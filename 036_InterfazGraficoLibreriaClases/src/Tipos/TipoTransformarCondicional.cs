@@ -1,7 +1,5 @@
 using System.Windows.Forms;
 using LibreriaClases;
-using Utilidades;
-using InterfazGrafico.LibreriaClases.Controles;
 
 namespace InterfazGrafico.LibreriaClases.Tipos
 {
