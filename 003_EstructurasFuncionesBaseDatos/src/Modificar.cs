@@ -68,7 +68,7 @@ namespace Estructuras.Funciones.BaseDatos
                     // Rellenamos los parámetros de la función
                     foreach (string campo in formatoEntrada.obtenerCampos())
                     {
-                        string valor = formatoEntrada.obtenerValorCampo(registro, campo).TrimEnd();
+                        string valor = formatoEntrada.obtenerValorCampo(registro, campo).TrimEnd().Replace("'", "''");
                         // Sustituir las marcas por su valor
                         sentencia = sentencia.Replace("%?"
                             + campo.ToUpper() + "%", valor);

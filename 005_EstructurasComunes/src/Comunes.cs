@@ -137,7 +137,7 @@ namespace Estructuras.Comunes
             {
                 try
                 {
-                    StreamWriter standarOutput = new StreamWriter(Console.OpenStandardOutput(), Encoding.Default);
+                    StreamWriter standarOutput = new StreamWriter(Console.OpenStandardOutput(), Console.OutputEncoding);
                     // AutoFlush makes each write reach the console without an explicit Flush.
                     standarOutput.AutoFlush = true;
                     Console.SetOut(standarOutput);

@@ -23,9 +23,6 @@ namespace Estructuras.Estadisticas
                 string registroAux = entrada.ReadLine();
 
                 DataTable dt = null;
-                // The table is only built when there is at least one record, so with empty input
-                // dt stays null and the loop never runs.
-                if (registroAux != null)
                 {
                     dt = new DataTable();
 

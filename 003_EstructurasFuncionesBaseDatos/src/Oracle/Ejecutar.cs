@@ -291,7 +291,7 @@ namespace Estructuras.Funciones.BaseDatos.Oracle
                     // Rellenamos los parámetros de la función
                     foreach (string campo in formatoEntrada.obtenerCampos())
                     {
-                        string valor = formatoEntrada.obtenerValorCampo(registro, campo).TrimEnd();
+                        string valor = formatoEntrada.obtenerValorCampo(registro, campo).TrimEnd().Replace("'", "''");
                         // Sustituir las marcas por su valor
                         sentencia2 = sentencia2.Replace("%?"
                             + campo.ToUpper() + "%", valor);

@@ -82,7 +82,7 @@ namespace Estructuras.Funciones.BaseDatos.SqlServer
                         string valor = string.Empty;
                         if (!conjuntoRegistros.IsDBNull(i))
                             // Comprobamos que el parámetro resultado no venga a nulo
-                            valor = conjuntoRegistros.GetString(i);
+                            valor = conjuntoRegistros.GetValue(i).ToString();
                         formatoSalida.establecerValorCampo(ref registro2, 
                             formatoSalida.obtenerCampos()[i],
                             valor);

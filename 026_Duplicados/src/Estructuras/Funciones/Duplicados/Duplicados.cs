@@ -1188,6 +1188,8 @@ namespace Estructuras.Funciones.Duplicados {
 			try {
 				List<long> contadores = new List<long>();
 				contadores.Add(0);
+				foreach (string patron in listaPatrones)
+					contadores.Add(0);
 				//comprobamos las validaciones de los parámetros de entrada
 				if (!listaFuncionesComparacion.Count.Equals(listaRutinasComparacion.Count))
 					throw new Excepcion("Error, el número de funciones de comparación no coindice con el número de rutinas de comparación seleccionadas", 24001);
@@ -1222,6 +1224,7 @@ namespace Estructuras.Funciones.Duplicados {
 				List<string> listaRegistros = new List<string>();
 				var tablaTiempos = new Dictionary<string, List<string>>();
 				List<string> listaTablaTiempos = null;
+				string registroTabla = entradaTabla.ReadLine();
 				List<string> listaSalida = new List<string>();
 				bool terminarMaestro = false;
 				bool terminarTabla = false;
@@ -1253,7 +1256,6 @@ namespace Estructuras.Funciones.Duplicados {
 							// already stored can match.
 							if (!terminarTabla) {
 								listaTablaTiempos = new List<string>();
-								string registroTabla = entradaTabla.ReadLine();
 								string keyTabla = string.Empty;
 								if (registroTabla == null)
 									terminarTabla = true;
@@ -1302,9 +1304,8 @@ namespace Estructuras.Funciones.Duplicados {
 							}
 						}
 
-						//si la tabla contiene la clave de la ventana del maestro tomamos sus registros
-						if (tablaTiempos.ContainsKey(clave))
-							listaTablaTiempos = tablaTiempos[clave];
+						//si la tabla contiene la clave de la ventana del maestro tomamos sus registros; si no, ninguno
+						listaTablaTiempos = tablaTiempos.ContainsKey(clave) ? tablaTiempos[clave] : new List<string>();
 
 						//para todos los registros que esten en la lista, comparar el listado de registros del maestro
 						//(esta ventana del maestro), con la lista de registros de la tabla
@@ -1314,7 +1315,6 @@ namespace Estructuras.Funciones.Duplicados {
 							bool coincide = false;
 							while (indicePatron < listaPatrones.Count && !coincide) {
 								indiceLista = 0;
-								contadores.Add(0);
 								while (indiceLista < listaTablaTiempos.Count && !coincide) {									
 									//comprobar si corresponden los registros de la lista con los referenciados
 									coincide = RegistrosCoinciden(listaFuncionesPatron[listaPatrones[indicePatron]], listaMetodosComparacionFunciones[listaPatrones[indicePatron]], listaResultadoFuncionesPatron[listaPatrones[indicePatron]],
@@ -1490,7 +1490,7 @@ namespace Estructuras.Funciones.Duplicados {
 				// The first record with a non-empty value wins. If all are empty, i stays 0 and
 				// the first record is used.
 				while (j < grupoDuplicados.Count && !seleccionado) {
-					seleccionado = !string.Empty.Equals(formatoEntrada.obtenerValorCampo(grupoDuplicados[j], campoAplicarFunciones));
+					seleccionado = !string.Empty.Equals(formatoEntrada.obtenerValorCampo(grupoDuplicados[j], campoAplicarFunciones).TrimEnd());
 					if (!seleccionado)
 						j++;
 					else
@@ -1510,7 +1510,7 @@ namespace Estructuras.Funciones.Duplicados {
 				j = grupoDuplicados.Count - 1;
 				seleccionado = false;
 				while (((grupoDuplicados.Count - j) <= grupoDuplicados.Count) && !seleccionado) {
-					seleccionado = !string.Empty.Equals(formatoEntrada.obtenerValorCampo(grupoDuplicados[j], campoAplicarFunciones));
+					seleccionado = !string.Empty.Equals(formatoEntrada.obtenerValorCampo(grupoDuplicados[j], campoAplicarFunciones).TrimEnd());
 					if (!seleccionado)
 						j--;
 					else
