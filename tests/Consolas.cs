@@ -2,6 +2,10 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
+using Xunit;
+
+// Las consolas comparten listas estáticas de la librería: sus pruebas no corren a la vez.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Estructuras.Tests
 {
