@@ -230,12 +230,22 @@ namespace Estructuras.Consola.ConsolaBuscarDuplicadosConTabla
 																"./" + 
 																CDefinicionFunciones.NodoFuncionDestino );
 					
-					string parametros = 
+					// The parametros node is optional, as in the single-source search: an empty or
+					// missing node gives an empty string.
+					string parametros = string.Empty;
+					try
+					{
+						parametros =
 									LeerXml.ObtenerValorCampo( doc,
 																CDefinicionFunciones.RutaNodoRaiz,
 																numFuncion,
 																"./" + 
 																CDefinicionFunciones.NodoParametros );
+					}
+					catch ( Exception )
+					{
+						parametros = string.Empty;
+					}
 					
 					// All six values are read before any Add, so a failure while reading one
 					// function leaves the parallel lists equally long.

@@ -185,7 +185,7 @@ namespace InterfazGrafico.Tests
         public static void CerrarTodo()
         {
             Form[] abiertos = EnHilo(() => Application.OpenForms.Cast<Form>().Where(f => f != anfitrion).ToArray());
-            foreach (Form f in abiertos.Reverse())
+            foreach (Form f in Enumerable.Reverse(abiertos))
             {
                 Iniciar(() => { if (!f.IsDisposed) f.Dispose(); });
             }

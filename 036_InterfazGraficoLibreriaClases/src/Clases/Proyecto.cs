@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.IO;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml;
 
@@ -155,7 +156,9 @@ namespace InterfazGrafico.LibreriaClases.Clases
         {
             // crearDirectoriosTrabajo runs before guardar so the working folders exist before the
             // file is written. Note that guardar runs before proyectoModificado here, so on a new
-            // project it writes only if the flag was already set.
+            // project it writes only if the flag was already set. The applications path is the
+            // one saved in the main window's configuration file.
+            RutaAplicaciones = ((FormPrincipal)FormPadre.MdiParent).RutaAplicaciones;
             try { crearDirectoriosTrabajo(); guardar(); proyectoModificado(); }
             catch (Exception e)
             { throw new ApplicationException("Error al crear el nuevo proyecto", e); }
@@ -504,6 +507,7 @@ namespace InterfazGrafico.LibreriaClases.Clases
             tipoControl.Nombre = Componentes.obtenerNombreSecuencial(tipoControl.Nombre);
             ControlBase control = new ControlBase(this, tipoControl);
             Componentes.addControl(control, tipoControl.Nombre);
+            modificado = true;
             return control;
         }
 
@@ -517,6 +521,7 @@ namespace InterfazGrafico.LibreriaClases.Clases
             // that is gone.
             Enlaces.delEnlaces(control);
             Componentes.delControl(control);
+            modificado = true;
             refrescarPanel();
         }
 
@@ -528,6 +533,7 @@ namespace InterfazGrafico.LibreriaClases.Clases
         {
             // Removes only the link that ends at this control; links that start from it are kept.
             Enlaces.delEnlaceFin(control);
+            modificado = true;
             refrescarPanel();
         }
 
@@ -572,7 +578,7 @@ namespace InterfazGrafico.LibreriaClases.Clases
         {
             // The panel is repainted only when Enlaces reports a change, which avoids needless
             // redraws.
-            if (Enlaces.inicioEnlace(control)) refrescarPanel();
+            if (Enlaces.inicioEnlace(control)) { modificado = true; refrescarPanel(); }
         }
 
         /// <summary>
@@ -581,7 +587,7 @@ namespace InterfazGrafico.LibreriaClases.Clases
         /// <param name="control">Componente de destino del enlace</param>
         public void finEnlace(ControlBase control)
         {
-            if (Enlaces.finEnlace(control)) refrescarPanel();
+            if (Enlaces.finEnlace(control)) { modificado = true; refrescarPanel(); }
         }
 
         /// <summary>
@@ -634,18 +640,14 @@ namespace InterfazGrafico.LibreriaClases.Clases
                     String[] ficheros = Directory.GetFiles(RutasOrigen.Configuracion, "*", SearchOption.TopDirectoryOnly);
                     foreach (String fichero in ficheros)
                     {
-                        // The Substring keeps the leading backslash, so the path has a doubled
-                        // separator, for example Configuracion + "\\" + "\\a.cfg".
-                        StreamWriter writer = new StreamWriter(RutasProyecto.Configuracion + "\\" +
-                                                                fichero.Substring(fichero.LastIndexOf("\\"),
-                                                                fichero.Length - fichero.LastIndexOf("\\")));
+                        StreamWriter writer = new StreamWriter(RutasProyecto.Configuracion + "\\" + Path.GetFileName(fichero));
                         StreamReader reader = new StreamReader(fichero);
                         String linea = reader.ReadLine();
                         while (linea != null)
                         {
                             // Reciclamos si existe una ruta similar a la del fichero original
                             // por una similar para el directorio del proyecto actual
-                            linea = linea.Replace(RutasOrigen.Proyecto, RutasProyecto.Proyecto);
+                            linea = reciclarRuta(linea, RutasOrigen.Proyecto, RutasProyecto.Proyecto);
                             writer.WriteLine(linea);
                             linea = reader.ReadLine();
                         }
@@ -661,16 +663,14 @@ namespace InterfazGrafico.LibreriaClases.Clases
                     String[] ficheros = Directory.GetFiles(RutasOrigen.Estructuras, "*", SearchOption.TopDirectoryOnly);
                     foreach (String fichero in ficheros)
                     {
-                        StreamWriter writer = new StreamWriter(RutasProyecto.Estructuras + "\\" +
-                                                                fichero.Substring(fichero.LastIndexOf("\\"),
-                                                                fichero.Length - fichero.LastIndexOf("\\")));
+                        StreamWriter writer = new StreamWriter(RutasProyecto.Estructuras + "\\" + Path.GetFileName(fichero));
                         StreamReader reader = new StreamReader(fichero);
                         String linea = reader.ReadLine();
                         while (linea != null)
                         {
                             // Reciclamos si existe una ruta similar a la del fichero original
                             // por una similar para el directorio del proyecto actual
-                            linea = linea.Replace(RutasOrigen.Proyecto, RutasProyecto.Proyecto);
+                            linea = reciclarRuta(linea, RutasOrigen.Proyecto, RutasProyecto.Proyecto);
                             writer.WriteLine(linea);
                             linea = reader.ReadLine();
                         }
@@ -688,9 +688,7 @@ namespace InterfazGrafico.LibreriaClases.Clases
                     {
                         // Binaries are copied byte for byte with overwrite and get no path
                         // rewriting, unlike the text files.
-                        File.Copy(fichero, RutasProyecto.Binarios + "\\" +
-                                    fichero.Substring(fichero.LastIndexOf("\\"),
-                                    fichero.Length - fichero.LastIndexOf("\\")), true);
+                        File.Copy(fichero, RutasProyecto.Binarios + "\\" + Path.GetFileName(fichero), true);
                     }
                 }
                 #endregion
@@ -705,7 +703,7 @@ namespace InterfazGrafico.LibreriaClases.Clases
                 {
                     // Reciclamos si existe una ruta similar a la del fichero original
                     // por una similar para el directorio del proyecto actual
-                    lineaCopia = lineaCopia.Replace(RutasOrigen.Proyecto, RutasProyecto.Proyecto);
+                    lineaCopia = reciclarRuta(lineaCopia, RutasOrigen.Proyecto, RutasProyecto.Proyecto);
                     writerFichero.WriteLine(lineaCopia);
                     lineaCopia = readerFichero.ReadLine();
                 }
@@ -716,6 +714,16 @@ namespace InterfazGrafico.LibreriaClases.Clases
             }
             else
                 throw new ApplicationException("El fichero indicado no existe");
+        }
+
+        /// <summary>
+        /// Cambia en la línea la carpeta del proyecto origen por la del actual, esté escrita con '\' o con '/'
+        /// (la que dan los diálogos de Mono frente a la que se guardó en los ficheros)
+        /// </summary>
+        private static String reciclarRuta(String linea, String origen, String destino)
+        {
+            String patron = String.Join(@"[\\/]", Array.ConvertAll(origen.Split('\\', '/'), Regex.Escape));
+            return Regex.Replace(linea, patron, m => destino);
         }
 
         /// <summary>
@@ -788,9 +796,10 @@ namespace InterfazGrafico.LibreriaClases.Clases
         {
             // An empty list leaves the cell value as an empty string rather than null.
             combo.Items.Clear();
-            combo.DataSource = FicherosEstructuras.obtenerNombresEstructuras();
-            if (combo.Items.Count > 0)
-                combo.Value = combo.Items[0];
+            List<string> nombres = FicherosEstructuras.obtenerNombresEstructuras();
+            combo.DataSource = nombres;
+            if (nombres.Count > 0)
+                combo.Value = nombres[0];
             else
                 combo.Value = String.Empty;
         }
@@ -821,15 +830,16 @@ namespace InterfazGrafico.LibreriaClases.Clases
         public void actualizarComboEstructuras(DataGridViewComboBoxCell combo, String valor)
         {
             combo.Items.Clear();
-            combo.DataSource = FicherosEstructuras.obtenerNombresEstructuras();
-            if (combo.Items.Count > 0)
+            List<string> nombres = FicherosEstructuras.obtenerNombresEstructuras();
+            combo.DataSource = nombres;
+            if (nombres.Count > 0)
             {
                 // The cell value is set only to an item present in the list, otherwise to the
                 // first item.
-                if (combo.Items.Contains(FicherosEstructuras.obtenerNombre(valor)))
+                if (nombres.Contains(FicherosEstructuras.obtenerNombre(valor)))
                     combo.Value = FicherosEstructuras.obtenerNombre(valor);
                 else
-                    combo.Value = combo.Items[0];
+                    combo.Value = nombres[0];
             }
             else
                 combo.Value = String.Empty;
@@ -844,6 +854,7 @@ namespace InterfazGrafico.LibreriaClases.Clases
             // Removes only from the saved list; the control is not taken off the panel here.
             if (Comentarios.Contains(comentario))
                 Comentarios.Remove(comentario);
+            modificado = true;
         }
 
         /// <summary>
@@ -853,6 +864,7 @@ namespace InterfazGrafico.LibreriaClases.Clases
         public void agregarComentario(Comentario comentario)
         {
             Comentarios.Add(comentario);
+            modificado = true;
         }
 
         /// <summary>

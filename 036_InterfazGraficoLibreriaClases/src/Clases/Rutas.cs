@@ -3,17 +3,17 @@ using System;
 namespace InterfazGrafico.LibreriaClases.Clases
 {
 	/// <summary>
-	/// Derives project folders from the project file path by cutting at the last backslash. For
-	/// example, "C:\\p\\demo.proy" gives Proyecto "C:\\p", Binarios "C:\\p\\bin" and NombreProyecto
-	/// "demo".
+	/// Derives project folders from the project file path by cutting at the last backslash or
+	/// slash. For example, "C:\\p\\demo.proy" gives Proyecto "C:\\p", Binarios "C:\\p\\bin" and
+	/// NombreProyecto "demo"; "/home/u/p/demo.prj" gives Proyecto "/home/u/p".
 	/// </summary>
 	public class Rutas
 	{
 		public string Binarios {
 			get {
-				// A path without a backslash makes indice -1, and Substring then throws.
+				// A path without any separator makes indice -1, and Substring then throws.
 				if (!string.Empty.Equals(FicheroProyecto)) {
-					int indice = FicheroProyecto.LastIndexOf("\\");
+					int indice = FicheroProyecto.LastIndexOfAny(new char[] { '\\', '/' });
 					return FicheroProyecto.Substring(0,indice)+"\\bin";
 				}
 				return string.Empty;
@@ -22,7 +22,7 @@ namespace InterfazGrafico.LibreriaClases.Clases
 		public string Configuracion {
 			get {
 				if (!string.Empty.Equals(FicheroProyecto)) {
-					int indice = FicheroProyecto.LastIndexOf("\\");
+					int indice = FicheroProyecto.LastIndexOfAny(new char[] { '\\', '/' });
 					return FicheroProyecto.Substring(0,indice)+"\\config";
 				}
 				return string.Empty;
@@ -31,7 +31,7 @@ namespace InterfazGrafico.LibreriaClases.Clases
 		public string Estructuras {
 			get {
 				if (!string.Empty.Equals(FicheroProyecto)) {
-					int indice = FicheroProyecto.LastIndexOf("\\");
+					int indice = FicheroProyecto.LastIndexOfAny(new char[] { '\\', '/' });
 					return FicheroProyecto.Substring(0,indice)+"\\estr";
 				}
 				return string.Empty;
@@ -40,7 +40,7 @@ namespace InterfazGrafico.LibreriaClases.Clases
 		public string Datos {
 			get {
 				if (!string.Empty.Equals(FicheroProyecto)) {
-					int indice = FicheroProyecto.LastIndexOf("\\");
+					int indice = FicheroProyecto.LastIndexOfAny(new char[] { '\\', '/' });
 					return FicheroProyecto.Substring(0,indice)+"\\datos";
 				}
 				return string.Empty;
@@ -49,7 +49,7 @@ namespace InterfazGrafico.LibreriaClases.Clases
 		public string Proyecto {
 			get {
 				if (!string.Empty.Equals(FicheroProyecto)) {
-					int indice = FicheroProyecto.LastIndexOf("\\");
+					int indice = FicheroProyecto.LastIndexOfAny(new char[] { '\\', '/' });
 					return FicheroProyecto.Substring(0,indice);
 				}
 				return string.Empty;
@@ -58,7 +58,7 @@ namespace InterfazGrafico.LibreriaClases.Clases
 		public string NombreProyecto {
 			get {
 				if (!string.Empty.Equals(FicheroProyecto)) {
-					int indice = FicheroProyecto.LastIndexOf("\\");
+					int indice = FicheroProyecto.LastIndexOfAny(new char[] { '\\', '/' });
 					// Length minus indice minus 5 removes the separator and a four-character
 					// extension such as ".xml". For "C:\\p\\demo.proy": indice 4, length 14, so 5
 					// characters are taken from index 5, giving "demo.". That shows exactly four

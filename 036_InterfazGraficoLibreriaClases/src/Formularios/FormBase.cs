@@ -378,8 +378,9 @@ namespace InterfazGrafico.LibreriaClases.Formularios
 			try
 			{		
 				// Example: a RutaAplicaciones of "D:\bin" and an application name "app" give
-				// "D:\bin\app.exe".
-				ejecucion.StartInfo.FileName =  this.ProyectoBase.RutaAplicaciones + "\\" + ConversorTipos.obtenerAplicacion(this.controlPadre.Tipo.Tipo) + ".exe";
+				// "D:\bin\app.exe". Path.Combine joins with the platform separator: Mono takes the
+				// folder of the program (where its libraries are) from the last '/'.
+				ejecucion.StartInfo.FileName =  System.IO.Path.Combine(this.ProyectoBase.RutaAplicaciones, ConversorTipos.obtenerAplicacion(this.controlPadre.Tipo.Tipo) + ".exe");
 				// Quoted so a configuration path with spaces reaches the tool as one argument;
 				// this replaces the value set just above.
 				ejecucion.StartInfo.Arguments = "\"" + this.controlPadre.Tipo.FicheroConfiguracion + "\"";

@@ -95,17 +95,19 @@ namespace InterfazGrafico.LibreriaClases.Formularios
             foreach (DataGridViewRow row in dataGridViewFiltro.Rows)
             {
                 // Rows without a chosen field are skipped, including their operator, value and
-                // link.
-                if (row.Cells[0].Value != null && !String.Empty.Equals(row.Cells[0].Value.ToString()))
+                // link, and so is the empty row for new entries.
+                if (!row.IsNewRow && row.Cells[0].Value != null && !String.Empty.Equals(row.Cells[0].Value.ToString()))
                 {
                     campos.Add(row.Cells[0].Value.ToString());
-                    comparaciones.Add(row.Cells[1].Value.ToString());
+                    // An operator or link left empty takes the defaults "=" and "And": Mono does
+                    // not keep the values put on the new row, so a typed row can arrive without them.
+                    comparaciones.Add(row.Cells[1].Value != null ? row.Cells[1].Value.ToString() : "=");
                     string valor = String.Empty;
                     // An empty value cell is returned as an empty string, never null.
                     if (row.Cells[2].Value != null) valor = row.Cells[2].Value.ToString();
                     valores.Add(valor);
                     // True means "And"; any other link text counts as "Or".
-                    filtroAnd.Add(andOr[0] == row.Cells[3].Value.ToString());
+                    filtroAnd.Add(row.Cells[3].Value == null || andOr[0] == row.Cells[3].Value.ToString());
                 }
             }
         }

@@ -112,8 +112,38 @@ namespace InterfazGrafico.LibreriaClases.Formularios
 			toolStripProgressBar1.Visible = false; //la barra de progreso esta escondida inicialmente
 			
 			this.habilitarMenus(false);
+
+			//lee la ruta de las aplicaciones del fichero de configuracion, junto al programa
+			try { configuracion.leer(rutaFicheroConfiguracion()); }
+			catch (Exception) { MessageBox.Show(InterfazGrafico.LibreriaConstantes.Constantes.MensajeErrorAbrirFicheroConfiguracion); }
         }
         public string ficheroConfiguracion = "config.xml";
+
+		/// <summary>
+		/// Datos del fichero de configuración: la ruta de las aplicaciones que toman los proyectos nuevos
+		/// </summary>
+		private InterfazGrafico.LibreriaClases.Propiedades.PFicheroConfiguracion configuracion = new InterfazGrafico.LibreriaClases.Propiedades.PFicheroConfiguracion();
+
+		/// <summary>
+		/// El fichero de configuración está en la carpeta del programa, sea cual sea el directorio de trabajo
+		/// </summary>
+		private string rutaFicheroConfiguracion()
+		{
+			return System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ficheroConfiguracion);
+		}
+
+		/// <summary>
+		/// Ruta de las aplicaciones del fichero de configuración; una ruta relativa parte de la carpeta del programa
+		/// </summary>
+		public string RutaAplicaciones
+		{
+			get
+			{
+				if (string.Empty.Equals(configuracion.RutaAplicaciones))
+					return string.Empty;
+				return System.IO.Path.GetFullPath(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, configuracion.RutaAplicaciones));
+			}
+		}
 
 		/// <summary>
 		/// Limpiar los recursos que se estén utilizando.
@@ -876,8 +906,12 @@ namespace InterfazGrafico.LibreriaClases.Formularios
 						@"\" + formNuevoProyecto.nombreProyecto + @"\"+ formNuevoProyecto.nombreProyecto + ".prj");
 
 					if (formProyecto != null && "Seleccionar Plantilla".Equals(formNuevoProyecto.tipoProyecto))
+					{
+						//el formulario que importa la plantilla no se muestra: se libera para que no quede como hijo
+						formProyecto.Dispose();
 						formProyecto = new FormProyecto(this, "Abrir Proyecto", formNuevoProyecto.directorioTrabajo + @"\" 
 							+ formNuevoProyecto.nombreProyecto + @"\"+ formNuevoProyecto.nombreProyecto + ".prj");
+					}
 
 					if (formProyecto != null)
 						formProyecto.Show();
@@ -1051,6 +1085,11 @@ namespace InterfazGrafico.LibreriaClases.Formularios
 				if (rutaAplicaciones.ShowDialog() == DialogResult.OK) //muestra el explorador de carpetas
 				{
 					((FormProyecto)this.ActiveMdiChild).Proy.RutaAplicaciones = rutaAplicaciones.SelectedPath;
+					((FormProyecto)this.ActiveMdiChild).Proy.proyectoModificado();
+					//se guarda tambien en el fichero de configuracion para los proyectos nuevos
+					configuracion.RutaAplicaciones = rutaAplicaciones.SelectedPath;
+					try { configuracion.escribir(rutaFicheroConfiguracion()); }
+					catch (Exception) { MessageBox.Show(InterfazGrafico.LibreriaConstantes.ConstantesRutasFicheroConfiguracion.MensajeErrorGuardarFicheroConfiguracion); }
 				}
 			}			
 		}

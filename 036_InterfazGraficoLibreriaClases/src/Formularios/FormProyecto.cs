@@ -189,7 +189,7 @@ namespace InterfazGrafico.LibreriaClases.Formularios
                 // Drops the last four characters, which assumes a four-character extension such as
                 // ".cfg". A shorter file name throws ArgumentOutOfRangeException.
                 nombreBase = tipo.FicheroConfiguracion.Substring(0, tipo.FicheroConfiguracion.Length - 4);
-                tipo.FicheroConfiguracion.Replace(nombreBase, nombreBase + "_" + i.ToString());
+                tipo.FicheroConfiguracion = tipo.FicheroConfiguracion.Replace(nombreBase, nombreBase + "_" + i.ToString());
                 proy = this.insertarControl(tipo);
                 proy.Location = posicion;
                 posicion.X += incX;
@@ -209,7 +209,7 @@ namespace InterfazGrafico.LibreriaClases.Formularios
 
                 tipo.Nombre = tipo.Nombre + "_" + i.ToString();
                 nombreBase = tipo.FicheroConfiguracion.Substring(0, tipo.FicheroConfiguracion.Length - 4);
-                tipo.FicheroConfiguracion.Replace(nombreBase, nombreBase + "_" + i.ToString());
+                tipo.FicheroConfiguracion = tipo.FicheroConfiguracion.Replace(nombreBase, nombreBase + "_" + i.ToString());
                 estad = this.insertarControl(tipo);
                 estad.Location = posicion;
                 posicion.X += incX;
@@ -267,11 +267,11 @@ namespace InterfazGrafico.LibreriaClases.Formularios
             for (; i < tablas; i++)
             {
                 tipo = new TipoLeerDatos();
-                // Names continue after the input readers to avoid duplicates: with 2 inputs, table
-                // 0 gets suffix "_2".
+                // Names and files continue after the input readers to avoid duplicates: with 2
+                // inputs, table 0 gets suffix "_2".
                 tipo.Nombre = tipo.Nombre + "_" + (i + entradas).ToString();
                 nombreBase = tipo.FicheroConfiguracion.Substring(0, tipo.FicheroConfiguracion.Length - 4);
-                tipo.FicheroConfiguracion.Replace(nombreBase, nombreBase + "_" + i.ToString());
+                tipo.FicheroConfiguracion = tipo.FicheroConfiguracion.Replace(nombreBase, nombreBase + "_" + (i + entradas).ToString());
                 proy = this.insertarControl(tipo);
                 proy.Location = posicion;
                 posicion.X += incX;
@@ -289,7 +289,7 @@ namespace InterfazGrafico.LibreriaClases.Formularios
 
                 tipo.Nombre = tipo.Nombre + "_" + (i + entradas).ToString();
                 nombreBase = tipo.FicheroConfiguracion.Substring(0, tipo.FicheroConfiguracion.Length - 4);
-                tipo.FicheroConfiguracion.Replace(nombreBase, nombreBase + "_" + i.ToString());
+                tipo.FicheroConfiguracion = tipo.FicheroConfiguracion.Replace(nombreBase, nombreBase + "_" + (i + entradas).ToString());
                 estad = this.insertarControl(tipo);
                 estad.Location = posicion;
                 posicion.X += incX;
@@ -315,11 +315,11 @@ namespace InterfazGrafico.LibreriaClases.Formularios
                 else
                     tipo = new TipoAdaptarEstructura();
 
-                // Numbering continues after inputs and tables: entradas = 2 and tablas = 1 make
-                // the first output's step "_3". The writers below use i alone.
+                // Numbering (name and file) continues after inputs and tables: entradas = 2 and
+                // tablas = 1 make the first output's step "_3". The writers below use i alone.
                 tipo.Nombre = tipo.Nombre + "_" + (i + entradas + tablas).ToString();
                 nombreBase = tipo.FicheroConfiguracion.Substring(0, tipo.FicheroConfiguracion.Length - 4);
-                tipo.FicheroConfiguracion.Replace(nombreBase, nombreBase + "_" + i.ToString());
+                tipo.FicheroConfiguracion = tipo.FicheroConfiguracion.Replace(nombreBase, nombreBase + "_" + (i + entradas + tablas).ToString());
                 estad = this.insertarControl(tipo);
                 estad.Location = posicion;
                 posicion.X += incX;
@@ -333,7 +333,7 @@ namespace InterfazGrafico.LibreriaClases.Formularios
                 tipo = new TipoEscribirDatos();
                 tipo.Nombre = tipo.Nombre + "_" + i.ToString();
                 nombreBase = tipo.FicheroConfiguracion.Substring(0, tipo.FicheroConfiguracion.Length - 4);
-                tipo.FicheroConfiguracion.Replace(nombreBase, nombreBase + "_" + i.ToString());
+                tipo.FicheroConfiguracion = tipo.FicheroConfiguracion.Replace(nombreBase, nombreBase + "_" + i.ToString());
                 proy = this.insertarControl(tipo);
                 proy.Location = posicion;
                 posicion.X += incX;
@@ -598,6 +598,7 @@ namespace InterfazGrafico.LibreriaClases.Formularios
             if (f.ShowDialog() == DialogResult.OK)
             {
                 comentario.ModificarComentario(f.textBoxComentario.Text);
+                Proy.proyectoModificado();
             }
         }
         public void AgregarComentario()

@@ -117,8 +117,9 @@ namespace InterfazGrafico.LibreriaClases.Tipos
         public static string obtenerAplicacion(TipoComponente tipo)
         {
             // Returns the name of the console program that runs the component, not its display
-            // name. Most names are "Consola" followed by the enum member, but the two database
-            // cases use shortened forms, so the name cannot be built from the enum.
+            // name. Most names are "Consola" followed by the enum member, but the three database
+            // cases differ (ConsolaBDModificacion, ConsolaBDSelect, ConsolaBDSQL), so the name
+            // cannot be built from the enum.
             switch (tipo)
             {
                 case TipoComponente.ActualizarDatos:
@@ -132,7 +133,7 @@ namespace InterfazGrafico.LibreriaClases.Tipos
                 case TipoComponente.BDSeleccionar:
                     return "ConsolaBDSelect";
                 case TipoComponente.BDSql:
-                    return "BaseDatos SQL";
+                    return "ConsolaBDSQL";
                 case TipoComponente.BuscarDuplicados:
                     return "ConsolaBuscarDuplicados";
                 case TipoComponente.BuscarDuplicadosConTabla:

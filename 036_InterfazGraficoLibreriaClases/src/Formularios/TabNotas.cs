@@ -1,0 +1,108 @@
+using InterfazGrafico.LibreriaClases.Clases;
+using InterfazGrafico.LibreriaConstantes;
+using System;
+using System.Windows.Forms;
+
+namespace InterfazGrafico.LibreriaClases.Formularios.Controles
+{
+    /// <summary>
+    /// Control de pestañas que muestra cada nota del proyecto en una pestaña, con el nombre de la nota como
+    /// título y su texto en una caja de texto.
+    /// </summary>
+    public class TabNotas : TabControl
+    {
+        // Atributos
+        private ListaNotas _notas = null;
+
+        // Propiedades
+        /// <summary>
+        /// Lista de notas del proyecto que se muestra y modifica
+        /// </summary>
+        public ListaNotas Notas
+        {
+            get { return _notas; }
+            set { _notas = value; }
+        }
+
+        // Métodos
+        /// <summary>
+        /// Crea una pestaña por cada nota de la lista
+        /// </summary>
+        public void cargarNotas()
+        {
+            this.TabPages.Clear();
+            foreach (string nombre in Notas.obtenerNombresNotas())
+                agregarPestana(nombre, Notas.obtenerNota(nombre));
+        }
+
+        /// <summary>
+        /// Inserta una nota nueva y vacía con el nombre indicado
+        /// </summary>
+        /// <param name="nombre">Nombre de la nota</param>
+        public void insertarNota(string nombre)
+        {
+            if (nombre == null || nombre.Trim() == String.Empty)
+                MessageBox.Show(Constantes.MensajeErrorNombreNotaVacio, Constantes.MensajeCabeceraError, MessageBoxButtons.OK);
+            else if (Notas.existe(nombre))
+                MessageBox.Show(Constantes.MensajeErrorNombreNotaExiste, Constantes.MensajeCabeceraError, MessageBoxButtons.OK);
+            else
+            {
+                try
+                {
+                    Notas.addNota(nombre, String.Empty);
+                    this.SelectedTab = agregarPestana(nombre, String.Empty);
+                }
+                catch (Exception)
+                {
+                    MessageBox.Show(Constantes.MensajeErrorInsertarNota, Constantes.MensajeCabeceraError, MessageBoxButtons.OK);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Elimina la nota de la pestaña seleccionada
+        /// </summary>
+        public void eliminarNotaSeleccionada()
+        {
+            if (this.SelectedTab == null)
+                MessageBox.Show(Constantes.MensajeErrorNotaNoSeleccionada, Constantes.MensajeCabeceraError, MessageBoxButtons.OK);
+            else
+            {
+                Notas.delNota(this.SelectedTab.Text);
+                this.TabPages.Remove(this.SelectedTab);
+            }
+        }
+
+        /// <summary>
+        /// Guarda en la lista de notas el texto de cada pestaña
+        /// </summary>
+        public void obtenerNotas()
+        {
+            try
+            {
+                foreach (TabPage pestana in this.TabPages)
+                    Notas.cambiarNota(pestana.Text, pestana.Controls[0].Text);
+            }
+            catch (Exception)
+            {
+                MessageBox.Show(Constantes.MensajeErrorObtenerNotas, Constantes.MensajeCabeceraError, MessageBoxButtons.OK);
+            }
+        }
+
+        /// <summary>
+        /// Añade una pestaña con una caja de texto multilínea para la nota
+        /// </summary>
+        private TabPage agregarPestana(string nombre, string texto)
+        {
+            TabPage pestana = new TabPage(nombre);
+            TextBox textoNota = new TextBox();
+            textoNota.Multiline = true;
+            textoNota.ScrollBars = ScrollBars.Both;
+            textoNota.Dock = DockStyle.Fill;
+            textoNota.Text = texto;
+            pestana.Controls.Add(textoNota);
+            this.TabPages.Add(pestana);
+            return pestana;
+        }
+    }
+}
