@@ -1,7 +1,5 @@
 using System;
-using System.Diagnostics;
 using System.IO;
-using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using InterfazGrafico.LibreriaClases;
@@ -16,15 +14,8 @@ namespace InterfazGrafico.Tests
     /// un proyecto, se rellena su formulario y se acepta; se vuelve a abrir (lee el fichero) y se acepta otra vez, y el
     /// fichero de parámetros resultante se ejecuta con su consola.
     /// </summary>
-    public class ComponentesDatosTests : IDisposable
+    public class ComponentesDatosTests : PruebaProyecto
     {
-        readonly string d = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
-
-        public void Dispose()
-        {
-            CerrarTodo();
-        }
-
         [Fact]
         public void LeerDatosXmlEscribeLosRegistrosConLaEstructura()
         {
@@ -57,8 +48,7 @@ namespace InterfazGrafico.Tests
                 g[2, 0].Value = "Descendente";
                 g[1, 0].Value = true;
             });
-            Pulsar(claves, "Aceptar");
-            Esperar(() => !claves.Visible, "el cierre de las claves");
+            Aceptar(claves);
             Ejecutar(control, f, "ConsolaOrdenarDatos");
             Assert.Equal(new[] { "B02ANA   ", "C03JUAN  ", "A01JUAN  " }, File.ReadAllLines(d + "/salida.txt"));
         }
@@ -128,8 +118,7 @@ namespace InterfazGrafico.Tests
                 g[1, fila].Value = "n";
                 g[2, fila].Value = "n";
             });
-            Pulsar(t, "Aceptar");
-            Esperar(() => !t.Visible, "el cierre de las transformaciones");
+            Aceptar(t);
             EnHilo(() =>
             {
                 // Al desplegarse, la lista de campos se toma de la estructura de salida elegida
@@ -144,45 +133,8 @@ namespace InterfazGrafico.Tests
         [Fact]
         public void AnalizarDatosSeparaPorTabuladorYEspacioYRellenaLosAlias()
         {
-            Estructura("e", "d", 12);
-            Estructura("s", "d", 12, "v", 6, "n", 6);
-            File.WriteAllText(d + "/entrada.txt", "Calle\tMayor \nPLAZA SOL   \n");
-            File.WriteAllText(d + "/datos.xml", "<DefinicionDatos><dato><tipo>Valor</tipo><valor>CALLE</valor><tag>VIA</tag><valor_salida>C/</valor_salida><otros_tags/></dato></DefinicionDatos>");
-            File.WriteAllText(d + "/registros.xml", "<DefinicionRegistros><registro><formato>VIA_0 PALABRA_0</formato><lista_alias><alias><nombre>via</nombre><salida><campo>VIA_0</campo></salida></alias>"
-                + "<alias><nombre>nom</nombre><salida><campo>PALABRA_0</campo></salida></alias></lista_alias></registro></DefinicionRegistros>");
-            var (control, f) = Insertar<FormAnalizarDatos>(new[] { "Estandarización", "Analizar Datos" }, "e", "s");
-            Rellenar(f, "e", "s");
-            EnHilo(() =>
-            {
-                Campo<TextBox>(f, "textBoxDefinicionDatos").Text = d + "/datos.xml";
-                Campo<TextBox>(f, "textBoxDefinicionRegistros").Text = d + "/registros.xml";
-                Campo<TextBox>(f, "textBoxSalidaDatos").Text = d + "/palabras.xml";
-                Campo<TextBox>(f, "textBoxSalidaRegistros").Text = d + "/patrones.xml";
-            });
-            PulsarEnSuPestana(f, "Establecer Campos Analizar");
-            FormEstablecerClaves campos = Esperar<FormEstablecerClaves>();
-            EnHilo(() => Campo<DataGridView>(campos, "dataGridViewCampos")[1, 0].Value = true);
-            Pulsar(campos, "Aceptar");
-            Esperar(() => !campos.Visible, "el cierre de los campos");
-            PulsarEnSuPestana(f, "Asignar campos");
-            FormEstablecerAlias alias = Esperar<FormEstablecerAlias>();
-            EnHilo(() =>
-            {
-                DataGridView g = Campo<DataGridView>(alias, "dataGridViewCampos");
-                g.Rows.Add("via", "v");
-                g.Rows.Add("nom", "n");
-            });
-            Pulsar(alias, "Aceptar");
-            Esperar(() => !alias.Visible, "el cierre de los alias");
-            PulsarEnSuPestana(f, "Establecer caracteres separadores");
-            FormEstablecerListas separadores = Esperar<FormEstablecerListas>();
-            EnHilo(() =>
-            {
-                Campo<DataGridView>(separadores, "dataGridViewDatos").Rows.Add("\\t");
-                Campo<DataGridView>(separadores, "dataGridViewDatos").Rows.Add("' '");
-            });
-            Pulsar(separadores, "Aceptar");
-            Esperar(() => !separadores.Visible, "el cierre de los separadores");
+            var (control, f) = AnalizarDatos("Calle\tMayor \nPLAZA SOL   \n", "PALABRA_0");
+            Rejilla<FormEstablecerListas>(f, "Establecer caracteres separadores", "dataGridViewDatos", g => { g.Rows.Add("\\t"); g.Rows.Add("' '"); });
             Ejecutar(control, f, "ConsolaAnalizarDatos");
             Assert.Equal(new[] { "Calle\tMayor C/    MAYOR ", "PLAZA SOL               " }, File.ReadAllLines(d + "/salida.txt"));
         }
@@ -217,95 +169,14 @@ namespace InterfazGrafico.Tests
             Assert.Contains("Error al ejecutar la función", Ejecutar(seleccionar, g, "ConsolaBDSelect", false));
         }
 
-        FormPrincipal principal;
-        FormProyecto proyecto;
-
-        /// <summary>
-        /// Crea (la primera vez) un proyecto con las estructuras indicadas (nombre = fichero d/nombre.xml), inserta el
-        /// componente por el menú Insertar y abre su formulario desde el menú del componente.
-        /// </summary>
-        (ControlBase, T) Insertar<T>(string[] menu, params string[] estructuras) where T : Form
-        {
-            if (principal == null)
-            {
-                principal = EnHilo(() => { FormPrincipal p = new FormPrincipal(); p.Show(); return p; });
-                proyecto = EnHilo(() =>
-                {
-                    FormProyecto p = new FormProyecto(principal, "Proyecto Vacío", d + "\\proyecto\\proyecto.prj");
-                    p.Show();
-                    foreach (string e in estructuras) p.Proy.agregarEstructura(e, d + "/" + e + ".xml");
-                    return p;
-                });
-            }
-            int n = EnHilo(() => proyecto.Proy.Componentes.obtenerListaControles().Count);
-            Interfaz.Menu(principal, new[] { "Insertar" }.Concat(menu).ToArray());
-            Esperar(() => proyecto.Proy.Componentes.obtenerListaControles().Count == n + 1, "el componente");
-            ControlBase control = EnHilo(() => proyecto.Proy.Componentes.obtenerListaControles()[n]);
-            return (control, Abrir<T>(control));
-        }
-
-        static T Abrir<T>(ControlBase control) where T : Form
-        {
-            Iniciar(() => control.Imagen.ContextMenuStrip.Items.OfType<ToolStripMenuItem>().First(i => i.Text == "Abrir").PerformClick());
-            return Esperar<T>();
-        }
-
-        static void Aceptar(Form f)
-        {
-            Pulsar(f, "Aceptar");
-            Esperar(() => !f.Visible, "el cierre del formulario");
-        }
-
         /// <summary>
         /// Acepta el formulario, lo vuelve a abrir y lo acepta otra vez, de modo que el fichero que llega a la consola es
         /// el que escribe el formulario cargado desde el primero; ejecuta la consola y devuelve lo que escribe en errores.
         /// </summary>
         static string Ejecutar<T>(ControlBase control, T f, string consola, bool correcta = true) where T : Form
         {
-            Aceptar(f);
-            Aceptar(Abrir<T>(control));
-            string raiz = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(raiz, "Estructuras.slnx")))
-                raiz = Path.GetDirectoryName(raiz.TrimEnd('/'));
-            ProcessStartInfo inicio = new ProcessStartInfo("mono", "\"" + raiz + "/bin/" + consola + ".exe\" \"" + control.Tipo.FicheroConfiguracion + "\"") { UseShellExecute = false, RedirectStandardError = true };
-            inicio.EnvironmentVariables["MONO_IOMAP"] = "all";
-            using (Process proceso = Process.Start(inicio))
-            {
-                string error = proceso.StandardError.ReadToEnd();
-                proceso.WaitForExit();
-                Assert.True((proceso.ExitCode == 0) == correcta, error);
-                return error;
-            }
-        }
-
-        /// <summary>Muestra la pestaña en la que está el botón y lo pulsa.</summary>
-        static void PulsarEnSuPestana(Form f, string texto)
-        {
-            EnHilo(() =>
-            {
-                for (Control c = Todos(f).OfType<Button>().First(b => b.Text == texto); c != null; c = c.Parent)
-                    if (c is TabPage p) ((TabControl)p.Parent).SelectedTab = p;
-            });
-            Pulsar(f, texto);
-        }
-
-        void Rellenar(FormBaseEntradaSalida f, string entrada, string salida)
-        {
-            EnHilo(() =>
-            {
-                f.textBoxEntrada.Text = d + "/entrada.txt";
-                f.textBoxSalida.Text = d + "/salida.txt";
-                f.comboBoxEstructuraEntrada.SelectedItem = entrada;
-                f.comboBoxEstructuraSalida.SelectedItem = salida;
-            });
-        }
-
-        void Estructura(string nombre, params object[] campos)
-        {
-            string xml = "";
-            for (int i = 0, posicion = 0; i < campos.Length; posicion += (int)campos[i + 1], i += 2)
-                xml += "<campo><nombre>" + campos[i] + "</nombre><posicion_inicial>" + posicion + "</posicion_inicial><longitud>" + campos[i + 1] + "</longitud></campo>";
-            File.WriteAllText(d + "/" + nombre + ".xml", "<Estructura><nombre>" + nombre + "</nombre><campos>" + xml + "</campos></Estructura>");
+            AceptarDosVeces(control, f);
+            return Consola(consola, control, correcta);
         }
     }
 }

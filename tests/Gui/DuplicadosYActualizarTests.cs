@@ -1,9 +1,6 @@
-using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using InterfazGrafico.LibreriaClases;
 using InterfazGrafico.LibreriaClases.Formularios;
 using Xunit;
 using static InterfazGrafico.Tests.Interfaz;
@@ -15,15 +12,8 @@ namespace InterfazGrafico.Tests
     /// formulario, y el fichero de parámetros que escribe se ejecuta con su consola. Las reglas y patrones se editan con el
     /// editor de reglas de búsqueda.
     /// </summary>
-    public class DuplicadosYActualizarTests : IDisposable
+    public class DuplicadosYActualizarTests : PruebaProyecto
     {
-        readonly string d = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
-
-        public void Dispose()
-        {
-            CerrarTodo();
-        }
-
         [Fact]
         public void BuscarDuplicadosMarcaLosQueCumplenLasReglasDelEditor()
         {
@@ -33,7 +23,7 @@ namespace InterfazGrafico.Tests
             var (control, f) = Insertar<FormBuscarDuplicados>(new[] { "Estandarización", "Buscar duplicados", "Una fuente" }, "e", "s");
             Rellenar(f, "e", "s", "id", "clave");
 
-            Boton(f, "buttonReglasBusqueda");
+            Pulsar(Campo<Button>(f, "buttonReglasBusqueda"));
             FormReglasBusquedaDuplicados editor = Esperar<FormReglasBusquedaDuplicados>();
             Pulsar(editor, "Nueva");
             FormDefinicionRegla regla = Esperar<FormDefinicionRegla>();
@@ -44,14 +34,13 @@ namespace InterfazGrafico.Tests
                 Campo<ComboBox>(regla, "comboBoxCampoOrigen").SelectedItem = "nombre";
                 Campo<ComboBox>(regla, "comboBoxCampoDestino").SelectedItem = "nombre";
             });
-            Pulsar(regla, "Aceptar");
-            Esperar(() => !regla.Visible, "el cierre de la regla");
+            Aceptar(regla);
             AceptarPatron(editor, "DUP", "mismo_nombre");
 
             Ventana(f, "buttonVentana", "grupo");
-            Aceptar(control, f);
+            AceptarDosVeces(control, f);
 
-            Consola("ConsolaBuscarDuplicados", control.Tipo.FicheroConfiguracion);
+            Consola("ConsolaBuscarDuplicados", control);
             Assert.Equal(new[] { "A01JUAN  DUP02", "A02JUAN  DUP01", "A03PEDRO      ", "B04LUIS       " }, File.ReadAllLines(d + "/salida.txt"));
         }
 
@@ -73,14 +62,14 @@ namespace InterfazGrafico.Tests
             });
             Rellenar(f, "e", "s", "cod", "clave");
 
-            Boton(f, "buttonReglasBusqueda");
+            Pulsar(Campo<Button>(f, "buttonReglasBusqueda"));
             AceptarPatron(Esperar<FormReglasBusquedaDuplicados>(), "DUP", "mismo_nombre");
 
             Ventana(f, "buttonVentana", "grupo");
             Ventana(f, "buttonVentanaTabla", "grupo");
-            Aceptar(control, f);
+            AceptarDosVeces(control, f);
 
-            Consola("ConsolaBuscarDuplicadosConTabla", control.Tipo.FicheroConfiguracion);
+            Consola("ConsolaBuscarDuplicadosConTabla", control);
             Assert.Equal(new[] { "A01JUAN  DUPT1", "A02LUIS       " }, File.ReadAllLines(d + "/salida.txt"));
         }
 
@@ -98,7 +87,7 @@ namespace InterfazGrafico.Tests
                 f.textBoxSalida.Text = d + "/salida.txt";
             });
 
-            Boton(f, "buttonNuevaTabla");
+            Pulsar(Campo<Button>(f, "buttonNuevaTabla"));
             FormEstablecerActualizaciones tabla = Esperar<FormEstablecerActualizaciones>();
             EnHilo(() =>
             {
@@ -107,65 +96,25 @@ namespace InterfazGrafico.Tests
                 Fila(Campo<DataGridView>(tabla, "dataGridViewClaves"), "id").Cells[1].Value = "id";
                 Fila(Campo<DataGridView>(tabla, "dataGridViewDestino"), "ciudad").Cells[1].Value = "ciudad";
             });
-            Pulsar(tabla, "Aceptar");
-            Esperar(() => !tabla.Visible, "el cierre de la tabla");
-            Aceptar(control, f);
+            Aceptar(tabla);
+            AceptarDosVeces(control, f);
 
-            Consola("ConsolaActualizarDatos", control.Tipo.FicheroConfiguracion);
+            Consola("ConsolaActualizarDatos", control);
             Assert.Equal(new[] { "01JUAN MADRID", "03LUIS       ", "02ANA  LUGO  " }, File.ReadAllLines(d + "/salida.txt"));
-        }
-
-        /// <summary>
-        /// Crea un proyecto con las estructuras indicadas (nombre = fichero d/nombre.xml), inserta el componente por el
-        /// menú Insertar y abre su formulario desde el menú del componente.
-        /// </summary>
-        (ControlBase, T) Insertar<T>(string[] menu, params string[] estructuras) where T : Form
-        {
-            FormPrincipal principal = EnHilo(() => { FormPrincipal p = new FormPrincipal(); p.Show(); return p; });
-            FormProyecto proyecto = EnHilo(() =>
-            {
-                FormProyecto p = new FormProyecto(principal, "Proyecto Vacío", d + "\\proyecto\\proyecto.prj");
-                p.Show();
-                foreach (string e in estructuras) p.Proy.agregarEstructura(e, d + "/" + e + ".xml");
-                return p;
-            });
-            Interfaz.Menu(principal, new[] { "Insertar" }.Concat(menu).ToArray());
-            Esperar(() => proyecto.Proy.Componentes.obtenerListaControles().Count == 1, "el componente");
-            ControlBase control = EnHilo(() => proyecto.Proy.Componentes.obtenerListaControles()[0]);
-            return (control, Abrir<T>(control));
-        }
-
-        static T Abrir<T>(ControlBase control) where T : Form
-        {
-            Iniciar(() => control.Imagen.ContextMenuStrip.Items.OfType<ToolStripMenuItem>().First(i => i.Text == "Abrir").PerformClick());
-            return Esperar<T>();
-        }
-
-        /// <summary>Acepta el formulario, lo vuelve a abrir (lee su fichero de parámetros) y lo acepta otra vez.</summary>
-        static void Aceptar<T>(ControlBase control, T f) where T : Form
-        {
-            Pulsar(f, "Aceptar");
-            Esperar(() => !f.Visible, "el cierre del formulario");
-            T otra = Abrir<T>(control);
-            Pulsar(otra, "Aceptar");
-            Esperar(() => !otra.Visible, "el cierre del formulario");
         }
 
         void Rellenar(FormBaseEntradaSalida f, string entrada, string salida, string campoOrigen, string campoDestino)
         {
+            Rellenar(f, entrada, salida);
             EnHilo(() =>
             {
-                f.textBoxEntrada.Text = d + "/entrada.txt";
-                f.textBoxSalida.Text = d + "/salida.txt";
-                f.comboBoxEstructuraEntrada.SelectedItem = entrada;
-                f.comboBoxEstructuraSalida.SelectedItem = salida;
                 Campo<TextBox>(f, "textBoxFicheroReglas").Text = d + "/reglas.xml";
                 Campo<TextBox>(f, "textBoxFicheroPatrones").Text = d + "/patrones.xml";
                 Campo<ComboBox>(f, "comboBoxCampoOrigen").SelectedItem = campoOrigen;
                 Campo<ComboBox>(f, "comboBoxCampoDestino").SelectedItem = campoDestino;
             });
             // El tipo 0 es el de los registros sin duplicado; el 1 escribe el nombre del patrón en "marca"
-            Boton(f, "buttonTiposPatrones");
+            Pulsar(Campo<Button>(f, "buttonTiposPatrones"));
             FormTiposPatrones tipos = Esperar<FormTiposPatrones>();
             EnHilo(() =>
             {
@@ -175,64 +124,27 @@ namespace InterfazGrafico.Tests
                 g[1, 0].Value = "marca";
                 g[1, 1].Value = "marca";
             });
-            Pulsar(tipos, "Aceptar");
-            Esperar(() => !tipos.Visible, "el cierre de los tipos de patrones");
+            Aceptar(tipos);
         }
 
         /// <summary>Añade en el editor un patrón de tipo 1 que exige un 100 en la regla y guarda los ficheros.</summary>
         static void AceptarPatron(FormReglasBusquedaDuplicados editor, string patron, string regla)
         {
             EnHilo(() => Campo<DataGridView>(editor, "dataGridViewPatrones").Rows.Add(patron, "1", regla, "=", "100"));
-            Pulsar(editor, "Aceptar");
-            Esperar(() => !editor.Visible, "el cierre del editor");
+            Aceptar(editor);
         }
 
         static void Ventana(Form f, string boton, string campo)
         {
-            Boton(f, boton);
+            Pulsar(Campo<Button>(f, boton));
             FormEstablecerClaves claves = Esperar<FormEstablecerClaves>();
             EnHilo(() => Fila(Campo<DataGridView>(claves, "dataGridViewCampos"), campo).Cells[1].Value = true);
-            Pulsar(claves, "Aceptar");
-            Esperar(() => !claves.Visible, "el cierre de las claves");
-        }
-
-        /// <summary>Pulsa un botón del formulario tras mostrar la pestaña en la que está, como haría el usuario.</summary>
-        static void Boton(Form f, string boton)
-        {
-            Iniciar(() =>
-            {
-                Button b = Campo<Button>(f, boton);
-                ((TabControl)b.Parent.Parent).SelectedTab = (TabPage)b.Parent;
-                b.PerformClick();
-            });
+            Aceptar(claves);
         }
 
         static DataGridViewRow Fila(DataGridView g, string campo)
         {
             return g.Rows.Cast<DataGridViewRow>().First(r => campo.Equals(r.Cells[0].Value));
-        }
-
-        void Estructura(string nombre, params object[] campos)
-        {
-            string xml = "";
-            for (int i = 0, posicion = 0; i < campos.Length; posicion += (int)campos[i + 1], i += 2)
-                xml += "<campo><nombre>" + campos[i] + "</nombre><posicion_inicial>" + posicion + "</posicion_inicial><longitud>" + campos[i + 1] + "</longitud></campo>";
-            File.WriteAllText(d + "/" + nombre + ".xml", "<Estructura><nombre>" + nombre + "</nombre><campos>" + xml + "</campos></Estructura>");
-        }
-
-        static void Consola(string consola, string parametros)
-        {
-            string raiz = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(raiz, "Estructuras.slnx")))
-                raiz = Path.GetDirectoryName(raiz.TrimEnd('/'));
-            ProcessStartInfo inicio = new ProcessStartInfo("mono", "\"" + raiz + "/bin/" + consola + ".exe\" \"" + parametros + "\"") { UseShellExecute = false, RedirectStandardError = true };
-            inicio.EnvironmentVariables["MONO_IOMAP"] = "all";
-            using (Process proceso = Process.Start(inicio))
-            {
-                string error = proceso.StandardError.ReadToEnd();
-                proceso.WaitForExit();
-                Assert.True(proceso.ExitCode == 0, error);
-            }
         }
     }
 }

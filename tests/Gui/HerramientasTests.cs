@@ -14,35 +14,15 @@ namespace InterfazGrafico.Tests
     /// Proceso por lotes de un proyecto y las herramientas del menú Herramientas: ver datos (con su filtro), ver
     /// estadísticas y la comparación de las funciones de duplicados.
     /// </summary>
-    public class HerramientasTests : IDisposable
+    public class HerramientasTests : PruebaProyecto
     {
-        readonly string d = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
-
-        public void Dispose()
-        {
-            CerrarTodo();
-        }
-
-        static FormPrincipal AbrirPrincipal()
-        {
-            return EnHilo(() => { FormPrincipal p = new FormPrincipal(); p.Show(); return p; });
-        }
-
         [Fact]
         public void ProcesoPorLotesEscribeLosPasosElegidosEnOrden()
         {
-            FormPrincipal principal = AbrirPrincipal();
-            string carpeta = d + "\\lotes";
-            FormProyecto proyecto = EnHilo(() =>
-            {
-                FormProyecto p = new FormProyecto(principal, "Proyecto Vacío", carpeta + "\\lotes.prj");
-                p.Show();
-                p.Proy.RutaAplicaciones = "C:\\apps";
-                return p;
-            });
-            Interfaz.Menu(principal, "Insertar", "Estandarización", "Leer", "Delimitado");
-            Interfaz.Menu(principal, "Insertar", "Otras utilidades", "Ordenar Datos");
-            Esperar(() => proyecto.Proy.Componentes.obtenerListaControles().Count == 2, "los componentes");
+            FormProyecto proyecto = Proyecto("lotes");
+            EnHilo(() => proyecto.Proy.RutaAplicaciones = "C:\\apps");
+            Insertar(proyecto, "Estandarización", "Leer", "Delimitado");
+            Insertar(proyecto, "Otras utilidades", "Ordenar Datos");
 
             Interfaz.Menu(principal, "Proyecto", "Crear proceso por lotes");
             FormCrearAplicacion dialogo = Esperar<FormCrearAplicacion>();
@@ -61,7 +41,7 @@ namespace InterfazGrafico.Tests
             Pulsar(dialogo, "Aceptar");
             Assert.Equal(Constantes.MensajeAplicacionGeneradaCorrectamente, ResponderMensaje());
 
-            string config = carpeta + "\\config\\";
+            string config = d + "\\lotes\\config\\";
             Assert.Equal("rem Proceso creado automaticamente por V-Data\n\n\n"
                 + "rem Ordenar Datos\n\"C:\\apps\\ConsolaOrdenarDatos.exe\" \"" + config + "ordenar_datos.cfg\"\n\n"
                 + "if not %ERRORLEVEL% == 0 exit 1\n\n\n"
@@ -73,13 +53,8 @@ namespace InterfazGrafico.Tests
         [Fact]
         public void VerDatosSeparaLosRegistrosYLosFiltra()
         {
-            File.WriteAllText(d + "/e.xml", "<Estructura><nombre>e</nombre><campos>"
-                + "<campo><nombre>id</nombre><posicion_inicial>0</posicion_inicial><longitud>2</longitud></campo>"
-                + "<campo><nombre>nombre</nombre><posicion_inicial>2</posicion_inicial><longitud>5</longitud></campo>"
-                + "<campo><nombre>edad</nombre><posicion_inicial>7</posicion_inicial><longitud>3</longitud></campo>"
-                + "</campos></Estructura>");
+            Estructura("e", "id", 2, "nombre", 5, "edad", 3);
             File.WriteAllText(d + "/datos.txt", "01ANA    9\n02LUIS  40\n03EVA  120\n");
-            FormPrincipal principal = AbrirPrincipal();
             Interfaz.Menu(principal, "Herramientas", "Ver datos");
             FormSeleccionarDatosYEstructura dialogo = Esperar<FormSeleccionarDatosYEstructura>();
             EnHilo(() =>
@@ -123,15 +98,12 @@ namespace InterfazGrafico.Tests
         [Fact]
         public void VerEstadisticasMuestraElFicheroDeCrearEstadisticas()
         {
-            File.WriteAllText(d + "/e.xml", "<Estructura><nombre>e</nombre><campos>"
-                + "<campo><nombre>sexo</nombre><posicion_inicial>0</posicion_inicial><longitud>1</longitud></campo>"
-                + "</campos></Estructura>");
+            Estructura("e", "sexo", 1);
             Estructuras.Estructura.Estructura formato = new Estructuras.Estructura.Estructura(d + "/e.xml");
             Dictionary<string, string> reglas = new Dictionary<string, string> { { "hombres", "sexo = 'H'" }, { "mujeres", "sexo = 'M'" } };
             Estructuras.Estadisticas.Estadisticas.CrearEstadisticas(new StringReader("H\nM\nM\nM\n"), TextWriter.Null,
                 d + "/estadisticas.xml", true, "censo", reglas, formato, formato);
 
-            FormPrincipal principal = AbrirPrincipal();
             Interfaz.Menu(principal, "Herramientas", "Ver estadísticas");
             FormVerEstadisticas ver = Esperar<FormVerEstadisticas>();
             Pulsar(ver, "...");
@@ -145,7 +117,6 @@ namespace InterfazGrafico.Tests
         [Fact]
         public void HerramientaComparacionDaElResultadoDeLaFuncion()
         {
-            FormPrincipal principal = AbrirPrincipal();
             Interfaz.Menu(principal, "Herramientas", "Funciones duplicados");
             FormHerramientaComparacion herramienta = Esperar<FormHerramientaComparacion>();
             EnHilo(() =>

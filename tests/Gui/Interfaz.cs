@@ -143,18 +143,40 @@ namespace InterfazGrafico.Tests
                     yield return c;
         }
 
-        /// <summary>Pulsa el botón del formulario con ese texto (lo lanza con Iniciar, por si abre un diálogo).</summary>
+        /// <summary>Pulsa el botón del formulario con ese texto tras mostrar su pestaña (con Iniciar, por si abre un diálogo).</summary>
         public static void Pulsar(Form formulario, string texto)
         {
-            Iniciar(() => EnHiloPulsar(formulario, texto));
+            Iniciar(() => Mostrar(Todos(formulario).OfType<Button>().First(b => b.Text.Replace("&", "") == texto)).PerformClick());
         }
 
-        static void EnHiloPulsar(Form formulario, string texto)
+        /// <summary>Pulsa el botón (p. ej. leído con Campo) como Pulsar(formulario, texto).</summary>
+        public static void Pulsar(Button boton)
         {
-            Todos(formulario).OfType<Button>().First(b => b.Text.Replace("&", "") == texto).PerformClick();
+            Iniciar(() => Mostrar(boton).PerformClick());
         }
 
-        /// <summary>Pulsa la opción de menú con ese camino de textos (sin '&amp;'), p. ej. "Archivo", "Nuevo".</summary>
+        /// <summary>Muestra las pestañas que contienen el botón, como haría el usuario (Mono no pulsa un botón oculto).</summary>
+        static Button Mostrar(Button boton)
+        {
+            for (Control c = boton; c != null; c = c.Parent)
+                if (c is TabPage pestana) ((TabControl)pestana.Parent).SelectedTab = pestana;
+            return boton;
+        }
+
+        /// <summary>Pulsa Aceptar en el formulario y espera a que se cierre.</summary>
+        public static void Aceptar(Form formulario)
+        {
+            Pulsar(formulario, "Aceptar");
+            EsperarCierre(formulario);
+        }
+
+        /// <summary>Espera a que el formulario se cierre y acabe su bucle modal (Mono pone Modal a false al salir de él).</summary>
+        public static void EsperarCierre(Form formulario)
+        {
+            Esperar(() => !formulario.Visible && !formulario.Modal, "el cierre de " + formulario.GetType().Name);
+        }
+
+        /// <summary>Pulsa la opción de menú con ese camino de textos (sin '&amp;'), p. ej. "Archivo", "Nuevo", saltando las que no tienen texto.</summary>
         public static void Menu(Form formulario, params string[] camino)
         {
             Iniciar(() =>
@@ -163,7 +185,7 @@ namespace InterfazGrafico.Tests
                 ToolStripMenuItem item = null;
                 foreach (string texto in camino)
                 {
-                    item = items.OfType<ToolStripMenuItem>().First(i => i.Text.Replace("&", "") == texto);
+                    item = items.OfType<ToolStripMenuItem>().First(i => i.Text != null && i.Text.Replace("&", "") == texto);
                     items = item.DropDownItems;
                 }
                 item.PerformClick();

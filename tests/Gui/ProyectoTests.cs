@@ -13,44 +13,11 @@ namespace InterfazGrafico.Tests
     /// <summary>
     /// Ventana principal, proyecto nuevo, notas, comentarios e importación de estructuras, manejados desde los menús.
     /// </summary>
-    public class ProyectoTests : IDisposable
+    public class ProyectoTests : PruebaProyecto
     {
-        readonly string directorio = Path.Combine(Path.GetTempPath(), "gui_proyecto_" + Guid.NewGuid().ToString("N"));
-
-        public ProyectoTests()
-        {
-            Directory.CreateDirectory(directorio);
-        }
-
-        public void Dispose()
-        {
-            Interfaz.CerrarTodo();
-            Directory.Delete(directorio, true);
-        }
-
-        static FormPrincipal AbrirPrincipal()
-        {
-            return Interfaz.EnHilo(() => { FormPrincipal principal = new FormPrincipal(); principal.Show(); return principal; });
-        }
-
-        /// <summary>Proyecto ▸ Nuevo, rellenando el diálogo como un usuario.</summary>
-        FormProyecto CrearProyecto(FormPrincipal principal, string nombre)
-        {
-            Interfaz.Menu(principal, "Proyecto", "Nuevo");
-            FormNuevoProyecto dialogo = Interfaz.Esperar<FormNuevoProyecto>();
-            Interfaz.EnHilo(() =>
-            {
-                Interfaz.Campo<TextBox>(dialogo, "textBoxNombre").Text = nombre;
-                Interfaz.Campo<TextBox>(dialogo, "textBoxDirectorio").Text = directorio;
-            });
-            Interfaz.Pulsar(dialogo, "Aceptar");
-            return Interfaz.Esperar<FormProyecto>(f => f.Text == nombre);
-        }
-
         [Fact]
         public void PrincipalAbreConSusMenusYAcercaDe()
         {
-            FormPrincipal principal = AbrirPrincipal();
             string[] menus = Interfaz.EnHilo(() => principal.MainMenuStrip.Items.OfType<ToolStripMenuItem>()
                 .Where(i => i.Available).Select(i => i.Text).ToArray());
             Assert.Equal(new[] { "Proyecto", "Estructuras", "Configuración", "Herramientas", "Ayuda" }, menus);
@@ -63,15 +30,14 @@ namespace InterfazGrafico.Tests
         [Fact]
         public void NuevoProyectoVacioCreaCarpetasYPrj()
         {
-            FormPrincipal principal = AbrirPrincipal();
             Interfaz.Menu(principal, "Proyecto", "Nuevo");
             FormNuevoProyecto sinNombre = Interfaz.Esperar<FormNuevoProyecto>();
             Interfaz.Pulsar(sinNombre, "Aceptar");
             Assert.Equal(Constantes.MensajeNombreProyectoNoValido, Interfaz.ResponderMensaje());
             Interfaz.EnHilo(() => sinNombre.Close());
 
-            CrearProyecto(principal, "demo");
-            string carpeta = Path.Combine(directorio, "demo");
+            Nuevo("demo");
+            string carpeta = Path.Combine(d, "demo");
             foreach (string subcarpeta in new[] { "bin", "config", "datos", "estr" })
                 Assert.True(Directory.Exists(Path.Combine(carpeta, subcarpeta)), subcarpeta);
             XmlDocument prj = new XmlDocument();
@@ -84,8 +50,7 @@ namespace InterfazGrafico.Tests
         [Fact]
         public void NotaNuevaSeGuardaEnElPrj()
         {
-            FormPrincipal principal = AbrirPrincipal();
-            CrearProyecto(principal, "notas");
+            Nuevo("notas");
             Interfaz.Menu(principal, "Herramientas", "Ver notas");
             FormVerNotas notas = Interfaz.Esperar<FormVerNotas>();
             FormNombreNota nombre = null;
@@ -107,7 +72,7 @@ namespace InterfazGrafico.Tests
             });
             Interfaz.Menu(principal, "Proyecto", "Guardar");
 
-            string prj = Path.Combine(directorio, "notas", "notas.prj");
+            string prj = Path.Combine(d, "notas", "notas.prj");
             Interfaz.Esperar(() => File.ReadAllText(prj).Contains("Revisar"), "la nota en el proyecto");
             XmlDocument documento = new XmlDocument();
             documento.Load(prj);
@@ -118,8 +83,7 @@ namespace InterfazGrafico.Tests
         [Fact]
         public void ComentarioSeAgregaAlProyecto()
         {
-            FormPrincipal principal = AbrirPrincipal();
-            FormProyecto proyecto = CrearProyecto(principal, "comentario");
+            FormProyecto proyecto = Nuevo("comentario");
             Interfaz.Menu(principal, "Insertar", "Comentario");
             FormComentario dialogo = Interfaz.Esperar<FormComentario>();
             Interfaz.EnHilo(() => dialogo.textBoxComentario.Text = "Revisar la entrada");
@@ -133,9 +97,8 @@ namespace InterfazGrafico.Tests
         [Fact]
         public void EstructuraSeImportaDesdeFicheroDelimitado()
         {
-            string datos = Path.Combine(directorio, "clientes.txt");
+            string datos = Path.Combine(d, "clientes.txt");
             File.WriteAllText(datos, "ID;NOMBRE\n7;Ana\n123;Bo\n");
-            FormPrincipal principal = AbrirPrincipal();
             Interfaz.Menu(principal, "Estructuras", "Crear Estructura");
             FormEstructura estructura = Interfaz.Esperar<FormEstructura>();
             Interfaz.Iniciar(() => Interfaz.Campo<ToolStripMenuItem>(estructura, "desdeFicheroToolStripMenuItem").PerformClick());
@@ -148,6 +111,32 @@ namespace InterfazGrafico.Tests
                 .Select(f => f.Cells[0].Value + " " + f.Cells[1].Value + " " + f.Cells[2].Value).ToArray();
             Interfaz.Esperar(() => campos().Length == 2, "los campos importados");
             Assert.Equal(new[] { "ID 0 3", "NOMBRE 3 6" }, Interfaz.EnHilo(campos));
+        }
+
+        [Fact]
+        public void CadaTipoDeComponenteSeInsertaSeAbreYGuardaSuFichero()
+        {
+            FormProyecto p = Proyecto("tipos");
+            ToolStripMenuItem[] tipos = Interfaz.EnHilo(() => Hojas(principal.MainMenuStrip.Items.OfType<ToolStripMenuItem>().First(i => i.Text == "Insertar"))
+                .Where(i => i.Text != "Comentario").ToArray());
+            Assert.Equal(22, tipos.Length);
+            foreach (ToolStripMenuItem tipo in tipos)
+            {
+                int n = Interfaz.EnHilo(() => p.Proy.Componentes.obtenerListaControles().Count);
+                Interfaz.Iniciar(() => tipo.PerformClick());
+                Interfaz.Esperar(() => p.Proy.Componentes.obtenerListaControles().Count == n + 1, tipo.Text);
+                var control = Interfaz.EnHilo(() => p.Proy.Componentes.obtenerListaControles()[n]);
+                Contexto(control, "Abrir");
+                Interfaz.Aceptar(Interfaz.Esperar<Form>(f => f.Modal && f != principal));
+                Assert.True(File.Exists(control.Tipo.FicheroConfiguracion.Replace('\\', '/')), tipo.Text);
+            }
+        }
+
+        static System.Collections.Generic.IEnumerable<ToolStripMenuItem> Hojas(ToolStripMenuItem menu)
+        {
+            foreach (ToolStripMenuItem item in menu.DropDownItems.OfType<ToolStripMenuItem>())
+                foreach (ToolStripMenuItem hoja in item.DropDownItems.Count == 0 ? new[] { item } : Hojas(item))
+                    yield return hoja;
         }
     }
 }

@@ -14,16 +14,8 @@ namespace InterfazGrafico.Tests
     /// Trabajos del proyecto de principio a fin desde la ventana principal: guardar y abrir, ejecutar un componente y
     /// un flujo, el asistente, la plantilla, las estructuras del proyecto y la ruta de las aplicaciones de config.xml.
     /// </summary>
-    public class TrabajosProyectoTests : IDisposable
+    public class TrabajosProyectoTests : PruebaProyecto
     {
-        readonly string d = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
-        readonly FormPrincipal principal = AbrirPrincipal();
-
-        public void Dispose()
-        {
-            CerrarTodo();
-        }
-
         [Fact]
         public void ProyectoGuardadoSeAbreConComponentesEnlaceComentarioYEstructura()
         {
@@ -65,10 +57,7 @@ namespace InterfazGrafico.Tests
             Estructura(p);
             Configurar(leer, d + "/entrada.txt", d + "/fijo.txt");
             Configurar(escribir, d + "/fijo.txt", d + "/salida.txt");
-            string raiz = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(raiz, "Estructuras.slnx")))
-                raiz = Path.GetDirectoryName(raiz.TrimEnd('/'));
-            EnHilo(() => p.Proy.RutaAplicaciones = Path.Combine(raiz, "bin"));
+            EnHilo(() => p.Proy.RutaAplicaciones = Bin);
             File.WriteAllText(d + "/entrada.txt", "c;n\nA01;JUAN\nB02;ANA\n");
 
             Assert.Contains("Registros", Ejecutar(leer, "Ejecutar"));
@@ -104,7 +93,7 @@ namespace InterfazGrafico.Tests
         public void PlantillaSeCopiaConSusRutasYAlCerrarSeOcultanLosMenus()
         {
             FormProyecto plantilla = Nuevo("plantilla", "Proyecto Vacío");
-            ControlBase leer = Insertar(plantilla, "Leer", "Delimitado");
+            ControlBase leer = Insertar(plantilla, "Estandarización", "Leer", "Delimitado");
             Configurar(leer, EnHilo(() => plantilla.Proy.RutasProyecto.Datos) + "\\entrada.txt", d + "/fijo.txt");
             File.WriteAllText(d + "/plantilla/bin/lotes.bat", "exit 0\n");
             Guardar();
@@ -150,9 +139,9 @@ namespace InterfazGrafico.Tests
             });
             Pulsar(detalle, "Aceptar");
             Pulsar(gestion, "Cerrar");
-            Esperar(() => !gestion.Visible, "el cierre de la gestión");
+            EsperarCierre(gestion);
 
-            ControlBase leer = Insertar(p, "Leer", "Delimitado");
+            ControlBase leer = Insertar(p, "Estandarización", "Leer", "Delimitado");
             Configurar(leer, d + "/entrada.txt", d + "/fijo.txt");
             Guardar();
             XmlDocument cfg = new XmlDocument();
@@ -187,64 +176,28 @@ namespace InterfazGrafico.Tests
             }
         }
 
-        static FormPrincipal AbrirPrincipal()
-        {
-            return EnHilo(() => { FormPrincipal p = new FormPrincipal(); p.Show(); return p; });
-        }
-
-        /// <summary>Proyecto ▸ Nuevo en la carpeta de la prueba con el tipo indicado.</summary>
-        FormProyecto Nuevo(string nombre, string tipo, bool esperar = true)
-        {
-            Interfaz.Menu(principal, "Proyecto", "Nuevo");
-            FormNuevoProyecto dialogo = Esperar<FormNuevoProyecto>();
-            EnHilo(() =>
-            {
-                Campo<TextBox>(dialogo, "textBoxNombre").Text = nombre;
-                Campo<TextBox>(dialogo, "textBoxDirectorio").Text = d;
-                Campo<ComboBox>(dialogo, "comboBoxTipoProyecto").SelectedItem = tipo;
-            });
-            Pulsar(dialogo, "Aceptar");
-            return esperar ? Esperar<FormProyecto>(f => f.Text == nombre) : null;
-        }
-
         /// <summary>Proyecto nuevo con un Leer Datos enlazado a un Escribir Datos (menús Insertar y del componente).</summary>
         (FormProyecto, ControlBase, ControlBase) LeerYEscribir(string nombre)
         {
             FormProyecto p = Nuevo(nombre, "Proyecto Vacío");
-            ControlBase leer = Insertar(p, "Leer", "Delimitado"), escribir = Insertar(p, "Escribir", "Delimitado");
+            ControlBase leer = Insertar(p, "Estandarización", "Leer", "Delimitado"), escribir = Insertar(p, "Estandarización", "Escribir", "Delimitado");
             Contexto(leer, "Iniciar Enlace");
             Contexto(escribir, "Finalizar Enlace");
             Esperar(() => p.Proy.Enlaces.obtenerFinEnlaces(leer).Contains(escribir), "el enlace");
             return (p, leer, escribir);
         }
 
-        ControlBase Insertar(FormProyecto p, params string[] menu)
-        {
-            int n = EnHilo(() => p.Proy.Componentes.obtenerListaControles().Count);
-            Interfaz.Menu(principal, new[] { "Insertar", "Estandarización" }.Concat(menu).ToArray());
-            Esperar(() => p.Proy.Componentes.obtenerListaControles().Count == n + 1, "el componente");
-            return EnHilo(() => p.Proy.Componentes.obtenerListaControles()[n]);
-        }
-
-        static void Contexto(ControlBase control, string opcion)
-        {
-            Iniciar(() => control.Imagen.ContextMenuStrip.Items.OfType<ToolStripMenuItem>().First(i => i.Text == opcion).PerformClick());
-        }
-
         /// <summary>Registra en el proyecto la estructura "clientes" (código de 3 y nombre de 6).</summary>
         void Estructura(FormProyecto p)
         {
-            File.WriteAllText(d + "/clientes.xml", "<Estructura><nombre>clientes</nombre><campos>"
-                + "<campo><nombre>c</nombre><posicion_inicial>0</posicion_inicial><longitud>3</longitud></campo>"
-                + "<campo><nombre>n</nombre><posicion_inicial>3</posicion_inicial><longitud>6</longitud></campo></campos></Estructura>");
+            Estructura("clientes", "c", 3, "n", 6);
             EnHilo(() => p.Proy.agregarEstructura("clientes", d + "/clientes.xml"));
         }
 
         /// <summary>Abre el formulario del componente, rellena entrada, salida, ';' y la estructura, y lo acepta.</summary>
         static void Configurar(ControlBase control, string entrada, string salida)
         {
-            Contexto(control, "Abrir");
-            FormBase f = Esperar<FormBase>();
+            FormBase f = Abrir<FormBase>(control);
             EnHilo(() =>
             {
                 Campo<TextBox>(f, "textBoxEntrada").Text = entrada;
@@ -252,8 +205,7 @@ namespace InterfazGrafico.Tests
                 Campo<TextBox>(f, "textBoxDelimitador").Text = ";";
                 Campo<ComboBox>(f, "comboBoxEstructuras").SelectedItem = "clientes";
             });
-            Pulsar(f, "Aceptar");
-            Esperar(() => !f.Visible, "el cierre del formulario");
+            Aceptar(f);
         }
 
         void Guardar()

@@ -150,6 +150,8 @@ namespace InterfazGrafico.LibreriaClases.Formularios
         /// </summary>
         private void dataGridViewConfiguracion_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)
         {
+            // La fila de nuevas entradas no está en las listas (Mono la quita y la vuelve a poner al enlazar la rejilla).
+            if (e.RowIndex >= Propiedades.ListaFuncionesEstandarizacion.Count) return;
             Propiedades.ListaCamposDestinoEstandarizacion.RemoveAt(e.RowIndex);
             Propiedades.ListaCamposFuncionesEstandarizacion.RemoveAt(e.RowIndex);
             Propiedades.ListaCamposOrigenEstandarizacion.RemoveAt(e.RowIndex);
