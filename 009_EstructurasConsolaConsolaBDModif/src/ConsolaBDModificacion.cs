@@ -46,7 +46,7 @@ namespace Estructuras.Consola.ConsolaBDModificacion
 					{
 						case TipoBaseDatos.ODBC:
 							contadorRegistros = Modificar.ModificarDatos(entrada, propiedades.CadenaConexion, propiedades.Sentencia, propiedades.Commit, estructuraEntrada);
-							break;													// Modificación de datos en base de datos MySql
+							break;													// Modificación de datos en base de datos ODBC
 
 						case TipoBaseDatos.Oracle:
 							contadorRegistros = Funciones.BaseDatos.Oracle.Modificar.ModificarDatos(entrada, propiedades.CadenaConexion, propiedades.Sentencia, propiedades.Commit, estructuraEntrada);

@@ -90,7 +90,7 @@ namespace Estructuras.Consola.ConsolaBDModificacion
 			Entrada = LeerXml.ObtenerValorCampo(ficheroEntrada, CBDModificacion.RutaEntrada);
 			EstructuraEntrada = LeerXml.ObtenerValorCampo(ficheroEntrada, CBDModificacion.RutaEstructuraEntrada);
 			// Only the project's own Excepcion from reading or converting the type falls back to
-			// MySql; any other exception is left to reach the caller.
+			// ODBC; any other exception is left to reach the caller.
 			try
 			{
 				TipoBD = ConversionesTipoBaseDatos.ToTipoBD(LeerXml.ObtenerValorCampo(ficheroEntrada, CBDModificacion.RutaTipoBD));

@@ -58,8 +58,8 @@ public class PBDSeleccionar : Propiedades
 		EstructuraSalida = LeerXml.ObtenerValorCampo(ficheroDoc,  CBDSeleccionar.RutaEstructuraSalida);
 		try
 		{
-			// Any Excepcion while reading or converting the type falls back to Access, so a
-			// missing or unrecognised <tipo> silently selects Access.
+			// Any Excepcion while reading or converting the type falls back to ODBC, so a
+			// missing or unrecognised <tipo> silently selects ODBC.
 			TipoBD = ConversionesTipoBaseDatos.ToTipoBD( LeerXml.ObtenerValorCampo(ficheroDoc, CBDSeleccionar.RutaTipoBD) );
 		}
 		catch(Excepcion)
