@@ -22,14 +22,10 @@ namespace Estructuras.Estadisticas
                 long registrosLeidos = 0;
                 string registroAux = entrada.ReadLine();
 
-                DataTable dt = null;
+                DataTable dt = new DataTable();
+                foreach (string campo in formato.obtenerCampos())
                 {
-                    dt = new DataTable();
-
-                    foreach (string campo in formato.obtenerCampos())
-                    {
-                        dt.Columns.Add(campo);
-                    }
+                    dt.Columns.Add(campo);
                 }
 
                 XmlDocument estadisticasSalidaEstructura = new XmlDocument();

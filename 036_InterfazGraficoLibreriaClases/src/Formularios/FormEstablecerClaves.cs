@@ -64,26 +64,25 @@ namespace InterfazGrafico.LibreriaClases.Formularios
 
         private void buttonSubir_Click(object sender, EventArgs e)
         {
-            int indice = listBoxClaves.SelectedIndex;
-            if (indice > 0)
-            {
-                object clave = listBoxClaves.Items[indice];
-                listBoxClaves.Items.RemoveAt(indice);
-                listBoxClaves.Items.Insert(indice - 1, clave);
-                listBoxClaves.SelectedIndex = indice - 1;
-            }
+            moverSeleccionada(-1);
         }
 
         private void buttonBajar_Click(object sender, EventArgs e)
         {
+            moverSeleccionada(1);
+        }
+
+        private void moverSeleccionada(int desplazamiento)
+        {
             int indice = listBoxClaves.SelectedIndex;
-            if (indice >= 0 && indice < listBoxClaves.Items.Count - 1)
-            {
-                object clave = listBoxClaves.Items[indice];
-                listBoxClaves.Items.RemoveAt(indice);
-                listBoxClaves.Items.Insert(indice + 1, clave);
-                listBoxClaves.SelectedIndex = indice + 1;
-            }
+            int destino = indice + desplazamiento;
+            if (indice < 0 || destino < 0 || destino >= listBoxClaves.Items.Count)
+                return;
+
+            object clave = listBoxClaves.Items[indice];
+            listBoxClaves.Items.RemoveAt(indice);
+            listBoxClaves.Items.Insert(destino, clave);
+            listBoxClaves.SelectedIndex = destino;
         }
 
         /// <summary>

@@ -60,7 +60,6 @@ namespace InterfazGrafico.LibreriaClases.Formularios
             // 
             // buttonAceptar
             // 
-            this.buttonAceptar.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.buttonAceptar.Location = new System.Drawing.Point(124, 231);
             this.buttonAceptar.Name = "buttonAceptar";
             this.buttonAceptar.Size = new System.Drawing.Size(75, 23);

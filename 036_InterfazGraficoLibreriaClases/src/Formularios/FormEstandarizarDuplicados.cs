@@ -145,8 +145,7 @@ namespace InterfazGrafico.LibreriaClases.Formularios
 
         /// <summary>
         /// The five Propiedades lists are parallel to the grid, one entry per row at the same
-        /// index. Removing a row removes that index from each list. A list shorter than the row
-        /// index makes RemoveAt throw.
+        /// index. Removing a row removes that index from each list.
         /// </summary>
         private void dataGridViewConfiguracion_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)
         {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Estructuras.Estructura;
+using InterfazGrafico.LibreriaConstantes;
 
 namespace InterfazGrafico.LibreriaClases.Formularios
 {
@@ -65,7 +66,7 @@ namespace InterfazGrafico.LibreriaClases.Formularios
         private void buttonTransformaciones_Click(object sender, EventArgs e)
         {
             if (string.Empty.Equals(ProyectoBase.obtenerFicheroComboEstructura(comboBoxEstructuraSalida)))
-                MessageBox.Show("Debe seleccionar una estructura de salida", "Error", MessageBoxButtons.OK);
+                MessageBox.Show(Constantes.MensajeErrorEstructuraSalidaNoIndicada, Constantes.MensajeCabeceraError, MessageBoxButtons.OK);
             else
             {
                 List<string> campos = new Estructura(ProyectoBase.obtenerFicheroComboEstructura(comboBoxEstructuraSalida)).obtenerCampos(false);
