@@ -36,6 +36,9 @@ namespace InterfazGrafico.Tests
                 Application.ThreadException += (s, e) => { lock (errores) errores.Add(e.Exception); };
                 Form form = new Form();
                 IntPtr manejador = form.Handle;
+                // Un temporizador despierta el bucle de mensajes cada poco: con la máquina cargada, Mono puede dejar
+                // dormido el bucle con una llamada de la prueba en su cola.
+                new System.Windows.Forms.Timer { Interval = 100, Enabled = true };
                 anfitrion = form;
                 listo.Set();
                 Application.Run();
