@@ -209,6 +209,14 @@ namespace InterfazGrafico.Tests
         /// <summary>Cierra todos los formularios abiertos por la prueba, contestando que no a lo que pregunten.</summary>
         public static void CerrarTodo()
         {
+            // Los diálogos modales se cierran antes, de dentro afuera, esperando a que acabe su bucle: liberar uno a medio
+            // cerrar deja a Mono con un formulario activo ya liberado, y fallan los menús de las pruebas siguientes.
+            Form modal;
+            while ((modal = EnHilo(() => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal))) != null)
+            {
+                Iniciar(() => modal.Close());
+                EsperarCierre(modal);
+            }
             Form[] abiertos = EnHilo(() => Application.OpenForms.Cast<Form>().Where(f => f != anfitrion).ToArray());
             foreach (Form f in Enumerable.Reverse(abiertos))
             {
