@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using System.Xml.Linq;
 using Xunit;
 
@@ -51,6 +52,19 @@ namespace Estructuras.Tests
         }
 
         [Fact]
+        public void EstandarizarDuplicadosPoneLosValoresEnLosCamposDeLaEstructuraDeSalida()
+        {
+            string d = Ficheros.Carpeta();
+            string e = Ficheros.Estructura(d, "e.xml", "c:3", "n:6", "t:3");
+            string s = Ficheros.Estructura(d, "s.xml", "t:3", "c:3", "n:6");
+            Ficheros.Escribir(d, "in.txt", "A01JUAN     ", "A01PEDRO 555");
+            string p = Ficheros.Escribir(d, "p.xml", $"<EstandarizarDuplicados><entrada>{d}/in.txt</entrada><salida>{d}/out.txt</salida><estructura_entrada>{e}</estructura_entrada><estructura_salida>{s}</estructura_salida>"
+                + "<configuracion><claves><clave>c</clave></claves><funciones><funcion><funcion>primero_nv</funcion><campo_funcion>t</campo_funcion><campos_estandarizar><campos><campo_origen>t</campo_origen><campo_destino>t</campo_destino></campos></campos_estandarizar></funcion></funciones></configuracion></EstandarizarDuplicados>");
+            Assert.Equal(0, Consolas.Main("ConsolaEstandarizarDuplicados", p));
+            Assert.Equal(new[] { "555A01JUAN  ", "555A01PEDRO " }, File.ReadAllLines(d + "/out.txt"));
+        }
+
+        [Fact]
         public void CrearEstadisticasDeUnaEntradaVaciaDaCero()
         {
             string d = Ficheros.Carpeta();
@@ -61,6 +75,25 @@ namespace Estructuras.Tests
                 + $"<configuracion><fichero_estadisticas>{reglas}</fichero_estadisticas><salida_estadisticas>{d}/est.xml</salida_estadisticas><nombre_estadistica>E</nombre_estadistica><sobrescribir_estadistica>true</sobrescribir_estadistica></configuracion></CrearEstadisticas>");
             Assert.Equal(0, Consolas.Main("ConsolaCrearEstadisticas", p));
             Assert.Equal("0", (string)XDocument.Load(d + "/est.xml").Root.Element("E").Element("a01"));
+
+            // Sin sobrescribir, otra sección del mismo nombre recibe los valores nuevos y la anterior se queda como estaba.
+            Ficheros.Escribir(d, "in.txt", "A01JUAN  ");
+            File.WriteAllText(p, File.ReadAllText(p).Replace(">true<", ">false<"));
+            Assert.Equal(0, Consolas.Main("ConsolaCrearEstadisticas", p));
+            Assert.Equal(new[] { "0", "1" }, XDocument.Load(d + "/est.xml").Root.Elements("E").Select(x => (string)x.Element("a01")));
+        }
+
+        [Fact]
+        public void LeerDatosXMLDejaEnBlancoElCampoQueFaltaYSigueConLosRegistros()
+        {
+            string d = Ficheros.Carpeta();
+            string e = Ficheros.Estructura(d, "e.xml", "codigo:3", "nombre:4", "ciudad:6", "importe:4");
+            Ficheros.Escribir(d, "in.xml", "<datos><registro><codigo>001</codigo><nombre>LUIS</nombre><ciudad>MADRID</ciudad><importe>0005</importe></registro>",
+                "<registro><codigo>008</codigo><nombre>EVA</nombre><importe>0010</importe></registro>",
+                "<registro><codigo>009</codigo><nombre>ANA</nombre><ciudad>BILBAO</ciudad><importe>0020</importe></registro></datos>");
+            string p = Ficheros.Escribir(d, "p.xml", $"<LeerDatosXML><entrada>{d}/in.xml</entrada><salida>{d}/out.txt</salida><configuracion><estructura_salida>{e}</estructura_salida></configuracion></LeerDatosXML>");
+            Assert.Equal(0, Consolas.Main("ConsolaLeerDatosXML", p));
+            Assert.Equal(new[] { "001LUISMADRID0005", "008EVA       0010", "009ANA BILBAO0020" }, File.ReadAllLines(d + "/out.txt"));
         }
 
         [Fact]

@@ -33,9 +33,9 @@ namespace Estructuras.Estadisticas
                 // referenced by the file.
                 estadisticasSalidaEstructura.XmlResolver = null;
 
+                XmlElement nodoEstadistica = null;
                 try
                 {
-                    XmlElement nodoEstadistica = null;
                     // si el fichero no existe se crea el nuevo 
                     if (!File.Exists(estadisticasSalida))
                     {
@@ -113,9 +113,7 @@ namespace Estructuras.Estadisticas
                         XmlElement nodoValorEstadistica = estadisticasSalidaEstructura.CreateElement(estadisticaActual);
                         nodoValorEstadistica.InnerText = valorEstadistica.ToString();
 
-                        // The path takes the first matching section, which may be an older one of
-                        // the same name rather than the one just added.
-                        estadisticasSalidaEstructura.SelectSingleNode("/" + Constantes.ConstanteNodoRaizEstadisticas + "/" + nombreEstadisticas).AppendChild(nodoValorEstadistica);
+                        nodoEstadistica.AppendChild(nodoValorEstadistica);
                     }
                 }
                 catch (Exception)

@@ -71,21 +71,17 @@ namespace Estructuras.EntradaSalida.Leer {
 				lector.ReadStartElement();
 				while (lector.Read()) {
 					// A record starts at the first element named like a layout field; the other
-					// fields are then sought as later siblings in layout order, and any not found
-					// keep their value from the new record.
+					// fields are then taken from its later siblings up to the end of the record,
+					// and any not found keep their value from the new record.
 					if (lector.NodeType == XmlNodeType.Element && formatoSalida.obtenerCampos().Contains(lector.Name)) {
 
+						int nivel = lector.Depth;
 						formatoSalida.establecerValorCampo(ref registro, lector.Name, lector.ReadString());
 
 						// Siguiente Campo
-						String campoActual = lector.Name;
-						foreach (String campo in formatoSalida.obtenerCampos()) {
-							if (!campo.Equals(campoActual)) {
-								if (lector.ReadToNextSibling(campo))
-									formatoSalida.establecerValorCampo(ref registro, campo, lector.ReadString());
-							}
-
-						}
+						while (lector.Read() && lector.Depth >= nivel)
+							if (lector.NodeType == XmlNodeType.Element && lector.Depth == nivel && formatoSalida.obtenerCampos().Contains(lector.Name))
+								formatoSalida.establecerValorCampo(ref registro, lector.Name, lector.ReadString());
 
 						// Envio registro
 						salida.WriteLine(registro);

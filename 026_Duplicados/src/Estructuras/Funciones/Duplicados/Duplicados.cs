@@ -1716,7 +1716,7 @@ namespace Estructuras.Funciones.Duplicados {
 				int posicion = 0;
 				string salida = formatoSalida.nuevoRegistro(grupoDuplicados[contador], formatoEntrada);
 				foreach (string campoFuente in camposFuenteEstandarizacion) {
-					formatoEntrada.establecerValorCampo(ref salida, camposEstandarizar[posicion], formatoEntrada.obtenerValorCampo(registroEstandarizado, campoFuente));
+					formatoSalida.establecerValorCampo(ref salida, camposEstandarizar[posicion], formatoEntrada.obtenerValorCampo(registroEstandarizado, campoFuente));
 					posicion++;
 				}
 				// The group list is overwritten in place and returned, so the caller's list now
