@@ -1,6 +1,7 @@
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using InterfazGrafico.LibreriaClases;
 using InterfazGrafico.LibreriaClases.Formularios;
 using Xunit;
 using static InterfazGrafico.Tests.Interfaz;
@@ -101,6 +102,42 @@ namespace InterfazGrafico.Tests
 
             Consola("ConsolaActualizarDatos", control);
             Assert.Equal(new[] { "01JUAN MADRID", "03LUIS       ", "02ANA  LUGO  " }, File.ReadAllLines(d + "/salida.txt"));
+        }
+
+        [Fact]
+        public void SeleccionarYEstandarizarDuplicadosMuestranSusListasAlAbrirYEjecutanConEllas()
+        {
+            Estructura("e", "k", 2, "n", 10, "v", 1, "s", 1);
+            File.WriteAllText(d + "/entrada.txt", "01JUAN        \n01JUAN PEDRO  \n02LUIS        \n");
+            proyecto = Proyecto("proyecto", "e");
+            EnHilo(() => proyecto.Proy.RutaAplicaciones = Bin);
+            string claves = "<claves><clave>k</clave></claves>", entrada = "<entrada>" + d + "/entrada.txt</entrada>";
+
+            ConfigurarYEjecutar<FormSeleccionarDuplicados>(Insertar(proyecto, "Otras utilidades", "Seleccionar Duplicados"), "dataGridViewSalidas", new[] { null, "MD-" },
+                "<SeleccionarDuplicados>" + entrada + "<estructura>" + d + "/e.xml</estructura><configuracion>" + claves + "<salidas><salida><datos>" + d + "/dup.txt</datos><duplicados>MD-</duplicados></salida></salidas>"
+                + "<campo_ventana>v</campo_ventana><campo_secuencia>s</campo_secuencia></configuracion></SeleccionarDuplicados>");
+            Assert.Equal(new[] { "01JUAN      00", "01JUAN PEDRO01" }, File.ReadAllLines(d + "/dup.txt"));
+
+            ConfigurarYEjecutar<FormEstandarizarDuplicados>(Insertar(proyecto, "Estandarización", "Estandarizar Duplicados"), "dataGridViewConfiguracion", new[] { "largo", "n" },
+                "<EstandarizarDuplicados>" + entrada + "<salida>" + d + "/salida.txt</salida><estructura_entrada>" + d + "/e.xml</estructura_entrada><estructura_salida>" + d + "/e.xml</estructura_salida><configuracion>" + claves
+                + "<funciones><funcion><funcion>largo</funcion><campo_funcion>n</campo_funcion><campos_estandarizar><campos><campo_origen>n</campo_origen><campo_destino>n</campo_destino></campos></campos_estandarizar></funcion></funciones></configuracion></EstandarizarDuplicados>");
+            Assert.Equal(new[] { "01JUAN PEDRO  ", "01JUAN PEDRO  ", "02LUIS        " }, File.ReadAllLines(d + "/salida.txt"));
+        }
+
+        /// <summary>
+        /// Escribe el .cfg del componente y lo abre: la primera fila de la rejilla muestra los valores de sus combos (columnas 0
+        /// y 2; null, sin comprobar). Lo acepta y lo ejecuta: el .cfg sigue como lo dejó Aceptar.
+        /// </summary>
+        static void ConfigurarYEjecutar<T>(ControlBase control, string rejilla, string[] valores, string cfg) where T : Form
+        {
+            string fichero = control.Tipo.FicheroConfiguracion.Replace('\\', '/');
+            File.WriteAllText(fichero, cfg);
+            T f = Abrir<T>(control);
+            Assert.Equal(valores, EnHilo(() => new[] { 0, 2 }.Select((columna, i) => valores[i] == null ? null : Campo<DataGridView>(f, rejilla)[columna, 0].Value as string)));
+            Aceptar(f);
+            string aceptado = File.ReadAllText(fichero);
+            Ejecutar(control);
+            Assert.Equal(aceptado, File.ReadAllText(fichero));
         }
 
         void Rellenar(FormBaseEntradaSalida f, string entrada, string salida, string campoOrigen, string campoDestino)

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -29,6 +30,9 @@ namespace InterfazGrafico.Tests
         static void Arrancar()
         {
             if (anfitrion != null) return;
+            // Mono abre sus diálogos de ficheros en la última carpeta usada (~/.mono/mwf_config) y, si ya no existe (la
+            // carpeta temporal de una prueba anterior), en el escritorio: sin esa carpeta muestra un error y no el diálogo.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop, Environment.SpecialFolderOption.DoNotVerify));
             ManualResetEvent listo = new ManualResetEvent(false);
             Thread hilo = new Thread(() =>
             {

@@ -63,12 +63,13 @@ namespace InterfazGrafico.Tests
                 Interfaz.Pulsar(nombre, "Aceptar");
             }
             Assert.Equal(Constantes.MensajeErrorNombreNotaExiste, Interfaz.ResponderMensaje());
+            // Lo escrito tras guardar, con la ventana de notas abierta, se guarda también
+            Interfaz.Menu(principal, "Proyecto", "Guardar");
             Interfaz.EnHilo(() =>
             {
                 TabNotas pestanas = Interfaz.Campo<TabNotas>(notas, "tabNotas");
                 Assert.Equal(1, pestanas.TabCount);
                 pestanas.TabPages[0].Controls[0].Text = "Revisar estructuras";
-                notas.Close();
             });
             Interfaz.Menu(principal, "Proyecto", "Guardar");
 
@@ -114,7 +115,7 @@ namespace InterfazGrafico.Tests
         }
 
         [Fact]
-        public void CadaTipoDeComponenteSeInsertaSeAbreYGuardaSuFichero()
+        public void CadaTipoDeComponenteSeInsertaSeAbreDentroDeSuVentanaYGuardaSuFichero()
         {
             FormProyecto p = Proyecto("tipos");
             ToolStripMenuItem[] tipos = Interfaz.EnHilo(() => Hojas(principal.MainMenuStrip.Items.OfType<ToolStripMenuItem>().First(i => i.Text == "Insertar"))
@@ -127,7 +128,12 @@ namespace InterfazGrafico.Tests
                 Interfaz.Esperar(() => p.Proy.Componentes.obtenerListaControles().Count == n + 1, tipo.Text);
                 var control = Interfaz.EnHilo(() => p.Proy.Componentes.obtenerListaControles()[n]);
                 Contexto(control, "Abrir");
-                Interfaz.Aceptar(Interfaz.Esperar<Form>(f => f.Modal && f != principal));
+                Form formulario = Interfaz.Esperar<Form>(f => f.Modal && f != principal);
+                // Los botones de FormBase (Cambiar, en su pestaña) quedan dentro de la ventana
+                string[] fuera = Interfaz.EnHilo(() => Interfaz.Todos(formulario).OfType<Button>().Where(b => new[] { "Aceptar", "Cancelar", "Ejecutar", "Cambiar" }.Contains(b.Text))
+                    .Where(b => !formulario.ClientRectangle.Contains(formulario.RectangleToClient(b.Parent.RectangleToScreen(b.Bounds)))).Select(b => b.Text).ToArray());
+                Assert.True(fuera.Length == 0, tipo.Text + ": " + string.Join(", ", fuera));
+                Interfaz.Aceptar(formulario);
                 Assert.True(File.Exists(control.Tipo.FicheroConfiguracion.Replace('\\', '/')), tipo.Text);
             }
         }

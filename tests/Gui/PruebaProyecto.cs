@@ -158,6 +158,18 @@ namespace InterfazGrafico.Tests
             return (control, f);
         }
 
+        /// <summary>Ejecuta desde el menú del componente; devuelve lo que muestra la ventana de resultados.</summary>
+        protected static string Ejecutar(ControlBase control, string opcion = "Ejecutar")
+        {
+            Contexto(control, opcion);
+            string mensaje = ResponderMensaje();
+            FormMostrarResultados resultados = Esperar<FormMostrarResultados>();
+            string texto = EnHilo(() => Campo<RichTextBox>(resultados, "richTextBoxResultados").Text);
+            Assert.True(mensaje == "Ejecucion finalizada con exito", texto);
+            EnHilo(() => resultados.Close());
+            return texto;
+        }
+
         /// <summary>Ejecuta la consola con el fichero de parámetros del componente, exige que acabe bien (o mal) y devuelve sus errores.</summary>
         protected static string Consola(string consola, ControlBase control, bool correcta = true)
         {

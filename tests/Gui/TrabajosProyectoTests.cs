@@ -33,11 +33,7 @@ namespace InterfazGrafico.Tests
             Estructura(p);
             Configurar(leer, d + "/entrada.txt", d + "/fijo.txt");
             Guardar();
-            Interfaz.Menu(principal, "Proyecto", "Cerrar");
-            Esperar(() => principal.MdiChildren.Length == 0, "el cierre sin preguntar");
-            Interfaz.Menu(principal, "Proyecto", "Abrir...");
-            ResponderFichero(prj);
-            FormProyecto abierto = Esperar<FormProyecto>(f => f.Text == "demo");
+            FormProyecto abierto = Reabrir("demo");
             EnHilo(() =>
             {
                 var controles = abierto.Proy.Componentes.obtenerListaControles();
@@ -48,6 +44,70 @@ namespace InterfazGrafico.Tests
                 Assert.Equal(d + "/clientes.xml", abierto.Proy.FicherosEstructuras.obtenerFichero("clientes"));
                 Assert.Equal(p.Proy.RutaAplicaciones, abierto.Proy.RutaAplicaciones);
             });
+        }
+
+        [Fact]
+        public void NombreDeTreintaCaracteresSeGuardaConSusEnlaces()
+        {
+            var (p, leer, escribir) = LeerYEscribir("nombre");
+            FormBase f = Abrir<FormBase>(escribir);
+            EnHilo(() => Campo<TextBox>(f, "textBoxNombre").Text = "Escribir los clientes en texto");
+            Pulsar(f, "Cambiar");
+            Assert.Equal("Nombre cambiado", ResponderMensaje());
+            Aceptar(f);
+            Guardar();
+            FormProyecto abierto = Reabrir("nombre");
+            EnHilo(() =>
+            {
+                var controles = abierto.Proy.Componentes.obtenerListaControles();
+                Assert.Equal("Escribir los clientes en texto", controles[1].Tipo.Nombre);
+                Assert.Equal(controles[0], abierto.Proy.Enlaces.obtenerInicioEnlace(controles[1]));
+            });
+        }
+
+        [Fact]
+        public void FicheroDeConfiguracionGuardadoConOtroNombreSeGuardaEnElProyecto()
+        {
+            var (p, leer, escribir) = LeerYEscribir("guardar");
+            Guardar();
+            FormBase f = Abrir<FormBase>(leer);
+            Pulsar(f, "Guardar");
+            ResponderFichero(d + "/otro.cfg");
+            Esperar(() => File.Exists(d + "/otro.cfg"), "el fichero de configuración");
+            Aceptar(f);
+            Guardar();
+            Assert.Contains("<configuracion>" + d + "/otro.cfg</configuracion>", File.ReadAllText(d + "/guardar/guardar.prj"));
+        }
+
+        [Fact]
+        public void AbrirUnXmlQueNoEsProyectoLoRechazaSinTocarlo()
+        {
+            Estructura("clientes", "c", 3);
+            string fichero = d + "/clientes.xml", contenido = File.ReadAllText(fichero);
+            Interfaz.Menu(principal, "Proyecto", "Abrir...");
+            ResponderFichero(fichero);
+            Assert.Equal("El formato del fichero indicado no es un formato de proyecto válido", ResponderMensaje());
+            Guardar();
+            Assert.Equal(contenido, File.ReadAllText(fichero));
+        }
+
+        [Fact]
+        public void DosComponentesDelMismoTipoGuardanCadaUnoSuConfiguracion()
+        {
+            var (p, leer, escribir) = LeerYEscribir("dos");
+            ControlBase otro = Insertar(p, "Estandarización", "Escribir", "Delimitado");
+            Enlazar(p, leer, otro);
+            Estructura(p);
+            Configurar(leer, d + "/entrada.txt", d + "/fijo.txt");
+            Configurar(escribir, d + "/fijo.txt", d + "/salida.txt");
+            Configurar(otro, d + "/fijo.txt", d + "/otra.txt");
+            EnHilo(() => p.Proy.RutaAplicaciones = Bin);
+            File.WriteAllText(d + "/entrada.txt", "c;n\nA01;JUAN\n");
+            Guardar();
+            FormProyecto abierto = Reabrir("dos");
+            Ejecutar(EnHilo(() => abierto.Proy.Componentes.obtenerListaControles()[0]), "Ejecutar Flujo");
+            Assert.Equal(new[] { "c;n", "A01;JUAN" }, File.ReadAllLines(d + "/salida.txt"));
+            Assert.Equal(new[] { "c;n", "A01;JUAN" }, File.ReadAllLines(d + "/otra.txt"));
         }
 
         [Fact]
@@ -152,6 +212,39 @@ namespace InterfazGrafico.Tests
         }
 
         [Fact]
+        public void GestionarEstructurasRechazaNombreEnUsoYFicheroQueFaltaYModificaSinRenombrar()
+        {
+            FormProyecto p = Nuevo("gestion", "Proyecto Vacío");
+            Estructura(p);
+            Estructura("otra", "c", 5);
+            Interfaz.Menu(principal, "Estructuras", "Gestionar Estructuras");
+            FormGestionarEstructuras gestion = Esperar<FormGestionarEstructuras>();
+            Pulsar(gestion, "Nueva");
+            FormDetalleEstructura detalle = Esperar<FormDetalleEstructura>();
+            foreach (var (nombre, fichero, mensaje) in new[] { ("clientes", d + "/otra.xml", "ya se encuentra en uso"), ("otra", d + "/falta.xml", "Error al abrir la estructura") })
+            {
+                EnHilo(() => { Campo<TextBox>(detalle, "textBoxNombre").Text = nombre; Campo<TextBox>(detalle, "textBoxFichero").Text = fichero; });
+                Pulsar(detalle, "Aceptar");
+                Assert.Contains(mensaje, ResponderMensaje());
+            }
+            Pulsar(detalle, "Cancelar");
+            EsperarCierre(detalle);
+            Assert.Equal(new[] { "clientes" }, EnHilo(() => p.Proy.FicherosEstructuras.obtenerNombresEstructuras()));
+
+            EnHilo(() => Campo<DataGridView>(gestion, "dataGridViewEstructuras").Rows[0].Selected = true);
+            Pulsar(gestion, "Modificar");
+            FormDetalleEstructura modificar = Esperar<FormDetalleEstructura>(f => f != detalle);
+            EnHilo(() => Campo<TextBox>(modificar, "textBoxFichero").Text = d + "/otra.xml");
+            Aceptar(modificar);
+            Pulsar(gestion, "Cerrar");
+            EsperarCierre(gestion);
+            Guardar();
+            XmlDocument prj = new XmlDocument();
+            prj.Load(d + "/gestion/gestion.prj");
+            Assert.Equal(d + "/otra.xml", prj.SelectSingleNode("//estructura[nombre='clientes']/fichero").InnerText);
+        }
+
+        [Fact]
         public void RutaAplicacionesSeGuardaEnConfigYLaTomaUnProyectoNuevo()
         {
             string config = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config.xml"), original = File.ReadAllText(config);
@@ -181,10 +274,26 @@ namespace InterfazGrafico.Tests
         {
             FormProyecto p = Nuevo(nombre, "Proyecto Vacío");
             ControlBase leer = Insertar(p, "Estandarización", "Leer", "Delimitado"), escribir = Insertar(p, "Estandarización", "Escribir", "Delimitado");
-            Contexto(leer, "Iniciar Enlace");
-            Contexto(escribir, "Finalizar Enlace");
-            Esperar(() => p.Proy.Enlaces.obtenerFinEnlaces(leer).Contains(escribir), "el enlace");
+            Enlazar(p, leer, escribir);
             return (p, leer, escribir);
+        }
+
+        /// <summary>Enlaza los dos componentes con sus menús Iniciar y Finalizar Enlace.</summary>
+        static void Enlazar(FormProyecto p, ControlBase origen, ControlBase destino)
+        {
+            Contexto(origen, "Iniciar Enlace");
+            Contexto(destino, "Finalizar Enlace");
+            Esperar(() => p.Proy.Enlaces.obtenerFinEnlaces(origen).Contains(destino), "el enlace");
+        }
+
+        /// <summary>Cierra el proyecto guardado (sin que pregunte) y lo vuelve a abrir desde Proyecto ▸ Abrir.</summary>
+        FormProyecto Reabrir(string nombre)
+        {
+            Interfaz.Menu(principal, "Proyecto", "Cerrar");
+            Esperar(() => principal.MdiChildren.Length == 0, "el cierre sin preguntar");
+            Interfaz.Menu(principal, "Proyecto", "Abrir...");
+            ResponderFichero(d + "/" + nombre + "/" + nombre + ".prj");
+            return Esperar<FormProyecto>(f => f.Text == nombre);
         }
 
         /// <summary>Registra en el proyecto la estructura "clientes" (código de 3 y nombre de 6).</summary>
@@ -212,18 +321,6 @@ namespace InterfazGrafico.Tests
         {
             Interfaz.Menu(principal, "Proyecto", "Guardar");
             EnHilo(() => { });
-        }
-
-        /// <summary>Ejecuta desde el menú del componente; devuelve lo que muestra la ventana de resultados.</summary>
-        static string Ejecutar(ControlBase control, string opcion)
-        {
-            Contexto(control, opcion);
-            string mensaje = ResponderMensaje();
-            FormMostrarResultados resultados = Esperar<FormMostrarResultados>();
-            string texto = EnHilo(() => Campo<RichTextBox>(resultados, "richTextBoxResultados").Text);
-            Assert.True(mensaje == "Ejecucion finalizada con exito", texto);
-            EnHilo(() => resultados.Close());
-            return texto;
         }
     }
 }

@@ -187,7 +187,7 @@ namespace InterfazGrafico.LibreriaClases.Clases
             catch (Exception e)
             { throw new ApplicationException("Error al abrir el proyecto indicado", e); }
 
-            try { LeerXml.ExisteNodo(proyecto, "/ProyectoVData"); }
+            try { if (!LeerXml.ExisteNodo(proyecto, "/ProyectoVData")) throw new XmlException(); }
             catch (Exception e)
             { throw new ApplicationException("El formato del fichero indicado no es un formato de proyecto válido", e); }
 

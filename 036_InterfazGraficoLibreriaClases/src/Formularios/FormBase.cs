@@ -221,7 +221,7 @@ namespace InterfazGrafico.LibreriaClases.Formularios
 			// FormBase
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
 			this.AcceptButton = this.buttonAceptar;
 			this.CancelButton = this.buttonCancelar;
 			this.ClientSize = new System.Drawing.Size(489, 336);
@@ -434,6 +434,7 @@ namespace InterfazGrafico.LibreriaClases.Formularios
 				this.textBoxFicheroConfiguracion.Text = openFileDialog.FileName;
 				// Stored on the component before saving, so later runs and saves use the new path.
 				this.controlPadre.Tipo.FicheroConfiguracion = openFileDialog.FileName;	
+				this.ProyectoBase.proyectoModificado();
 				this.guardar();
 			}
 		}
@@ -547,17 +548,18 @@ namespace InterfazGrafico.LibreriaClases.Formularios
 		}
 
 		/// <summary>
-		/// Only a value taken from Items is assigned, since a value outside Items makes the grid
-		/// report a data error.
+		/// Only a value taken from the cell's list (its DataSource, or else Items) is assigned,
+		/// since a value outside the list makes the grid report a data error.
 		/// </summary>
 		public void establecerValorCombo(DataGridViewComboBoxCell combo, string valor)
 		{
-			if (combo.Items.Contains(valor))						
+			System.Collections.IList lista = combo.DataSource as System.Collections.IList ?? combo.Items;
+			if (lista.Contains(valor))						
 				combo.Value = valor;			
 			else
 			{
-				if (combo.Items.Count>0)
-					combo.Value = combo.Items[0];
+				if (lista.Count>0)
+					combo.Value = lista[0];
 			}	
 		}
 

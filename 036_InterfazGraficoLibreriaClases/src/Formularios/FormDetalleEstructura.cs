@@ -29,7 +29,8 @@ namespace InterfazGrafico.LibreriaClases.Formularios
         public FormDetalleEstructura(List<string> nombresEstructuras, string rutaEstructuras, string nombre, string fichero)
         {
             InitializeComponent();
-            this.nombresEstructuras = nombresEstructuras;
+            // The structure's own name doesn't count as taken, so Modificar may keep it.
+            this.nombresEstructuras = nombresEstructuras.FindAll(n => n != nombre);
             this.rutaEstructuras = rutaEstructuras;
             textBoxNombre.Text=nombre;
             textBoxFichero.Text=fichero;
@@ -180,7 +181,6 @@ namespace InterfazGrafico.LibreriaClases.Formularios
             // 
             // buttonAceptar
             // 
-            this.buttonAceptar.DialogResult = DialogResult.OK;
             this.buttonAceptar.Location = new System.Drawing.Point(429, 95);
             this.buttonAceptar.Name = "buttonAceptar";
             this.buttonAceptar.Size = new System.Drawing.Size(75, 23);

@@ -201,7 +201,7 @@ namespace InterfazGrafico.LibreriaClases.Formularios
                 ((DataGridViewComboBoxCell)((DataGridView)sender)[2, e.RowIndex]).DataSource = new Estructura(ficheroEstructura).obtenerCampos(false);
                 // The previous choice is put back only if the reloaded structure still contains
                 // it.
-                if (((DataGridViewComboBoxCell)((DataGridView)sender)[2, e.RowIndex]).Items.Contains(seleccionado))
+                if (((List<string>)((DataGridViewComboBoxCell)((DataGridView)sender)[2, e.RowIndex]).DataSource).Contains(seleccionado as string))
                     ((DataGridViewComboBoxCell)((DataGridView)sender)[2, e.RowIndex]).Value = seleccionado;
             }
         }
@@ -317,7 +317,7 @@ namespace InterfazGrafico.LibreriaClases.Formularios
                     ((DataGridViewComboBoxCell)dataGridViewConfiguracion[2, fila]).DataSource = new Estructura(ficheroEstructura).obtenerCampos(false);
                     // A stored examined field is restored only if the current input structure
                     // still has it. Otherwise the cell is left without a value.
-                    if (((DataGridViewComboBoxCell)dataGridViewConfiguracion[2, fila]).Items.Contains(Propiedades.ListaCamposFuncionesEstandarizacion[fila]))
+                    if (((List<string>)((DataGridViewComboBoxCell)dataGridViewConfiguracion[2, fila]).DataSource).Contains(Propiedades.ListaCamposFuncionesEstandarizacion[fila]))
                         ((DataGridViewComboBoxCell)dataGridViewConfiguracion[2, fila]).Value = Propiedades.ListaCamposFuncionesEstandarizacion[fila];
                 }
             }

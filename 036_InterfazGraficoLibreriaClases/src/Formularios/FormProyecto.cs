@@ -350,14 +350,20 @@ namespace InterfazGrafico.LibreriaClases.Formularios
             }
         }
         /// <summary>
-        /// With agregarRuta true, the configuration folder is prepended using a backslash. A tipo
+        /// With agregarRuta true, the configuration folder is prepended using a backslash, and a
+        /// file another component already uses is numbered "_1", "_2"... as the wizard does. A tipo
         /// whose file name already carries the path would get it twice. The control joins the
         /// project before the panel.
         /// </summary>
         public ControlBase insertarControl(TipoControl tipo, bool agregarRuta)
         {
             if (agregarRuta)
-                tipo.FicheroConfiguracion = this.Proy.RutasProyecto.Configuracion + "\\" + tipo.FicheroConfiguracion;
+            {
+                string fichero = this.Proy.RutasProyecto.Configuracion + "\\" + tipo.FicheroConfiguracion;
+                tipo.FicheroConfiguracion = fichero;
+                for (int i = 1; Proy.Componentes.obtenerListaControles().Exists(c => c.Tipo.FicheroConfiguracion == tipo.FicheroConfiguracion); i++)
+                    tipo.FicheroConfiguracion = fichero.Insert(fichero.Length - Path.GetExtension(fichero).Length, "_" + i.ToString());
+            }
 
             ControlBase control = Proy.agregarComponente(tipo);
             panelControles.Controls.Add(control);

@@ -91,7 +91,7 @@ namespace InterfazGrafico.LibreriaClases.Formularios
             foreach (string nombreFichero in Propiedades.ListaSalidas)
             {
                 // Adding the row raises RowsAdded, which already sets the criteria list. The
-                // explicit assignment below makes sure it is in place before Items is checked.
+                // explicit assignment below makes sure it is in place before the value is set.
                 indiceFila = dataGridViewSalidas.Rows.Add();
                 dataGridViewSalidas[0, indiceFila].Value = nombreFichero;
 
@@ -103,7 +103,7 @@ namespace InterfazGrafico.LibreriaClases.Formularios
                 // guardarParametros keeps the two lists aligned. When the stored criterion is not
                 // among the offered functions, both the criterion and the parameter cells stay
                 // empty.
-                if (((DataGridViewComboBoxCell)dataGridViewSalidas[2, indiceFila]).Items.Contains(Propiedades.ListaCriteriosDuplicados[contador]))
+                if (new CListasFunciones().ListaFuncionesSeleccionDuplicados.Contains(Propiedades.ListaCriteriosDuplicados[contador]))
                 {
                     ((DataGridViewComboBoxCell)dataGridViewSalidas[2, indiceFila]).Value = Propiedades.ListaCriteriosDuplicados[contador];
                     // Parsing and reprinting normalises the stored number, so "007" is shown as

@@ -6,8 +6,8 @@ using System.Windows.Forms;
 namespace InterfazGrafico.LibreriaClases.Formularios
 {
     /// <summary>
-    /// Dialog listing a project's notes in tabs; the tab control is asked for the notes again when
-    /// it closes.
+    /// Dialog listing a project's notes in tabs; each change of a note's text reaches the project's
+    /// notes and marks the project modified, and the notes are collected again when it closes.
     /// </summary>
     public class FormVerNotas : Form
     {
@@ -36,6 +36,7 @@ namespace InterfazGrafico.LibreriaClases.Formularios
             this.tabNotas.Notas = proyecto.Notas;
             this.Text = "Notas " + nombreProyecto;
             this.tabNotas.cargarNotas();
+            this.tabNotas.NotaCambiada += delegate { _proyecto.proyectoModificado(); };
             this.FormClosing += new FormClosingEventHandler(FormVerNotas_FormClosing);
         }
 

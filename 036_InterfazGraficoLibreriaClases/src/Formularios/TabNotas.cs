@@ -24,6 +24,11 @@ namespace InterfazGrafico.LibreriaClases.Formularios.Controles
             set { _notas = value; }
         }
 
+        /// <summary>
+        /// Se produce cuando cambia el texto de una nota, ya guardado en la lista de notas
+        /// </summary>
+        public event EventHandler NotaCambiada;
+
         // Métodos
         /// <summary>
         /// Crea una pestaña por cada nota de la lista
@@ -100,6 +105,11 @@ namespace InterfazGrafico.LibreriaClases.Formularios.Controles
             textoNota.ScrollBars = ScrollBars.Both;
             textoNota.Dock = DockStyle.Fill;
             textoNota.Text = texto;
+            textoNota.TextChanged += delegate
+            {
+                Notas.cambiarNota(nombre, textoNota.Text);
+                if (NotaCambiada != null) NotaCambiada(this, EventArgs.Empty);
+            };
             pestana.Controls.Add(textoNota);
             this.TabPages.Add(pestana);
             return pestana;

@@ -11,11 +11,10 @@ namespace InterfazGrafico.LibreriaClases.Tipos
         {
             get
             {
-                // Only reads are cut to 26 characters; the full name stays stored, so a
-                // 30-character name reads as its first 26 characters. A null name makes this
-                // throw.
-                if (_nombre.Length > 26)
-                    return _nombre.Substring(0, 26);
+                // Only reads are cut to 30 characters, the length a name can be given; the full
+                // name stays stored. A null name makes this throw.
+                if (_nombre.Length > 30)
+                    return _nombre.Substring(0, 30);
                 else
                     return _nombre;
             }
