@@ -55,15 +55,7 @@ namespace InterfazGrafico.Tests
         {
             Estructura("e", "id", 2, "nombre", 5, "edad", 3);
             File.WriteAllText(d + "/datos.txt", "01ANA    9\n02LUIS  40\n03EVA  120\n");
-            Interfaz.Menu(principal, "Herramientas", "Ver datos");
-            FormSeleccionarDatosYEstructura dialogo = Esperar<FormSeleccionarDatosYEstructura>();
-            EnHilo(() =>
-            {
-                dialogo.textBoxEntradaDatos.Text = d + "/datos.txt";
-                dialogo.textBoxEstructuraDatos.Text = d + "/e.xml";
-            });
-            Pulsar(dialogo, "Aceptar");
-            FormVerDatos ver = Esperar<FormVerDatos>();
+            FormVerDatos ver = VerDatos(d + "/datos.txt");
             DataGridView rejilla = EnHilo(() => Campo<DataGridView>(ver, "dataGridViewDatos"));
             Func<string[]> filas = () => rejilla.Rows.Cast<DataGridViewRow>()
                 .Select(f => string.Join("|", f.Cells.Cast<DataGridViewCell>().Select(c => c.Value))).ToArray();

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -162,12 +163,59 @@ namespace InterfazGrafico.Tests
             Iniciar(() => Mostrar(boton).PerformClick());
         }
 
-        /// <summary>Muestra las pestañas que contienen el botón, como haría el usuario (Mono no pulsa un botón oculto).</summary>
-        static Button Mostrar(Button boton)
+        /// <summary>Muestra las pestañas que contienen el control, como haría el usuario (Mono no pulsa un botón oculto).</summary>
+        static T Mostrar<T>(T control) where T : Control
         {
-            for (Control c = boton; c != null; c = c.Parent)
+            for (Control c = control; c != null; c = c.Parent)
                 if (c is TabPage pestana) ((TabControl)pestana.Parent).SelectedTab = pestana;
-            return boton;
+            return control;
+        }
+
+        /// <summary>
+        /// Escribe una fila en la fila nueva de la rejilla como el usuario: por cada columna y valor hace la celda la actual,
+        /// la edita y confirma la edición; en una celda de lista elige el valor entre los que ofrece. Devuelve esas listas.
+        /// </summary>
+        public static List<string[]> Escribir(DataGridView rejilla, params object[] celdas)
+        {
+            return EnHilo(() =>
+            {
+                List<string[]> listas = new List<string[]>();
+                int fila = Mostrar(rejilla).NewRowIndex;
+                for (int i = 0; i < celdas.Length; i += 2)
+                {
+                    // La primera lista que Mono enlaza en un formulario le crea su BindingContext, y la rejilla, al
+                    // enlazarse de nuevo, cierra la edición y vuelve a la primera celda: el usuario repite el clic
+                    int vez = 0;
+                    do
+                    {
+                        rejilla.CurrentCell = rejilla[(int)celdas[i], fila];
+                        rejilla.BeginEdit(true);
+                    }
+                    while (rejilla.EditingControl == null && ++vez < 2);
+                    if (rejilla.EditingControl is ComboBox lista)
+                    {
+                        listas.Add(lista.Items.Cast<object>().Select(o => o.ToString()).ToArray());
+                        lista.SelectedItem = celdas[i + 1];
+                    }
+                    else
+                        rejilla.EditingControl.Text = (string)celdas[i + 1];
+                    rejilla.NotifyCurrentCellDirty(true);
+                    rejilla.EndEdit();
+                }
+                return listas;
+            });
+        }
+
+        /// <summary>Hace clic con el ratón en la celda, al principio de su texto (con Iniciar, por si abre un diálogo).</summary>
+        public static void Clic(DataGridView rejilla, int columna, int fila)
+        {
+            Iniciar(() =>
+            {
+                Rectangle celda = Mostrar(rejilla).GetCellDisplayRectangle(columna, fila, false);
+                MouseEventArgs raton = new MouseEventArgs(MouseButtons.Left, 1, celda.X + 4, celda.Y + celda.Height / 2, 0);
+                foreach (string evento in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                    typeof(DataGridView).GetMethod(evento, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(rejilla, new object[] { raton });
+            });
         }
 
         /// <summary>Pulsa Aceptar en el formulario y espera a que se cierre.</summary>

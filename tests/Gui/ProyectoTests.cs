@@ -82,6 +82,58 @@ namespace InterfazGrafico.Tests
         }
 
         [Fact]
+        public void NotaCreadaYEliminadaTrasGuardarLlegaAlPrj()
+        {
+            Nuevo("notas");
+            Interfaz.Menu(principal, "Herramientas", "Ver notas");
+            FormVerNotas notas = Interfaz.Esperar<FormVerNotas>();
+            Interfaz.Menu(principal, "Proyecto", "Guardar");
+            string prj = Path.Combine(d, "notas", "notas.prj");
+            Interfaz.Menu(notas, "Notas", "Crear nueva nota");
+            FormNombreNota nombre = Interfaz.Esperar<FormNombreNota>();
+            Interfaz.EnHilo(() => nombre.textBoxNombre.Text = "Pendiente");
+            Interfaz.Aceptar(nombre);
+            Interfaz.Menu(principal, "Proyecto", "Guardar");
+            Interfaz.Esperar(() => File.ReadAllText(prj).Contains("Pendiente"), "la nota nueva en el proyecto");
+            Interfaz.Menu(notas, "Notas", "Eliminar nota seleccionada");
+            Interfaz.Menu(principal, "Proyecto", "Guardar");
+            Interfaz.Esperar(() => !File.ReadAllText(prj).Contains("Pendiente"), "la nota eliminada del proyecto");
+        }
+
+        [Fact]
+        public void LaUltimaNotaSeEliminaMientrasSeEscribeEnElla()
+        {
+            Nuevo("escribir");
+            Interfaz.Menu(principal, "Herramientas", "Ver notas");
+            FormVerNotas notas = Interfaz.Esperar<FormVerNotas>();
+            TabNotas pestanas = Interfaz.EnHilo(() => Interfaz.Campo<TabNotas>(notas, "tabNotas"));
+            foreach (string nota in new[] { "Primera", "Segunda" })
+            {
+                Interfaz.Menu(notas, "Notas", "Crear nueva nota");
+                FormNombreNota nombre = Interfaz.Esperar<FormNombreNota>(f => f.textBoxNombre.Text == "");
+                Interfaz.EnHilo(() => nombre.textBoxNombre.Text = nota);
+                Interfaz.Aceptar(nombre);
+            }
+            Interfaz.EnHilo(() =>
+            {
+                notas.Activate();
+                pestanas.SelectedTab.Controls[0].Focus();
+                pestanas.SelectedTab.Controls[0].Text = "a medio escribir";
+            });
+            Interfaz.Menu(notas, "Notas", "Eliminar nota seleccionada");
+            Interfaz.Esperar(() => pestanas.TabCount == 1, "la nota eliminada");
+            // Las ventanas siguen respondiendo: se crea otra nota y el proyecto se guarda
+            Interfaz.Menu(notas, "Notas", "Crear nueva nota");
+            FormNombreNota otra = Interfaz.Esperar<FormNombreNota>(f => f.textBoxNombre.Text == "");
+            Interfaz.EnHilo(() => otra.textBoxNombre.Text = "Tercera");
+            Interfaz.Aceptar(otra);
+            Interfaz.Menu(principal, "Proyecto", "Guardar");
+            string prj = Path.Combine(d, "escribir", "escribir.prj");
+            Interfaz.Esperar(() => File.ReadAllText(prj).Contains("Tercera"), "la otra nota en el proyecto");
+            Assert.DoesNotContain("Segunda", File.ReadAllText(prj));
+        }
+
+        [Fact]
         public void ComentarioSeAgregaAlProyecto()
         {
             FormProyecto proyecto = Nuevo("comentario");

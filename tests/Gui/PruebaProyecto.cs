@@ -126,6 +126,20 @@ namespace InterfazGrafico.Tests
             });
         }
 
+        /// <summary>Abre Herramientas ▸ Ver datos con el fichero de datos y la estructura d/e.xml.</summary>
+        protected FormVerDatos VerDatos(string datos)
+        {
+            Interfaz.Menu(principal, "Herramientas", "Ver datos");
+            FormSeleccionarDatosYEstructura dialogo = Esperar<FormSeleccionarDatosYEstructura>();
+            EnHilo(() =>
+            {
+                dialogo.textBoxEntradaDatos.Text = datos;
+                dialogo.textBoxEstructuraDatos.Text = d + "/e.xml";
+            });
+            Pulsar(dialogo, "Aceptar");
+            return Esperar<FormVerDatos>();
+        }
+
         /// <summary>Pulsa el botón que abre el diálogo, trabaja en su rejilla y lo acepta.</summary>
         protected static void Rejilla<T>(Form f, string boton, string rejilla, Action<DataGridView> accion) where T : Form
         {

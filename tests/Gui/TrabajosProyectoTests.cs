@@ -87,8 +87,21 @@ namespace InterfazGrafico.Tests
             Interfaz.Menu(principal, "Proyecto", "Abrir...");
             ResponderFichero(fichero);
             Assert.Equal("El formato del fichero indicado no es un formato de proyecto válido", ResponderMensaje());
+            // No queda ventana de proyecto atada al fichero, ni los menús de un proyecto abierto
+            Esperar(() => principal.MdiChildren.Length == 0 && !principal.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "Insertar").Available, "ninguna ventana de proyecto");
             Guardar();
             Assert.Equal(contenido, File.ReadAllText(fichero));
+        }
+
+        [Fact]
+        public void ComponenteInsertadoTrasAbrirElProyectoTieneSuPropioFichero()
+        {
+            var (p, leer, escribir) = LeerYEscribir("insertar");
+            Guardar();
+            FormProyecto abierto = Reabrir("insertar");
+            Insertar(abierto, "Estandarización", "Leer", "Delimitado");
+            string[] ficheros = EnHilo(() => abierto.Proy.Componentes.obtenerListaControles().Select(c => c.Tipo.FicheroConfiguracion.Replace('\\', '/')).ToArray());
+            Assert.Equal(ficheros.Distinct(), ficheros);
         }
 
         [Fact]

@@ -794,8 +794,9 @@ namespace InterfazGrafico.LibreriaClases.Clases
         /// <param name="combo">Combo a refrescar con los datos del proyecto</param>
         public void actualizarComboEstructuras(DataGridViewComboBoxCell combo)
         {
-            // An empty list leaves the cell value as an empty string rather than null.
-            combo.Items.Clear();
+            // An empty list leaves the cell value as an empty string rather than null. The items of a
+            // cell already bound to a list can't be cleared (Mono throws), and need not be.
+            if (combo.DataSource == null) combo.Items.Clear();
             List<string> nombres = FicherosEstructuras.obtenerNombresEstructuras();
             combo.DataSource = nombres;
             if (nombres.Count > 0)
@@ -829,7 +830,7 @@ namespace InterfazGrafico.LibreriaClases.Clases
         /// <param name="valor">Nombre de una estructura del proyecto a seleccionar</param>
         public void actualizarComboEstructuras(DataGridViewComboBoxCell combo, String valor)
         {
-            combo.Items.Clear();
+            if (combo.DataSource == null) combo.Items.Clear();
             List<string> nombres = FicherosEstructuras.obtenerNombresEstructuras();
             combo.DataSource = nombres;
             if (nombres.Count > 0)

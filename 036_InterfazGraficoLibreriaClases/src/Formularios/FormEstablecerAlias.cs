@@ -15,9 +15,9 @@ namespace InterfazGrafico.LibreriaClases.Formularios {
         public FormEstablecerAlias(List<string> listaCampos, Dictionary<string, string> diccionarioAlias) {
             InitializeComponent();
             buttonAceptar.Click += new System.EventHandler(this.buttonAceptar_Click);
-            ((DataGridViewComboBoxCell)dataGridViewCampos.Rows[0].Cells[1]).DataSource = listaCampos;            
-            // Before this loop, row 0 is the grid's new-row entry, which got the list just above.
-            // Each Rows.Add inserts above it.
+            // Set on the column, the list reaches every row, also those the user adds, for which Mono
+            // raises no RowsAdded. Each Rows.Add below inserts above the grid's new-row entry.
+            ColumnaCampo.DataSource = listaCampos;
             foreach (string campo in diccionarioAlias.Keys){
                 int indice = dataGridViewCampos.Rows.Add();                
                 dataGridViewCampos.Rows[indice].Cells[0].Value = campo;

@@ -37,8 +37,10 @@ namespace InterfazGrafico.LibreriaClases.Formularios
             InitializeComponent();
             this.campos = campos;
             // Como en FormEstablecerTransformaciones: la fila de nueva entrada ya existe y se llena
-            // a mano; las que se añaden después reciben sus listas en RowsAdded.
+            // a mano; las que se añaden después reciben sus listas en RowsAdded o, las que añade el
+            // usuario en Mono, en UserAddedRow.
             dataGridViewCondiciones.RowsAdded += new DataGridViewRowsAddedEventHandler(dataGridViewCondiciones_RowsAdded);
+            dataGridViewCondiciones.UserAddedRow += new DataGridViewRowEventHandler(dataGridViewCondiciones_UserAddedRow);
             insertarDatosEnFila(0);
             for (int i = 0; i < condiciones.Count; i++)
             {
@@ -55,6 +57,14 @@ namespace InterfazGrafico.LibreriaClases.Formularios
         private void dataGridViewCondiciones_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
         {
             insertarDatosEnFila(e.RowIndex);
+        }
+
+        /// <summary>
+        /// e.Row es la fila de nueva entrada, que puede estar ya llena.
+        /// </summary>
+        private void dataGridViewCondiciones_UserAddedRow(object sender, DataGridViewRowEventArgs e)
+        {
+            insertarDatosEnFila(e.Row.Index);
         }
         #endregion
 
@@ -160,6 +170,7 @@ namespace InterfazGrafico.LibreriaClases.Formularios
         private void llenarCombo(int fila, int columna, List<string> elementos)
         {
             DataGridViewComboBoxCell celda = (DataGridViewComboBoxCell)dataGridViewCondiciones[columna, fila];
+            celda.Items.Clear();
             celda.Items.Add(string.Empty);
             foreach (string elemento in elementos)
                 celda.Items.Add(elemento);

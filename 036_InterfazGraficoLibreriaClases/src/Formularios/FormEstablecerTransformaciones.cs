@@ -50,6 +50,7 @@ namespace InterfazGrafico.LibreriaClases.Formularios
             // handler is attached before cargarDatos so every row that cargarDatos adds gets its
             // combo items.
             dataGridViewTransformaciones.RowsAdded += new DataGridViewRowsAddedEventHandler(dataGridViewTransformaciones_RowsAdded);
+            dataGridViewTransformaciones.UserAddedRow += new DataGridViewRowEventHandler(dataGridViewTransformaciones_UserAddedRow);
             // The row for new entries already exists at index 0. It was created in
             // InitializeComponent before the handler was attached, so it is filled here by hand.
             insertarDatosEnFila(0);
@@ -61,12 +62,21 @@ namespace InterfazGrafico.LibreriaClases.Formularios
         #region manejadores
 
         /// <summary>
-        /// This also fires when the user starts typing in the new-entry row and the grid appends
-        /// another one.
+        /// Except on Mono, this also fires when the user starts typing in the new-entry row and the
+        /// grid appends another one.
         /// </summary>
         private void dataGridViewTransformaciones_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
         {
             insertarDatosEnFila(e.RowIndex);
+        }
+
+        /// <summary>
+        /// Mono raises UserAddedRow instead, with the new-entry row, so that row is filled here; it
+        /// may already have been filled.
+        /// </summary>
+        private void dataGridViewTransformaciones_UserAddedRow(object sender, DataGridViewRowEventArgs e)
+        {
+            insertarDatosEnFila(e.Row.Index);
         }
 
         #endregion
@@ -162,6 +172,8 @@ namespace InterfazGrafico.LibreriaClases.Formularios
         /// </summary>
         private void insertarDatosEnFila(int fila)
         {
+            for (int columna = 0; columna < 3; columna++)
+                ((DataGridViewComboBoxCell)dataGridViewTransformaciones[columna, fila]).Items.Clear();
             ((DataGridViewComboBoxCell)dataGridViewTransformaciones[0, fila]).Items.Add(String.Empty);
             foreach (string t in Transformaciones)
                 ((DataGridViewComboBoxCell)dataGridViewTransformaciones[0, fila]).Items.Add(t);

@@ -222,6 +222,20 @@ namespace InterfazGrafico.LibreriaClases.Formularios
             Propiedades.ListaCamposDestinoEstandarizacion.Add(new List<string>());
             Propiedades.ListaCamposOrigenEstandarizacion.Add(new List<string>());
         }
+
+        /// <summary>
+        /// e.Row is the grid's new row. Mono raises no RowsAdded for a row the user adds, so the
+        /// destination and origin lists grow here to one entry per row above it; where RowsAdded
+        /// already added them, nothing changes.
+        /// </summary>
+        private void dataGridViewConfiguracion_UserAddedRow(object sender, DataGridViewRowEventArgs e)
+        {
+            while (Propiedades.ListaCamposDestinoEstandarizacion.Count < e.Row.Index)
+            {
+                Propiedades.ListaCamposDestinoEstandarizacion.Add(new List<string>());
+                Propiedades.ListaCamposOrigenEstandarizacion.Add(new List<string>());
+            }
+        }
         
         private void buttonClaves_Click(object sender, EventArgs e)
         {
@@ -258,15 +272,18 @@ namespace InterfazGrafico.LibreriaClases.Formularios
             InitializeComponent();
             abrir();
 
-            ((DataGridViewComboBoxCell)dataGridViewConfiguracion[0, 0]).DataSource = new CListasFunciones().ListaFuncionesEstandarizacion;
+            // Set on the columns, the lists also reach the rows the user adds, for which Mono raises
+            // no RowsAdded.
+            ColumnaFuncion.DataSource = new CListasFunciones().ListaFuncionesEstandarizacion;
             string ficheroEstructura = ProyectoBase.obtenerFicheroComboEstructura(comboBoxEstructuraEntrada);
             if (!string.Empty.Equals(ficheroEstructura))
-                ((DataGridViewComboBoxCell)dataGridViewConfiguracion[2, 0]).DataSource = new Estructura(ficheroEstructura).obtenerCampos(false);
+                ColumnaCampoExaminar.DataSource = new Estructura(ficheroEstructura).obtenerCampos(false);
 
-            // The handlers are attached only after abrir() and the row-0 setup. Rows added before
+            // The handlers are attached only after abrir() and the column setup. Rows added before
             // this point therefore do not append extra empty lists to the destination and origin
             // lists.
             this.dataGridViewConfiguracion.RowsAdded += new DataGridViewRowsAddedEventHandler(dataGridViewConfiguracion_RowsAdded);
+            this.dataGridViewConfiguracion.UserAddedRow += new DataGridViewRowEventHandler(dataGridViewConfiguracion_UserAddedRow);
             this.dataGridViewConfiguracion.CellContentClick += new DataGridViewCellEventHandler(dataGridViewConfiguracion_CellContentClick);
             this.dataGridViewConfiguracion.RowsRemoved += new DataGridViewRowsRemovedEventHandler(dataGridViewConfiguracion_RowsRemoved);
         }

@@ -66,6 +66,7 @@ namespace InterfazGrafico.LibreriaClases.Formularios
             // the field to the first entry and the link to "And", which would overwrite the loaded
             // values.
             this.dataGridViewFiltro.RowsAdded += dataGridViewFiltro_RowsAdded;
+            this.dataGridViewFiltro.UserAddedRow += dataGridViewFiltro_UserAddedRow;
         }
 
         #region cuando se añaden filas
@@ -78,6 +79,15 @@ namespace InterfazGrafico.LibreriaClases.Formularios
             ((DataGridViewComboBoxCell)this.dataGridViewFiltro[0, e.RowIndex]).Value = camposDatos[0];
             ((DataGridViewComboBoxCell)this.dataGridViewFiltro[3, e.RowIndex]).DataSource = andOr;
             ((DataGridViewComboBoxCell)this.dataGridViewFiltro[3, e.RowIndex]).Value = andOr[0];
+        }
+
+        /// <summary>
+        /// Mono raises no RowsAdded for a row the user adds, only UserAddedRow with the grid's new
+        /// row, which gets the same lists and defaults here.
+        /// </summary>
+        private void dataGridViewFiltro_UserAddedRow(object sender, DataGridViewRowEventArgs e)
+        {
+            dataGridViewFiltro_RowsAdded(sender, new DataGridViewRowsAddedEventArgs(e.Row.Index, 1));
         }
         #endregion cuando se añaden filas
         #endregion constructor
@@ -99,8 +109,8 @@ namespace InterfazGrafico.LibreriaClases.Formularios
                 if (!row.IsNewRow && row.Cells[0].Value != null && !String.Empty.Equals(row.Cells[0].Value.ToString()))
                 {
                     campos.Add(row.Cells[0].Value.ToString());
-                    // An operator or link left empty takes the defaults "=" and "And": Mono does
-                    // not keep the values put on the new row, so a typed row can arrive without them.
+                    // An operator or link left empty takes the defaults "=" and "And" that a new row
+                    // gets.
                     comparaciones.Add(row.Cells[1].Value != null ? row.Cells[1].Value.ToString() : "=");
                     string valor = String.Empty;
                     // An empty value cell is returned as an empty string, never null.

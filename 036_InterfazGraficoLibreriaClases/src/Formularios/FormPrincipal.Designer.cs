@@ -913,7 +913,7 @@ namespace InterfazGrafico.LibreriaClases.Formularios
 							+ formNuevoProyecto.nombreProyecto + @"\"+ formNuevoProyecto.nombreProyecto + ".prj");
 					}
 
-					if (formProyecto != null)
+					if (formProyecto != null && !formProyecto.IsDisposed)
 						formProyecto.Show();
 				}
 				catch (Exception exception)
@@ -932,7 +932,9 @@ namespace InterfazGrafico.LibreriaClases.Formularios
 			if (open.ShowDialog() == DialogResult.OK)
 			{
 				FormProyecto formProyecto = new FormProyecto(this, "Abrir Proyecto", open.FileName);
-				formProyecto.Show();
+				//si no se ha podido abrir, el formulario ya se ha liberado
+				if (!formProyecto.IsDisposed)
+					formProyecto.Show();
 			}
 		}
 

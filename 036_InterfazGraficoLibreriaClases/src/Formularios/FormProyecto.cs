@@ -41,7 +41,8 @@ namespace InterfazGrafico.LibreriaClases.Formularios
         /// <summary>
         /// tipoProyecto must match one of the four literal strings in the switch; any other value
         /// leaves the project neither created nor opened. On a caught error the message is shown
-        /// and the constructor returns early, but the form itself is still constructed.
+        /// and the constructor returns early; the form is still constructed, and disposed if it
+        /// was opening a project.
         /// </summary>
         public FormProyecto(Form formularioPadre, string tipoProyecto, string nombreFicheroProyecto)
         {
@@ -127,15 +128,18 @@ namespace InterfazGrafico.LibreriaClases.Formularios
                 
                     break;
 
+                // A project that fails to open leaves no window: the form is disposed, so nothing can
+                // save it over the file, and the menus stay as they were.
                 case "Abrir Proyecto":
                     try
                     {
-                        ((FormPrincipal)this.MdiParent).ProyectoAbierto = true;
                         Proy.abrir(nombreFicheroProyecto);
+                        ((FormPrincipal)this.MdiParent).ProyectoAbierto = true;
                     }
                     catch (Exception e)
                     {
                         MessageBox.Show(e.Message, "Error", MessageBoxButtons.OK);
+                        this.Dispose();
                         return;
                     }
                     
@@ -351,7 +355,8 @@ namespace InterfazGrafico.LibreriaClases.Formularios
         }
         /// <summary>
         /// With agregarRuta true, the configuration folder is prepended using a backslash, and a
-        /// file another component already uses is numbered "_1", "_2"... as the wizard does. A tipo
+        /// file another component already uses, whichever separators its path was written with, is
+        /// numbered "_1", "_2"... as the wizard does. A tipo
         /// whose file name already carries the path would get it twice. The control joins the
         /// project before the panel.
         /// </summary>
@@ -361,7 +366,7 @@ namespace InterfazGrafico.LibreriaClases.Formularios
             {
                 string fichero = this.Proy.RutasProyecto.Configuracion + "\\" + tipo.FicheroConfiguracion;
                 tipo.FicheroConfiguracion = fichero;
-                for (int i = 1; Proy.Componentes.obtenerListaControles().Exists(c => c.Tipo.FicheroConfiguracion == tipo.FicheroConfiguracion); i++)
+                for (int i = 1; Proy.Componentes.obtenerListaControles().Exists(c => c.Tipo.FicheroConfiguracion.Replace('\\', '/') == tipo.FicheroConfiguracion.Replace('\\', '/')); i++)
                     tipo.FicheroConfiguracion = fichero.Insert(fichero.Length - Path.GetExtension(fichero).Length, "_" + i.ToString());
             }
 

@@ -57,8 +57,9 @@ namespace InterfazGrafico.LibreriaClases.Formularios
         {
             InitializeComponent();
 
-            // Cargamos la correspondiente DataSource en la lista de criterios
-            ((DataGridViewComboBoxCell)dataGridViewSalidas[2, 0]).DataSource = new CListasFunciones().ListaFuncionesSeleccionDuplicados;
+            // Cargamos la correspondiente DataSource en la columna de criterios, que la lleva también a las filas que
+            // añade el usuario (Mono no lanza RowsAdded con ellas)
+            ColumnaCriterio.DataSource = new CListasFunciones().ListaFuncionesSeleccionDuplicados;
 
             // Asociamos el evento de selección
             dataGridViewSalidas.CellContentClick += new DataGridViewCellEventHandler(dataGridViewSalidas_CellContentClick);

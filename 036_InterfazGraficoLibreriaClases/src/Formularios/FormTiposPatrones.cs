@@ -22,6 +22,7 @@ namespace InterfazGrafico.LibreriaClases.Formularios
 
             // Añadir eventos
             this.dataGridViewTipos.RowsAdded +=new DataGridViewRowsAddedEventHandler(dataGridViewTipos_RowsAdded);
+            this.dataGridViewTipos.UserAddedRow += new DataGridViewRowEventHandler(dataGridViewTipos_UserAddedRow);
 
             // Añadir por primera vez la primera fila
             if(tipos.Count==0)
@@ -32,12 +33,21 @@ namespace InterfazGrafico.LibreriaClases.Formularios
         }
 
         /// <summary>
-        /// Fires for rows added by code and by the user, so every new row gets the field list and
-        /// its type number.
+        /// Fires for rows added by code and, except on Mono, by the user, so every new row gets the
+        /// field list and its type number.
         /// </summary>
         private void dataGridViewTipos_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
         {
             actualizarFila(e.RowIndex);
+        }
+
+        /// <summary>
+        /// Mono raises no RowsAdded for a row the user adds, only UserAddedRow with the grid's new
+        /// row, so that row is filled here; actualizarFila can run twice on the same row.
+        /// </summary>
+        private void dataGridViewTipos_UserAddedRow(object sender, DataGridViewRowEventArgs e)
+        {
+            actualizarFila(e.Row.Index);
         }
 
         private void buttonAceptar_Click(object sender, EventArgs e)

@@ -23,7 +23,9 @@ namespace InterfazGrafico.LibreriaClases.Formularios
             // Asociamos los eventos
             comboBoxEstructuraSalida.SelectedValueChanged += new EventHandler(comboBoxEstructuraSalida_SelectedValueChanged);
             dataGridViewEntradas.RowsAdded += new DataGridViewRowsAddedEventHandler(dataGridViewEntradas_RowsAdded);
+            dataGridViewEntradas.UserAddedRow += new DataGridViewRowEventHandler(dataGridViewEntradas_UserAddedRow);
             dataGridViewEntradas.CellContentClick += new DataGridViewCellEventHandler(dataGridViewEntradas_CellContentClick);
+            dataGridViewEntradas.EditingControlShowing += new DataGridViewEditingControlShowingEventHandler(dataGridViewEntradas_EditingControlShowing);
         }
 
         #region Eventos
@@ -47,9 +49,29 @@ namespace InterfazGrafico.LibreriaClases.Formularios
                 
         }
 
+        /// <summary>
+        /// Mono opens a structure cell's list on its first item, which leaving the cell would store;
+        /// the list shows the cell's own structure instead.
+        /// </summary>
+        void dataGridViewEntradas_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            if (e.Control is ComboBox)
+                ((ComboBox)e.Control).SelectedItem = dataGridViewEntradas.CurrentCell.Value;
+        }
+
         void dataGridViewEntradas_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
         {
             ProyectoBase.actualizarComboEstructuras((DataGridViewComboBoxCell)dataGridViewEntradas[2, e.RowIndex]);
+        }
+
+        /// <summary>
+        /// Mono raises no RowsAdded for a row the user adds, only UserAddedRow with the grid's new
+        /// row, so that row gets its structure list here; where RowsAdded already gave it, it is
+        /// given again.
+        /// </summary>
+        void dataGridViewEntradas_UserAddedRow(object sender, DataGridViewRowEventArgs e)
+        {
+            dataGridViewEntradas_RowsAdded(sender, new DataGridViewRowsAddedEventArgs(e.Row.Index, 1));
         }
 
         void comboBoxEstructuraSalida_SelectedValueChanged(object sender, EventArgs e)

@@ -6,8 +6,9 @@ using System.Windows.Forms;
 namespace InterfazGrafico.LibreriaClases.Formularios
 {
     /// <summary>
-    /// Dialog listing a project's notes in tabs; each change of a note's text reaches the project's
-    /// notes and marks the project modified, and the notes are collected again when it closes.
+    /// Dialog listing a project's notes in tabs; each note created or deleted and each change of a
+    /// note's text reaches the project's notes and marks the project modified, and the notes are
+    /// collected again when it closes.
     /// </summary>
     public class FormVerNotas : Form
     {

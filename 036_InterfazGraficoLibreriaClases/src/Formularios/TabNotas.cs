@@ -25,7 +25,7 @@ namespace InterfazGrafico.LibreriaClases.Formularios.Controles
         }
 
         /// <summary>
-        /// Se produce cuando cambia el texto de una nota, ya guardado en la lista de notas
+        /// Se produce cuando se crea o se elimina una nota o cambia su texto, ya guardado en la lista de notas
         /// </summary>
         public event EventHandler NotaCambiada;
 
@@ -56,6 +56,7 @@ namespace InterfazGrafico.LibreriaClases.Formularios.Controles
                 {
                     Notas.addNota(nombre, String.Empty);
                     this.SelectedTab = agregarPestana(nombre, String.Empty);
+                    if (NotaCambiada != null) NotaCambiada(this, EventArgs.Empty);
                 }
                 catch (Exception)
                 {
@@ -74,7 +75,11 @@ namespace InterfazGrafico.LibreriaClases.Formularios.Controles
             else
             {
                 Notas.delNota(this.SelectedTab.Text);
+                // El foco pasa antes a las pestañas: si se queda en la caja de texto que se quita, Mono lo lleva a la
+                // pestaña seleccionada antes de cambiarla, y la última ya no existe
+                this.Focus();
                 this.TabPages.Remove(this.SelectedTab);
+                if (NotaCambiada != null) NotaCambiada(this, EventArgs.Empty);
             }
         }
 

@@ -1,0 +1,192 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using InterfazGrafico.LibreriaClases;
+using InterfazGrafico.LibreriaClases.Formularios;
+using InterfazGrafico.LibreriaConstantes.Elementos;
+using Xunit;
+using static InterfazGrafico.Tests.Interfaz;
+
+namespace InterfazGrafico.Tests
+{
+    /// <summary>
+    /// Rejillas con listas: la fila que el usuario escribe en la fila nueva (con la que Mono no lanza RowsAdded) ofrece
+    /// sus listas enteras y recibe lo que su formulario da a cada fila, y el componente o la herramienta la guarda y la
+    /// usa; la celda de estructura de una entrada de Unir Datos aguanta los clics.
+    /// </summary>
+    public class RejillasTests : PruebaProyecto
+    {
+        const string Entrada = "01JUAN        \n01JUAN PEDRO  \n02LUIS        \n";
+
+        [Theory]
+        [InlineData("Seleccionar Duplicados")]
+        [InlineData("Estandarizar Duplicados")]
+        [InlineData("Unir Datos")]
+        [InlineData("Tipos de patrones")]
+        [InlineData("Alias")]
+        [InlineData("Transformaciones")]
+        [InlineData("Condiciones")]
+        [InlineData("Filtro")]
+        public void LaFilaQueEscribeElUsuarioOfreceSusListasYSeUsa(string rejilla)
+        {
+            CListasFunciones funciones = new CListasFunciones();
+            Estructura("e", "k", 2, "n", 10, "v", 1, "s", 1);
+            File.WriteAllText(d + "/entrada.txt", Entrada);
+            string entrada = "<entrada>" + d + "/entrada.txt</entrada>", claves = "<claves><clave>k</clave></claves>";
+            switch (rejilla)
+            {
+                case "Seleccionar Duplicados":
+                {
+                    ControlBase control = Componente("Otras utilidades", "Seleccionar Duplicados", "<SeleccionarDuplicados>" + entrada + "<estructura>" + d + "/e.xml</estructura><configuracion>"
+                        + claves + "<salidas/><campo_ventana>v</campo_ventana><campo_secuencia>s</campo_secuencia></configuracion></SeleccionarDuplicados>");
+                    FormSeleccionarDuplicados f = Abrir<FormSeleccionarDuplicados>(control);
+                    Assert.Equal(funciones.ListaFuncionesSeleccionDuplicados, Escribir(Campo<DataGridView>(f, "dataGridViewSalidas"), 0, d + "/dup.txt", 2, "MD-")[0]);
+                    Aceptar(f);
+                    Consola("ConsolaSeleccionarDuplicados", control);
+                    Assert.Equal(new[] { "01JUAN      00", "01JUAN PEDRO01" }, File.ReadAllLines(d + "/dup.txt"));
+                    break;
+                }
+                case "Estandarizar Duplicados":
+                {
+                    ControlBase control = Componente("Estandarización", "Estandarizar Duplicados", "<EstandarizarDuplicados>" + entrada + "<salida>" + d + "/salida.txt</salida><estructura_entrada>" + d
+                        + "/e.xml</estructura_entrada><estructura_salida>" + d + "/e.xml</estructura_salida><configuracion>" + claves + "<funciones/></configuracion></EstandarizarDuplicados>");
+                    FormEstandarizarDuplicados f = Abrir<FormEstandarizarDuplicados>(control);
+                    DataGridView g = Campo<DataGridView>(f, "dataGridViewConfiguracion");
+                    List<string[]> listas = Escribir(g, 0, "largo", 2, "n");
+                    Assert.Equal(new[] { funciones.ListaFuncionesEstandarizacion, new List<string> { "k", "n", "v", "s" } }, listas.Select(l => l.ToList()));
+                    // El botón de la fila abre sus campos a estandarizar
+                    Clic(g, 3, 0);
+                    FormComparacionListasCampos campos = Esperar<FormComparacionListasCampos>();
+                    EnHilo(() => Campo<DataGridView>(campos, "dataGridViewCampos")[1, 1].Value = "n");
+                    Aceptar(campos);
+                    Aceptar(f);
+                    Consola("ConsolaEstandarizarDuplicados", control);
+                    Assert.Equal(new[] { "01JUAN PEDRO  ", "01JUAN PEDRO  ", "02LUIS        " }, File.ReadAllLines(d + "/salida.txt"));
+                    break;
+                }
+                case "Unir Datos":
+                {
+                    Estructura("e2", "n", 10, "k", 2, "v", 1, "s", 1);
+                    File.WriteAllText(d + "/entrada2.txt", "PACO      03  \n");
+                    var (control, f) = Insertar<FormUnirDatos>(new[] { "Estandarización", "Unir Datos" }, "e", "e2");
+                    EnHilo(() =>
+                    {
+                        Campo<TextBox>(f, "textBoxSalida").Text = d + "/salida.txt";
+                        Campo<ComboBox>(f, "comboBoxEstructuraSalida").SelectedItem = "e";
+                        Campo<ComboBox>(f, "comboBoxCampoRellenar").SelectedItem = "s";
+                    });
+                    // La primera entrada se queda con la estructura que da la fila, la primera de la lista
+                    DataGridView g = Campo<DataGridView>(f, "dataGridViewEntradas");
+                    Escribir(g, 0, d + "/entrada.txt", 3, "1");
+                    Assert.Equal(new[] { "e", "e2" }, Escribir(g, 0, d + "/entrada2.txt", 2, "e2", 3, "2")[0]);
+                    Aceptar(f);
+                    Consola("ConsolaUnirDatos", control);
+                    Assert.Equal(new[] { "01JUAN       1", "01JUAN PEDRO 1", "02LUIS       1", "03PACO       2" }, File.ReadAllLines(d + "/salida.txt"));
+                    break;
+                }
+                case "Tipos de patrones":
+                {
+                    var (control, f) = Insertar<FormBuscarDuplicados>(new[] { "Estandarización", "Buscar duplicados", "Una fuente" }, "e");
+                    Rellenar(f, "e", "e");
+                    Pulsar(Campo<Button>(f, "buttonTiposPatrones"));
+                    FormTiposPatrones tipos = Esperar<FormTiposPatrones>();
+                    DataGridView g = Campo<DataGridView>(tipos, "dataGridViewTipos");
+                    Assert.Equal(new[] { "k", "n", "v", "s" }, Escribir(g, 1, "v")[0]);
+                    Escribir(g, 1, "s");
+                    // Cada fila lleva su número de tipo
+                    Assert.Equal(new object[] { 0, 1 }, EnHilo(() => new[] { g[0, 0].Value, g[0, 1].Value }));
+                    Aceptar(tipos);
+                    Aceptar(f);
+                    Assert.Equal(new[] { "0", "v", "1", "s" }, XDocument.Load(control.Tipo.FicheroConfiguracion.Replace('\\', '/')).Descendants()
+                        .Where(e => e.Name == "tipo_patron" || e.Name == "campo_patron").Select(e => e.Value));
+                    break;
+                }
+                case "Alias":
+                {
+                    var (control, f) = Insertar<FormAnalizarDatos>(new[] { "Estandarización", "Analizar Datos" }, "e");
+                    Rellenar(f, "e", "e");
+                    Pulsar(f, "Asignar campos");
+                    FormEstablecerAlias alias = Esperar<FormEstablecerAlias>();
+                    Assert.Equal(new[] { "k", "n", "v", "s" }, Escribir(Campo<DataGridView>(alias, "dataGridViewCampos"), 0, "nombre", 1, "n")[0]);
+                    Aceptar(alias);
+                    Aceptar(f);
+                    Assert.Contains("<nombre>nombre</nombre><campo>n</campo>", File.ReadAllText(control.Tipo.FicheroConfiguracion.Replace('\\', '/')).Replace(" ", "").Replace("\n", ""));
+                    break;
+                }
+                case "Transformaciones":
+                {
+                    var (control, f) = Insertar<FormTransformarDatos>(new[] { "Transformación", "Transformar Datos" }, "e");
+                    Rellenar(f, "e", "e");
+                    Pulsar(f, "Transformaciones");
+                    FormEstablecerTransformaciones t = Esperar<FormEstablecerTransformaciones>();
+                    List<string[]> listas = Escribir(Campo<DataGridView>(t, "dataGridViewTransformaciones"), 0, "mayusculas", 1, "n", 2, "n");
+                    Assert.Equal(new[] { new[] { "" }.Concat(funciones.ListaFuncionesTransformacion), new[] { "", "k", "n", "v", "s" }, new[] { "", "k", "n", "v", "s" } }, listas);
+                    Aceptar(t);
+                    File.WriteAllText(d + "/entrada.txt", "01juan        \n");
+                    Aceptar(f);
+                    Consola("ConsolaTransformarDatos", control);
+                    Assert.Equal(new[] { "01JUAN        " }, File.ReadAllLines(d + "/salida.txt"));
+                    break;
+                }
+                case "Condiciones":
+                {
+                    var (control, f) = Insertar<FormTransformarCondicional>(new[] { "Transformación", "Transformar Condicional" }, "e");
+                    Rellenar(f, "e", "e");
+                    Pulsar(f, "Transformaciones");
+                    FormEstablecerCondicionesTransformaciones c = Esperar<FormEstablecerCondicionesTransformaciones>();
+                    List<string[]> listas = Escribir(Campo<DataGridView>(c, "dataGridViewCondiciones"), 0, "contiene", 1, "n", 2, "PEDRO", 4, "copiar_valor", 5, "n", 6, "n", 7, "X");
+                    Assert.Equal(new[] { new[] { "" }.Concat(funciones.ListaFuncionesCondicion), new[] { "", "k", "n", "v", "s" } }, listas.Take(2));
+                    Assert.Equal(new[] { "" }.Concat(funciones.ListaFuncionesTransformacion), listas[2]);
+                    Aceptar(c);
+                    Aceptar(f);
+                    Consola("ConsolaTransformarCondicional", control);
+                    Assert.Equal(new[] { "01JUAN        ", "01X           ", "02LUIS        " }, File.ReadAllLines(d + "/salida.txt"));
+                    break;
+                }
+                case "Filtro":
+                {
+                    FormVerDatos ver = VerDatos(d + "/entrada.txt");
+                    Interfaz.Menu(ver, "Datos", "Filtrar...");
+                    FormFiltrarVerDatos filtro = Esperar<FormFiltrarVerDatos>();
+                    DataGridView g = Campo<DataGridView>(filtro, "dataGridViewFiltro");
+                    Assert.Equal(new[] { "k", "n", "v", "s" }, Escribir(g, 2, "02", 0, "k")[0]);
+                    // La fila toma el And de cada fila nueva
+                    Assert.Equal("And", EnHilo(() => g[3, 0].Value));
+                    Pulsar(filtro, "Aceptar");
+                    DataGridView datos = EnHilo(() => Campo<DataGridView>(ver, "dataGridViewDatos"));
+                    Esperar(() => datos.Rows.Count == 1, "el filtro");
+                    Assert.Equal("02", EnHilo(() => datos[0, 0].Value));
+                    break;
+                }
+            }
+        }
+
+        [Fact]
+        public void LaEstructuraDeUnaEntradaGuardadaSigueTrasVariosClics()
+        {
+            Estructura("e", "k", 2, "n", 10);
+            Estructura("e2", "n", 10, "k", 2);
+            var (control, f) = Insertar<FormUnirDatos>(new[] { "Estandarización", "Unir Datos" }, "e", "e2");
+            Escribir(Campo<DataGridView>(f, "dataGridViewEntradas"), 0, d + "/entrada.txt", 2, "e2");
+            Aceptar(f);
+            FormUnirDatos abierto = Abrir<FormUnirDatos>(control);
+            DataGridView g = Campo<DataGridView>(abierto, "dataGridViewEntradas");
+            // Un clic elige la celda y el siguiente abre su lista; el clic en el fichero la cierra
+            for (int vez = 0; vez < 3; vez++)
+                foreach (int columna in new[] { 2, 2, 0 })
+                    Clic(g, columna, 0);
+            Assert.Equal(new object[] { "e2", 2 }, EnHilo(() => new object[] { g[2, 0].Value, ((List<string>)((DataGridViewComboBoxCell)g[2, 0]).DataSource).Count }));
+        }
+
+        /// <summary>Inserta el componente en un proyecto con la estructura e y le escribe su fichero de parámetros.</summary>
+        ControlBase Componente(string menu, string tipo, string cfg)
+        {
+            proyecto = Proyecto("proyecto", "e");
+            ControlBase control = Insertar(proyecto, menu, tipo);
+            File.WriteAllText(control.Tipo.FicheroConfiguracion.Replace('\\', '/'), cfg);
+            return control;
+        }
+    }
+}
