@@ -14,7 +14,7 @@ namespace InterfazGrafico.Tests
     /// <summary>
     /// Rejillas con listas: la fila que el usuario escribe en la fila nueva (con la que Mono no lanza RowsAdded) ofrece
     /// sus listas enteras y recibe lo que su formulario da a cada fila, y el componente o la herramienta la guarda y la
-    /// usa; la celda de estructura de una entrada de Unir Datos aguanta los clics.
+    /// usa; la lista de una celda guardada se abre en su valor, y salir de ella sin elegir lo conserva.
     /// </summary>
     public class RejillasTests : PruebaProyecto
     {
@@ -163,21 +163,139 @@ namespace InterfazGrafico.Tests
             }
         }
 
-        [Fact]
-        public void LaEstructuraDeUnaEntradaGuardadaSigueTrasVariosClics()
+        [Theory]
+        [InlineData("Unir Datos")]
+        [InlineData("Seleccionar Duplicados")]
+        [InlineData("Estandarizar Duplicados")]
+        [InlineData("Comparación")]
+        [InlineData("Alias")]
+        [InlineData("Filtro")]
+        [InlineData("Actualizaciones")]
+        public void LaListaDeUnaCeldaGuardadaSeAbreEnSuValorYLoConserva(string rejilla)
         {
-            Estructura("e", "k", 2, "n", 10);
-            Estructura("e2", "n", 10, "k", 2);
-            var (control, f) = Insertar<FormUnirDatos>(new[] { "Estandarización", "Unir Datos" }, "e", "e2");
-            Escribir(Campo<DataGridView>(f, "dataGridViewEntradas"), 0, d + "/entrada.txt", 2, "e2");
-            Aceptar(f);
-            FormUnirDatos abierto = Abrir<FormUnirDatos>(control);
-            DataGridView g = Campo<DataGridView>(abierto, "dataGridViewEntradas");
-            // Un clic elige la celda y el siguiente abre su lista; el clic en el fichero la cierra
-            for (int vez = 0; vez < 3; vez++)
-                foreach (int columna in new[] { 2, 2, 0 })
-                    Clic(g, columna, 0);
-            Assert.Equal(new object[] { "e2", 2 }, EnHilo(() => new object[] { g[2, 0].Value, ((List<string>)((DataGridViewComboBoxCell)g[2, 0]).DataSource).Count }));
+            // Cada celda de lista guardada tiene un valor que no es el primero de su lista
+            Estructura("e", "k", 2, "n", 10, "v", 1, "s", 1);
+            File.WriteAllText(d + "/entrada.txt", Entrada);
+            ControlBase control;
+            string guardado;
+            switch (rejilla)
+            {
+                case "Unir Datos":
+                {
+                    Estructura("e2", "n", 10, "k", 2);
+                    FormUnirDatos f;
+                    (control, f) = Insertar<FormUnirDatos>(new[] { "Estandarización", "Unir Datos" }, "e", "e2");
+                    Escribir(Campo<DataGridView>(f, "dataGridViewEntradas"), 0, d + "/entrada.txt", 2, "e2");
+                    Aceptar(f);
+                    f = Abrir<FormUnirDatos>(control);
+                    DataGridView g = Campo<DataGridView>(f, "dataGridViewEntradas");
+                    for (int vez = 0; vez < 3; vez++)
+                        AbrirListasYSalir(g, 0, 0, 2);
+                    Assert.Equal(2, EnHilo(() => ((List<string>)((DataGridViewComboBoxCell)g[2, 0]).DataSource).Count));
+                    Aceptar(f);
+                    guardado = "<estructura>" + d + "/e2.xml</estructura>";
+                    break;
+                }
+                case "Seleccionar Duplicados":
+                {
+                    control = Componente("Otras utilidades", "Seleccionar Duplicados", "<SeleccionarDuplicados><entrada>" + d + "/entrada.txt</entrada><estructura>" + d + "/e.xml</estructura><configuracion>"
+                        + "<claves><clave>k</clave></claves><salidas><salida><datos>" + d + "/dup.txt</datos><duplicados>MD-</duplicados></salida></salidas></configuracion></SeleccionarDuplicados>");
+                    FormSeleccionarDuplicados f = Abrir<FormSeleccionarDuplicados>(control);
+                    AbrirListasYSalir(Campo<DataGridView>(f, "dataGridViewSalidas"), 0, 0, 2);
+                    Aceptar(f);
+                    guardado = "<duplicados>MD-</duplicados>";
+                    break;
+                }
+                case "Estandarizar Duplicados":
+                case "Comparación":
+                {
+                    control = Componente("Estandarización", "Estandarizar Duplicados", "<EstandarizarDuplicados><entrada>" + d + "/entrada.txt</entrada><salida>" + d + "/salida.txt</salida><estructura_entrada>" + d + "/e.xml</estructura_entrada><estructura_salida>"
+                        + d + "/e.xml</estructura_salida><configuracion><claves><clave>k</clave></claves><funciones><funcion><funcion>posicion</funcion><parametros>1</parametros><campo_funcion>n</campo_funcion>"
+                        + "<campos_estandarizar><campos><campo_origen>n</campo_origen><campo_destino>v</campo_destino></campos></campos_estandarizar></funcion></funciones></configuracion></EstandarizarDuplicados>");
+                    FormEstandarizarDuplicados f = Abrir<FormEstandarizarDuplicados>(control);
+                    DataGridView g = Campo<DataGridView>(f, "dataGridViewConfiguracion");
+                    if (rejilla == "Comparación")
+                    {
+                        Clic(g, 3, 0);
+                        FormComparacionListasCampos campos = Esperar<FormComparacionListasCampos>();
+                        AbrirListasYSalir(Campo<DataGridView>(campos, "dataGridViewCampos"), 2, 0, 1);
+                        Aceptar(campos);
+                        guardado = "<campo_origen>n</campo_origen><campo_destino>v</campo_destino>";
+                    }
+                    else
+                    {
+                        AbrirListasYSalir(g, 0, 1, 0, 2);
+                        guardado = "<funcion>posicion</funcion><parametros>1</parametros><campo_funcion>n</campo_funcion>";
+                    }
+                    Aceptar(f);
+                    break;
+                }
+                case "Alias":
+                {
+                    FormAnalizarDatos f;
+                    (control, f) = Insertar<FormAnalizarDatos>(new[] { "Estandarización", "Analizar Datos" }, "e");
+                    Rellenar(f, "e", "e");
+                    Pulsar(f, "Asignar campos");
+                    FormEstablecerAlias alias = Esperar<FormEstablecerAlias>();
+                    Escribir(Campo<DataGridView>(alias, "dataGridViewCampos"), 0, "nombre", 1, "n");
+                    Aceptar(alias);
+                    Pulsar(f, "Asignar campos");
+                    alias = Esperar<FormEstablecerAlias>();
+                    AbrirListasYSalir(Campo<DataGridView>(alias, "dataGridViewCampos"), 0, 0, 1);
+                    Aceptar(alias);
+                    Aceptar(f);
+                    guardado = "<nombre>nombre</nombre><campo>n</campo>";
+                    break;
+                }
+                case "Filtro":
+                {
+                    FormVerDatos ver = VerDatos(d + "/entrada.txt");
+                    Interfaz.Menu(ver, "Datos", "Filtrar...");
+                    FormFiltrarVerDatos filtro = Esperar<FormFiltrarVerDatos>();
+                    Escribir(Campo<DataGridView>(filtro, "dataGridViewFiltro"), 2, "LUIS", 0, "n");
+                    Aceptar(filtro);
+                    Interfaz.Menu(ver, "Datos", "Filtrar...");
+                    filtro = Esperar<FormFiltrarVerDatos>();
+                    AbrirListasYSalir(Campo<DataGridView>(filtro, "dataGridViewFiltro"), 0, 2, 0);
+                    Aceptar(filtro);
+                    Assert.Equal(1, EnHilo(() => Campo<DataGridView>(ver, "dataGridViewDatos").Rows.Count));
+                    return;
+                }
+                default:
+                {
+                    Estructura("t", "id", 2, "k", 2);
+                    FormActualizarDatos f;
+                    (control, f) = Insertar<FormActualizarDatos>(new[] { "Enriquecer", "Actualizar Datos" }, "e", "t");
+                    Pulsar(Campo<Button>(f, "buttonNuevaTabla"));
+                    FormEstablecerActualizaciones tabla = Esperar<FormEstablecerActualizaciones>();
+                    EnHilo(() =>
+                    {
+                        Campo<TextBox>(tabla, "textBoxTabla").Text = d + "/tabla.txt";
+                        Campo<ComboBox>(tabla, "comboBoxEstructura").SelectedItem = "t";
+                        Campo<DataGridView>(tabla, "dataGridViewClaves")[1, 0].Value = "k";
+                    });
+                    Aceptar(tabla);
+                    Pulsar(Campo<Button>(f, "buttonModificarTabla"));
+                    tabla = Esperar<FormEstablecerActualizaciones>();
+                    AbrirListasYSalir(Campo<DataGridView>(tabla, "dataGridViewClaves"), 0, 0, 1);
+                    Aceptar(tabla);
+                    Aceptar(f);
+                    guardado = "<campos_clave>k</campos_clave><campos_clave_maestro>k</campos_clave_maestro>";
+                    break;
+                }
+            }
+            Assert.Contains(guardado, File.ReadAllText(control.Tipo.FicheroConfiguracion.Replace('\\', '/')).Replace(" ", "").Replace("\n", ""));
+        }
+
+        /// <summary>
+        /// Hace en cada celda de lista de la fila lo que el usuario: un clic la hace la actual, el siguiente abre su lista
+        /// y un clic en la otra columna la cierra sin elegir nada.
+        /// </summary>
+        static void AbrirListasYSalir(DataGridView rejilla, int fila, int otra, params int[] columnas)
+        {
+            foreach (int columna in columnas)
+                foreach (int c in new[] { columna, columna, otra })
+                    Clic(rejilla, c, fila);
         }
 
         /// <summary>Inserta el componente en un proyecto con la estructura e y le escribe su fichero de parámetros.</summary>

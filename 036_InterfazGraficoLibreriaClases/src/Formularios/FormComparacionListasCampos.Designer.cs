@@ -115,6 +115,9 @@ namespace InterfazGrafico.LibreriaClases.Formularios
         public FormComparacionListasCampos(List<string> todosDestino, List<string> todosOrigen, List<string> seleccionadosDestino, List<string> seleccionadosOrigen)
         {
             InitializeComponent();
+            // Mono creates a form's BindingContext when the first list editor binds, and the grid,
+            // rebinding, then ends that edit; the form gets it here, before any edit.
+            BindingContext = new BindingContext();
 
             foreach (string cadena in todosDestino)
             {
@@ -126,6 +129,17 @@ namespace InterfazGrafico.LibreriaClases.Formularios
 
             this.seleccionadosDestino = seleccionadosDestino;
             this.seleccionadosOrigen = seleccionadosOrigen;
+            dataGridViewCampos.EditingControlShowing += new DataGridViewEditingControlShowingEventHandler(dataGridViewCampos_EditingControlShowing);
+        }
+
+        /// <summary>
+        /// Mono opens an origin cell's list on its first item, which leaving the cell would store;
+        /// the list shows the cell's own origin instead.
+        /// </summary>
+        private void dataGridViewCampos_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            if (e.Control is ComboBox)
+                ((ComboBox)e.Control).SelectedItem = dataGridViewCampos.CurrentCell.Value;
         }
 
         public List<string> seleccionadosOrigen = null;

@@ -27,6 +27,8 @@ namespace InterfazGrafico.LibreriaClases.Formularios {
 
                this.buttonAbrirTabla.Click += new EventHandler(buttonAbrirTabla_Click);
                this.buttonAceptar.Click += new EventHandler(buttonAceptar_Click);
+               this.dataGridViewClaves.EditingControlShowing += new DataGridViewEditingControlShowingEventHandler(dataGridView_EditingControlShowing);
+               this.dataGridViewDestino.EditingControlShowing += new DataGridViewEditingControlShowingEventHandler(dataGridView_EditingControlShowing);
                // The selection handler is attached only after loading, so the initial selection
                // does not rebuild the grids.
                this.comboBoxEstructura.SelectedIndexChanged += new EventHandler(comboBoxEstructura_SelectedIndexChanged);
@@ -39,6 +41,15 @@ namespace InterfazGrafico.LibreriaClases.Formularios {
           private void buttonAceptar_Click(Object sender, EventArgs e) {
                this.DialogResult = System.Windows.Forms.DialogResult.OK;
                this.Close();
+          }
+
+          /// <summary>
+          /// Mono opens a field cell's list on its first item, which leaving the cell would store;
+          /// the list shows the cell's own field instead.
+          /// </summary>
+          private void dataGridView_EditingControlShowing(Object sender, DataGridViewEditingControlShowingEventArgs e) {
+               if (e.Control is ComboBox)
+                    ((ComboBox)e.Control).SelectedItem = ((DataGridView)sender).CurrentCell.Value;
           }
 
           private void comboBoxEstructura_SelectedIndexChanged(Object sender, EventArgs e) {

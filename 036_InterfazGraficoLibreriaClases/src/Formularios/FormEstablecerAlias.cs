@@ -15,6 +15,9 @@ namespace InterfazGrafico.LibreriaClases.Formularios {
         public FormEstablecerAlias(List<string> listaCampos, Dictionary<string, string> diccionarioAlias) {
             InitializeComponent();
             buttonAceptar.Click += new System.EventHandler(this.buttonAceptar_Click);
+            // Mono creates a form's BindingContext when the first list editor binds, and the grid,
+            // rebinding, then ends that edit; the form gets it here, before any edit.
+            BindingContext = new BindingContext();
             // Set on the column, the list reaches every row, also those the user adds, for which Mono
             // raises no RowsAdded. Each Rows.Add below inserts above the grid's new-row entry.
             ColumnaCampo.DataSource = listaCampos;
@@ -29,12 +32,22 @@ namespace InterfazGrafico.LibreriaClases.Formularios {
             // This is hooked after the loop, so only rows added later get the list from the
             // handler.
             dataGridViewCampos.RowsAdded += new DataGridViewRowsAddedEventHandler(dataGridViewCampos_RowsAdded);            
+            dataGridViewCampos.EditingControlShowing += new DataGridViewEditingControlShowingEventHandler(dataGridViewCampos_EditingControlShowing);
             this.listaCampos = listaCampos;
             DiccionarioAlias = new Dictionary<string, string>();
         }
 
         private void dataGridViewCampos_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e) {
             ((DataGridViewComboBoxCell)dataGridViewCampos.Rows[e.RowIndex].Cells[1]).DataSource = listaCampos;            
+        }
+
+        /// <summary>
+        /// Mono opens a field cell's list on its first item, which leaving the cell would store;
+        /// the list shows the cell's own field instead.
+        /// </summary>
+        private void dataGridViewCampos_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e) {
+            if (e.Control is ComboBox)
+                ((ComboBox)e.Control).SelectedItem = dataGridViewCampos.CurrentCell.Value;
         }
 
         private void buttonAceptar_Click(object sender, EventArgs e) {

@@ -158,6 +158,16 @@ namespace InterfazGrafico.LibreriaClases.Formularios
             Propiedades.ListaParametrosEstandarizacion.RemoveAt(e.RowIndex);
         }
 
+        /// <summary>
+        /// Mono opens a list cell's editor on the list's first item, which leaving the cell would
+        /// store; the list shows the cell's own value instead.
+        /// </summary>
+        private void dataGridViewConfiguracion_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            if (e.Control is ComboBox)
+                ((ComboBox)e.Control).SelectedItem = dataGridViewConfiguracion.CurrentCell.Value;
+        }
+
         private void dataGridViewConfiguracion_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             string ficheroEstructura;
@@ -285,6 +295,7 @@ namespace InterfazGrafico.LibreriaClases.Formularios
             this.dataGridViewConfiguracion.RowsAdded += new DataGridViewRowsAddedEventHandler(dataGridViewConfiguracion_RowsAdded);
             this.dataGridViewConfiguracion.UserAddedRow += new DataGridViewRowEventHandler(dataGridViewConfiguracion_UserAddedRow);
             this.dataGridViewConfiguracion.CellContentClick += new DataGridViewCellEventHandler(dataGridViewConfiguracion_CellContentClick);
+            this.dataGridViewConfiguracion.EditingControlShowing += new DataGridViewEditingControlShowingEventHandler(dataGridViewConfiguracion_EditingControlShowing);
             this.dataGridViewConfiguracion.RowsRemoved += new DataGridViewRowsRemovedEventHandler(dataGridViewConfiguracion_RowsRemoved);
         }
         #endregion

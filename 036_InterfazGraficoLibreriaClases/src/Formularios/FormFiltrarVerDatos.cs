@@ -67,6 +67,17 @@ namespace InterfazGrafico.LibreriaClases.Formularios
             // values.
             this.dataGridViewFiltro.RowsAdded += dataGridViewFiltro_RowsAdded;
             this.dataGridViewFiltro.UserAddedRow += dataGridViewFiltro_UserAddedRow;
+            this.dataGridViewFiltro.EditingControlShowing += dataGridViewFiltro_EditingControlShowing;
+        }
+
+        /// <summary>
+        /// Mono opens a list cell's editor on the list's first item, which leaving the cell would
+        /// store; the list shows the cell's own value instead.
+        /// </summary>
+        private void dataGridViewFiltro_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            if (e.Control is ComboBox)
+                ((ComboBox)e.Control).SelectedItem = this.dataGridViewFiltro.CurrentCell.Value;
         }
 
         #region cuando se añaden filas

@@ -63,6 +63,7 @@ namespace InterfazGrafico.LibreriaClases.Formularios
 
             // Asociamos el evento de selección
             dataGridViewSalidas.CellContentClick += new DataGridViewCellEventHandler(dataGridViewSalidas_CellContentClick);
+            dataGridViewSalidas.EditingControlShowing += new DataGridViewEditingControlShowingEventHandler(dataGridViewSalidas_EditingControlShowing);
 
             // Asociamos los eventos 'RowsAdded' y 'CellEndEdit' para cargar los criterios en las filas añadidas
             // y validar el parámetro editado
@@ -186,6 +187,16 @@ namespace InterfazGrafico.LibreriaClases.Formularios
                 Propiedades.CampoSecuencia = comboBoxCampoSecuenciaRegistros.SelectedItem.ToString();
             else
                 Propiedades.CampoSecuencia = string.Empty;
+        }
+
+        /// <summary>
+        /// Mono abre la lista de una celda en su primer elemento, que se guardaría al salir de ella: la abrimos en el
+        /// valor de la celda
+        /// </summary>
+        private void dataGridViewSalidas_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            if (e.Control is ComboBox)
+                ((ComboBox)e.Control).SelectedItem = dataGridViewSalidas.CurrentCell.Value;
         }
 
         /// <summary>
