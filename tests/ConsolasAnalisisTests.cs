@@ -10,7 +10,7 @@ namespace Estructuras.Tests
         {
             string e = Ficheros.Estructura(d, "e.xml", "d:12");
             string s = Ficheros.Estructura(d, "s.xml", "d:12", "v:6", "n:6");
-            Ficheros.Escribir(d, "in.txt", "Calle Mayor ", "PLAZA SOL   ");
+            Ficheros.Escribir(d, "in.txt", "Calle Mayor ", "PLAZA SOL   ", "            ");
             Ficheros.Escribir(d, "datos.xml", $"<DefinicionDatos><dato><tipo>{tipo}</tipo><valor>CALLE</valor><tag>VIA</tag><valor_salida>C/</valor_salida><otros_tags/></dato></DefinicionDatos>");
             Ficheros.Escribir(d, "registros.xml", "<DefinicionRegistros><registro><formato>VIA_0 PALABRA_0</formato><lista_alias><alias><nombre>via</nombre><salida><campo>VIA_0</campo></salida></alias>"
                 + "<alias><nombre>nom</nombre><salida><campo>PALABRA_0</campo></salida></alias></lista_alias></registro></DefinicionRegistros>");
@@ -24,7 +24,8 @@ namespace Estructuras.Tests
         {
             string d = Ficheros.Carpeta();
             Assert.Equal(0, Consolas.Main("ConsolaAnalizarDatos", AnalizarDatos(d, "Valor")));
-            Assert.Equal(new[] { "Calle Mayor C/    MAYOR ", "PLAZA SOL               " }, File.ReadAllLines(d + "/out.txt"));
+            // Un campo en blanco no da piezas y su registro sale como entró.
+            Assert.Equal(new[] { "Calle Mayor C/    MAYOR ", "PLAZA SOL               ", "                        " }, File.ReadAllLines(d + "/out.txt"));
             Assert.Equal("PALABRA_0 PALABRA_1", XElement.Load(d + "/patrones.xml").Element("registro").Element("patron_registro").Value);
         }
 

@@ -64,7 +64,9 @@ namespace Estructuras.Funciones.Analizar
                         obtenerTags.reiniciarListaDatosNoEncontrados();
 
                         List<ValorSalida> valoresArbol = new List<ValorSalida>();
-                        valoresArbol = ArbolBinario<ValorSalida>.Listar(arbol, valoresArbol);
+                        // A blank field gives no tree and so no pieces.
+                        if (arbol != null)
+                            valoresArbol = ArbolBinario<ValorSalida>.Listar(arbol, valoresArbol);
                         string patronAlterado = string.Empty;
                         Dictionary<string, ValorSalida> elementosPatron;
                         elementosPatron = PreprocesadoPatron(valoresArbol, ref patronAlterado);
@@ -214,9 +216,9 @@ namespace Estructuras.Funciones.Analizar
                 }
             }
 
-            // Removes the trailing space. An empty list would make this Substring(0, -1) and
-            // throw.
-            patronAlterado = patronAlterado.Substring(0, patronAlterado.Length - 1);
+            // Removes the trailing space. An empty list leaves the pattern empty.
+            if (patronAlterado.Length > 0)
+                patronAlterado = patronAlterado.Substring(0, patronAlterado.Length - 1);
             return resultado;
         }
 
