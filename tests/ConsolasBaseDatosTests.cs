@@ -55,7 +55,9 @@ namespace Estructuras.Tests
             Sql("DROP TABLE IF EXISTS personas_009; CREATE TABLE personas_009 (codigo char(3) PRIMARY KEY, nombre varchar(8), cantidad int)");
             Assert.Equal(0, Modificacion("INSERT INTO personas_009 VALUES ('%?codigo%', '%?nombre%', %?cantidad%)", 2, "A01O'BRIEN    1", "B02LUIS       2", "C03ANA        3"));
             Assert.Equal(0, Modificacion("UPDATE personas_009 SET nombre = '%?nombre%', cantidad = %?cantidad% WHERE codigo = '%?codigo%'", 0, "B02PEDRO     20"));
-            Assert.Equal(new[] { "A01|O'BRIEN|1", "B02|PEDRO|20", "C03|ANA|3" }, Sql("SELECT * FROM personas_009 ORDER BY codigo"));
+            // Una frecuencia negativa confirma al final, como 0.
+            Assert.Equal(0, Modificacion("UPDATE personas_009 SET cantidad = %?cantidad% WHERE codigo = '%?codigo%'", -1, "C03ANA       30"));
+            Assert.Equal(new[] { "A01|O'BRIEN|1", "B02|PEDRO|20", "C03|ANA|30" }, Sql("SELECT * FROM personas_009 ORDER BY codigo"));
         }
 
         [Fact]

@@ -202,7 +202,7 @@ namespace Estructuras.Funciones.BaseDatos.Oracle
                     }
                 }
                 // Confirmamos la transacción (solo si no el número de registros no es múltiplo de frecuencia Commit)
-                if (frecuenciaCommit == 0 || (frecuenciaCommit > 0 && contador % frecuenciaCommit != 0))
+                if (frecuenciaCommit <= 0 || contador % frecuenciaCommit != 0)
                     seg.Commit();
 
                 try

@@ -105,7 +105,7 @@ namespace Estructuras.Funciones.BaseDatos.Oracle
                     registro = entrada.ReadLine();
                 }
                 // Confirmamos la transacción (solo si no el número de registros no es múltiplo de frecuencia Commit)
-                if (frecuenciaCommit == 0 || (frecuenciaCommit > 0 && resultados[0] % frecuenciaCommit != 0))
+                if (frecuenciaCommit <= 0 || resultados[0] % frecuenciaCommit != 0)
                     seg.Commit();
 
                 // Además de cerrar, es importante destruir el objeto conexión, para liberar los recursos

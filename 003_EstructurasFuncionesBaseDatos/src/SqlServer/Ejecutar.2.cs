@@ -83,7 +83,7 @@ namespace Estructuras.Funciones.BaseDatos.SqlServer
 					}
 				}
 
-				if(frecuenciaCommit == 0 || (frecuenciaCommit > 0 && (contador%frecuenciaCommit != 0))) tr.Commit();
+				if(frecuenciaCommit <= 0 || (contador%frecuenciaCommit != 0)) tr.Commit();
 
 				try
 				{

@@ -65,7 +65,7 @@ namespace Estructuras.Funciones.BaseDatos.SqlServer
 					linea = entrada.ReadLine();
 				}
 
-				if(frecuenciaCommit == 0 || (frecuenciaCommit > 0 && (contador[0]%frecuenciaCommit != 0))) tr.Commit();
+				if(frecuenciaCommit <= 0 || (contador[0]%frecuenciaCommit != 0)) tr.Commit();
 
 				try
 				{
