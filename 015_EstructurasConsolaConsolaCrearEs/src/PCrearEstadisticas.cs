@@ -119,10 +119,11 @@ namespace Estructuras.Consola.ConsolaCrearEstadisticas
             FicheroEstadisticas=LeerXml.ObtenerValorCampo(ficheroXML, CCrearEstadisticas.RutaFicheroEstadisticas);
             SalidaEstadisticas=LeerXml.ObtenerValorCampo(ficheroXML, CCrearEstadisticas.RutaSalidaEstadisticas);
             NombreEstadisticas=LeerXml.ObtenerValorCampo(ficheroXML, CCrearEstadisticas.RutaNombreEstadistica);
-            // Unlike the other fields, this one goes through bool.Parse, so an empty or
-            // non-boolean value (anything other than "true"/"false", any case) throws
-            // FormatException; it does not fall back to the default.
-            SobrescribirEstadistica =bool.Parse(LeerXml.ObtenerValorCampo(ficheroXML, CCrearEstadisticas.RutaSobrescribirEstadistica));
+            // Unlike the other fields, this one goes through bool.Parse; a missing or empty node
+            // falls back to the default, while any other non-boolean value (anything other than
+            // "true"/"false", any case) throws FormatException.
+            try { SobrescribirEstadistica = bool.Parse(LeerXml.ObtenerValorCampo(ficheroXML, CCrearEstadisticas.RutaSobrescribirEstadistica)); }
+            catch (Excepcion) { SobrescribirEstadistica = ValorDefectoSobrescribirSalida; }
 
             
 
