@@ -70,8 +70,7 @@ namespace Estructuras.Consola.ConsolaEscribirDatos
             catch(System.Exception ex)
             {
                 Console.Error.WriteLine(ex.Message);
-                // Exceptions outside the library type, such as a failed bool.Parse of the header
-                // flag, exit with 1.
+                // Exceptions outside the library type exit with 1.
                 return 1;
             }
         }
@@ -176,9 +175,9 @@ namespace Estructuras.Consola.ConsolaEscribirDatos
             Delimitador = Estructuras.Comunes.LeerXml.ObtenerValorCampo(xml,ConfigNode + "/" + CEscribirDatos.NodoDelimitador);
             EstructuraEntrada = Estructuras.Comunes.LeerXml.ObtenerValorCampo(xml,ConfigNode + "/" + CEscribirDatos.NodoEstructuraEntrada);
             // bool.Parse accepts only "True" or "False" in any case, with surrounding spaces; any
-            // other text throws FormatException, so the default for Cabecera only applies when it
-            // is never set.
-            Cabecera = bool.Parse(Estructuras.Comunes.LeerXml.ObtenerValorCampo(xml,ConfigNode + "/" + CEscribirDatos.NodoCabecera));            
+            // other text, or a missing or empty node, falls back to the default for Cabecera.
+            try { Cabecera = bool.Parse(Estructuras.Comunes.LeerXml.ObtenerValorCampo(xml,ConfigNode + "/" + CEscribirDatos.NodoCabecera)); }
+            catch (System.Exception) { Cabecera = ValorDefectoCabecera; }
         }
 
     }

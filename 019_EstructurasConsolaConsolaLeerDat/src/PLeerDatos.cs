@@ -117,8 +117,9 @@ namespace Estructuras.Consola.ConsolaLeerDatos
             this.Delimitador = LeerXml.ObtenerValorCampo(pXmlAside, CLeerDatos.RutaDelimitador);
             this.EstructuraSalida = LeerXml.ObtenerValorCampo(pXmlAside, CLeerDatos.RutaEstructuraSalida);
             // Boolean.Parse accepts only "true" or "false" in any case; any other text in the
-            // cabecera node throws, so the XML default never applies when the file is read.
-            this.Cabecera = Boolean.Parse(LeerXml.ObtenerValorCampo(pXmlAside, CLeerDatos.RutaCabecera));
+            // cabecera node, or a missing or empty node, falls back to the default header value.
+            try { this.Cabecera = Boolean.Parse(LeerXml.ObtenerValorCampo(pXmlAside, CLeerDatos.RutaCabecera)); }
+            catch (Exception) { this.Cabecera = PLeerDatos.ValorDefectoCabecera; }
         }
 
         #endregion
