@@ -148,9 +148,9 @@ namespace Estructuras.Funciones.Duplicados
                 else if (daton.EndsWith("DT") || daton.EndsWith("RT") || daton.EndsWith("RD") || daton.EndsWith("NT") || daton.EndsWith("ND"))
                     daton = daton.Substring(0, daton.Length - 2) + "D";
 
-                daton.Replace('I', 'A');
-                daton.Replace('O', 'A');
-                daton.Replace('U', 'A');
+                daton = daton.Replace('I', 'A');
+                daton = daton.Replace('O', 'A');
+                daton = daton.Replace('U', 'A');
 
                 Char[] datos = daton.ToCharArray();
                 // The loop starts at 1, so the first letter is never rewritten by the rules below.
