@@ -33,11 +33,13 @@ namespace Estructuras.Tests
         {
             string d = Ficheros.Carpeta();
             string e = Ficheros.Estructura(d, "e.xml", "c:3", "n:6");
-            string s = Ficheros.Estructura(d, "s.xml", "n:6", "c:3", "x:2");
+            // La estructura de salida deja un hueco de una posición antes de c.
+            string s = Ficheros.Escribir(d, "s.xml", "<Estructura><campos><campo><nombre>n</nombre><posicion_inicial>0</posicion_inicial><longitud>6</longitud></campo>"
+                + "<campo><nombre>c</nombre><posicion_inicial>7</posicion_inicial><longitud>3</longitud></campo><campo><nombre>x</nombre><posicion_inicial>10</posicion_inicial><longitud>2</longitud></campo></campos></Estructura>");
             Ficheros.Escribir(d, "in.txt", "A01JUAN  ");
             string p = Ficheros.Escribir(d, "p.xml", $"<AdaptarEstructura><entrada>{d}/in.txt</entrada><salida>{d}/out.txt</salida><estructura_entrada>{e}</estructura_entrada><estructura_salida>{s}</estructura_salida></AdaptarEstructura>");
             Assert.Equal(0, Consolas.Main("ConsolaAdaptarEstructura", p));
-            Assert.Equal(new[] { "JUAN  A01  " }, File.ReadAllLines(d + "/out.txt"));
+            Assert.Equal(new[] { "JUAN   A01  " }, File.ReadAllLines(d + "/out.txt"));
         }
 
         static string OrdenarDatos(string d, params string[] registros)

@@ -103,9 +103,9 @@ namespace Estructuras.Estructura
                     TipoCampos.Add(sNombre, "String");
                     PosInicial.Add(sNombre, Int32.Parse(nodo.SelectNodes("posicion_inicial")[0].FirstChild.Value));
                     Longitud.Add(sNombre, Int32.Parse(nodo.SelectNodes("longitud")[0].FirstChild.Value));
-                    // The record length is the sum of all field lengths, not the largest end
-                    // position. Fields at 0 with length 3 and at 3 with length 5 give 8.
-                    iLongitudRegistro += Int32.Parse(nodo.SelectNodes("longitud")[0].FirstChild.Value);
+                    // The record length is the largest end position of any field, so gaps are
+                    // kept. Fields at 0 with length 3 and at 3 with length 5 give 8.
+                    iLongitudRegistro = Math.Max(iLongitudRegistro, PosInicial[sNombre] + Longitud[sNombre]);
                 }
                 catch (Exception)
                 {
