@@ -87,8 +87,7 @@ namespace InterfazGrafico.LibreriaClases.Clases
                 {
                     // Links are stored as two parallel lists, and position i pairs a start with an
                     // end. This test looks for an existing link in the reverse direction.
-                    if (ListaInicioEnlaces.Contains(controlTemporalFin)
-                        && ListaFinEnlaces[ListaInicioEnlaces.IndexOf(controlTemporalFin)] == control)
+                    if (obtenerFinEnlaces(controlTemporalFin).Contains(control))
                     {
                         //Cancelamos la operación porque ya existe un enlace similar.
                         controlTemporalInicio = null;
