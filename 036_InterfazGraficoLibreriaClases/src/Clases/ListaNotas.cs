@@ -102,9 +102,8 @@ namespace InterfazGrafico.LibreriaClases.Clases
         /// <param name="nombreNuevo"></param>
         public void cambiarNombre(string nombreViejo, String nombreNuevo)
         {
-            // If nombreNuevo is already in use, the old note is removed and addNota then ignores
-            // the new one, so its text is lost.
-            if (this.existe(nombreViejo))
+            // If nombreNuevo is already in use, nothing changes and both notes keep their text.
+            if (this.existe(nombreViejo) && !this.existe(nombreNuevo))
             {
                 string valor = Notas[nombreViejo];
                 delNota(nombreViejo);
