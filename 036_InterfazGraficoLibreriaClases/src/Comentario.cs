@@ -52,8 +52,8 @@ namespace InterfazGrafico.LibreriaClases
       // Left is capped at 420. Every move marks the project as modified.
       if (e.Button == MouseButtons.Left && ((Formularios.FormProyecto)this.Parent.Parent).movimientoBloqueado==false)
       {
-        ((Comentario)(((Label)sender).Parent)).Left = Math.Min(Math.Max(e.X + ((Comentario)(((Label)sender).Parent)).Left - dx, ((Panel)this.Parent).Left - ((Comentario)(((Label)sender).Parent)).Left), ((Panel)this.Parent).Width - ((Comentario)(((Label)sender).Parent)).Width);
-        ((Comentario)(((Label)sender).Parent)).Top = Math.Min(Math.Max(e.Y + ((Comentario)(((Label)sender).Parent)).Top - dy, ((Panel)this.Parent).Top - ((Comentario)(((Label)sender).Parent)).Top), ((Panel)this.Parent).Height - ((Comentario)(((Label)sender).Parent)).Height);
+        ((Comentario)(((Label)sender).Parent)).Left = Math.Min(Math.Max(e.X + ((Comentario)(((Label)sender).Parent)).Left - dx, 0), ((Panel)this.Parent).Width - ((Comentario)(((Label)sender).Parent)).Width);
+        ((Comentario)(((Label)sender).Parent)).Top = Math.Min(Math.Max(e.Y + ((Comentario)(((Label)sender).Parent)).Top - dy, 0), ((Panel)this.Parent).Height - ((Comentario)(((Label)sender).Parent)).Height);
         ((Panel)this.Parent).Refresh();
         ((Formularios.FormProyecto)this.Parent.Parent).Proy.proyectoModificado();
       }
