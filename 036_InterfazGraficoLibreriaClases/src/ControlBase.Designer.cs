@@ -67,8 +67,8 @@ namespace InterfazGrafico.LibreriaClases
         {
            if(e.Button == System.Windows.Forms.MouseButtons.Left && !((FormProyecto)this.Parent.Parent).movimientoBloqueado)
             {
-                ((PictureBox)sender).Parent.Left = Math.Min(Math.Max((e.X + ((PictureBox)sender).Parent.Left - dx), ((Panel)this.Parent).Left - ((PictureBox)sender).Parent.Left), ((Panel)this.Parent).Width - ((PictureBox)sender).Parent.Width);
-                ((PictureBox)sender).Parent.Top = Math.Min(Math.Max((e.Y + ((PictureBox)sender).Parent.Top - dy), ((Panel)this.Parent).Top - ((PictureBox)sender).Parent.Top), ((Panel)this.Parent).Height - ((PictureBox)sender).Parent.Height);
+                ((PictureBox)sender).Parent.Left = Math.Min(Math.Max((e.X + ((PictureBox)sender).Parent.Left - dx), 0), ((Panel)this.Parent).Width - ((PictureBox)sender).Parent.Width);
+                ((PictureBox)sender).Parent.Top = Math.Min(Math.Max((e.Y + ((PictureBox)sender).Parent.Top - dy), 0), ((Panel)this.Parent).Height - ((PictureBox)sender).Parent.Height);
                 ProyectoBase.proyectoModificado();
                 ((Panel)this.Parent).Refresh();
             }
