@@ -359,7 +359,8 @@ namespace InterfazGrafico.LibreriaClases.Formularios
 		{
 			try
 			{
-				this.guardar();
+				this.guardarParametros();
+				this._propiedades.escribir(this.controlPadre.Tipo.FicheroConfiguracion);
 			}
 			catch(Exception ex)
 			{
