@@ -100,6 +100,16 @@ namespace InterfazGrafico.Tests
             Assert.Equal("<DefinicionRegistros><registro><formato>VIA_0 PALABRA_0 PALABRA_1</formato><lista_alias><alias><nombre>via</nombre><salida><campo>VIA_0</campo></salida></alias>"
                 + "<alias><nombre>nom</nombre><salida><campo>PALABRA_0</campo><campo>PALABRA_1</campo></salida></alias></lista_alias></registro></DefinicionRegistros>",
                 XDocument.Load(d + "/registros.xml").ToString(SaveOptions.DisableFormatting));
+
+            // Un fichero de definición que no se puede leer avisa y no se sobrescribe
+            File.WriteAllText(d + "/registros.xml", "no es xml");
+            Pulsar(f, "Modificar Definición Registros");
+            Assert.StartsWith("No se pudo leer el fichero de definición", ResponderMensaje());
+            registros = Esperar<FormDefinicionRegistro>();
+            Assert.False(EnHilo(() => Campo<Button>(registros, "buttonAceptar").Enabled));
+            Pulsar(registros, "Cancelar");
+            EsperarCierre(registros);
+            Assert.Equal("no es xml", File.ReadAllText(d + "/registros.xml"));
         }
 
         [Fact]

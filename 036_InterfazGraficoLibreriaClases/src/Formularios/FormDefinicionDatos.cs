@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Windows.Forms;
 using InterfazGrafico.LibreriaClases.Clases;
 
@@ -21,13 +22,18 @@ namespace InterfazGrafico.LibreriaClases.Formularios {
 		    // leer fichero
 		    this.Datos = new PDefinicionDatos();
 		    // If reading fails for any reason, the dialog starts with two empty dictionaries. The
-		    // path is still kept below, so confirming writes a new file there.
+		    // path is still kept below, so confirming writes a new file there, unless a file that
+		    // could not be read is already there.
 		    try {
 		        this.Datos.leer(fichero);
-		    } catch (Exception) {
+		    } catch (Exception e) {
 		        this.Datos = new PDefinicionDatos();
 		        this.Datos.DiccionarioValores = new Dictionary<string, Valor>();
 		        this.Datos.DiccionarioMascaras = new Dictionary<string, Mascara>();
+		        if (File.Exists(fichero)) {
+		            MessageBox.Show("No se pudo leer el fichero de definición: " + e.Message, "Error", MessageBoxButtons.OK);
+		            this.buttonAceptar.Enabled = false;
+		        }
 		    }
 		    this.ficheroDefinicion = fichero;
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using InterfazGrafico.LibreriaClases.Propiedades;
 
@@ -42,6 +43,11 @@ namespace InterfazGrafico.LibreriaClases.Formularios
             {
                 Datos = new PDefinicionRegistro();
                 Datos.DiccionarioPatrones = new Dictionary<string, Dictionary<string, List<string>>>();
+                if (File.Exists(fichero))
+                {
+                    MessageBox.Show("No se pudo leer el fichero de definición: " + e.Message, "Error", MessageBoxButtons.OK);
+                    buttonAceptar.Enabled = false;
+                }
             }
             ficheroDefinicion = fichero;
             foreach (string clave in Datos.DiccionarioPatrones.Keys)
