@@ -55,7 +55,7 @@ namespace InterfazGrafico.LibreriaClases.Formularios {
                 // Rows with an empty alias are skipped, including the new-row entry. If an alias
                 // repeats, the first row wins.
                 if (fila.Cells[0].Value != null && !string.Empty.Equals(fila.Cells[0].Value.ToString())) {
-                    if (!DiccionarioAlias.ContainsKey(fila.Cells[0].Value.ToString()))
+                    if (fila.Cells[1].Value != null && !DiccionarioAlias.ContainsKey(fila.Cells[0].Value.ToString()))
                         DiccionarioAlias.Add(fila.Cells[0].Value.ToString(), fila.Cells[1].Value.ToString());
                 }
             }
