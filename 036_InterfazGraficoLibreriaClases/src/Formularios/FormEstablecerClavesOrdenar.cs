@@ -34,9 +34,8 @@ namespace InterfazGrafico.LibreriaClases.Formularios
             // Builds the grid columns first; the combo column's Items (0 = Ascendente, 1 =
             // Descendente) are what every direction check below compares against.
             this.InitializeComponent();
-            // Keeps the caller's list itself, not a copy, so every add, remove and move below also
-            // changes the list the caller passed in.
-            this.sentidoAscendente = ascendente;
+            // Works on a copy, so the caller's list only changes when it takes the result on OK.
+            this.sentidoAscendente = new List<Boolean>(ascendente);
             // Hooked before rows are loaded so every new row starts at Items[0] (Ascendente) until
             // a key says otherwise.
             this.dataGridViewCampos.RowsAdded += new DataGridViewRowsAddedEventHandler(dataGridViewCampos_RowsAdded);
@@ -60,13 +59,16 @@ namespace InterfazGrafico.LibreriaClases.Formularios
                     this.listBoxCampos.Items.Add(elemento);
                     // The direction is read at the key's position in the list box, which is the
                     // number of keys accepted so far.
-                    if (ascendente[this.listBoxCampos.Items.IndexOf(elemento)])
+                    if (this.sentidoAscendente[this.listBoxCampos.Items.IndexOf(elemento)])
                         ((DataGridViewComboBoxCell)this.dataGridViewCampos[2, indice]).Value =
                             ((DataGridViewComboBoxCell)this.dataGridViewCampos[2, indice]).Items[0];
                     else
                         ((DataGridViewComboBoxCell)this.dataGridViewCampos[2, indice]).Value =
                             ((DataGridViewComboBoxCell)this.dataGridViewCampos[2, indice]).Items[1];
                 }
+                else
+                    // The skipped key's direction is dropped so the list stays paired with the list box.
+                    this.sentidoAscendente.RemoveAt(this.listBoxCampos.Items.Count);
             }
             // Desactiva los botones de subir y bajar claves (solamente si no se encuentra ninguna clave seleccionada,
             // tanto si nunca se ha seleccionado como si se ha eliminado).
@@ -205,8 +207,7 @@ namespace InterfazGrafico.LibreriaClases.Formularios
         /// <returns>Sentido ascendente (true) o sentido descendente (false).</returns>
         public List<Boolean> obtenerSentidoAscendente()
         {
-            // This is the same list instance given to the constructor, with every edit made in
-            // this dialog.
+            // The copy made by the constructor, with every edit made in this dialog.
             return this.sentidoAscendente;
         }
 
