@@ -106,7 +106,8 @@ namespace InterfazGrafico.LibreriaClases.Formularios
                         if (resul == DialogResult.Yes)
                         {
                             guardarToolStripMenuItem_Click(sender, e);
-                            borrarContenido();
+                            if (modificado)
+                                return;
                         }
                         OpenFileDialog fileDialog = new OpenFileDialog();
                         if (fileDialog.ShowDialog() == DialogResult.OK)
@@ -499,7 +500,10 @@ namespace InterfazGrafico.LibreriaClases.Formularios
                 // Cancel keeps the form open.
                 DialogResult resul = MessageBox.Show("¿Desea guardar los cambios?", ficheroAbierto, MessageBoxButtons.YesNoCancel);
                 if (resul == DialogResult.Yes)
+                {
                     guardarToolStripMenuItem_Click(sender, e);
+                    e.Cancel = modificado;
+                }
                 else
                     if (resul == DialogResult.Cancel)
                         e.Cancel = true;
