@@ -314,8 +314,8 @@ namespace InterfazGrafico.LibreriaClases.Formularios
             // cerrarToolStripMenuItem
             // 
             this.cerrarToolStripMenuItem.Name = "cerrarToolStripMenuItem";
-            this.cerrarToolStripMenuItem.ShortcutKeyDisplayString = "Ctrl + C";
-            this.cerrarToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.C)));
+            this.cerrarToolStripMenuItem.ShortcutKeyDisplayString = "Ctrl + F4";
+            this.cerrarToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.F4)));
             this.cerrarToolStripMenuItem.Size = new System.Drawing.Size(242, 22);
             this.cerrarToolStripMenuItem.Text = "&Cerrar";
             this.cerrarToolStripMenuItem.Click += new System.EventHandler(this.toolStripButtonCerrar_Click);
