@@ -33,7 +33,7 @@ namespace InterfazGrafico.LibreriaClases.Formularios
         {
             // Column 1 is the "..." button column, and the chosen path is written to column 0 of
             // the same row.
-            if (e.ColumnIndex == 1)
+            if (e.ColumnIndex == 1 && e.RowIndex >= 0)
             {
                 SaveFileDialog dialogo = new SaveFileDialog();
                 if (dialogo.ShowDialog() == DialogResult.OK) ((DataGridView)sender)[0, e.RowIndex].Value = dialogo.FileName;
