@@ -220,7 +220,7 @@ namespace InterfazGrafico.LibreriaClases.Formularios
         private void dataGridViewSalidas_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             // Si se ha seleccionado la columna de los botones de selección de fichero
-            if (e.ColumnIndex == 1)
+            if (e.ColumnIndex == 1 && e.RowIndex >= 0)
             {
                 SaveFileDialog saveFileDialog = new SaveFileDialog();
 
@@ -231,7 +231,7 @@ namespace InterfazGrafico.LibreriaClases.Formularios
 
             // Column indexes follow the AddRange order: 0 output name, 1 file button, 2 criterion,
             // 3 parameter.
-            if (e.ColumnIndex == 2)
+            if (e.ColumnIndex == 2 && e.RowIndex >= 0)
             {
                 // The current criterion is read before DataSource is reassigned and then restored
                 // by establecerValorCombo, so reloading the list keeps the user's choice.
