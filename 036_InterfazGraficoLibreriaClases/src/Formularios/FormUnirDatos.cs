@@ -34,16 +34,16 @@ namespace InterfazGrafico.LibreriaClases.Formularios
         {
             // Grid columns are 0 file path, 1 browse button, 2 structure combo and 3 fill value. A
             // cancelled dialog leaves the path unchanged.
-            if (e.ColumnIndex == 1)
+            if (e.ColumnIndex == 1 && e.RowIndex >= 0)
             {
                 OpenFileDialog ofd = new OpenFileDialog();
                 if (ofd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     ((DataGridView)sender)[0, e.RowIndex].Value = ofd.FileName;
             }
             // Refreshes the structure list on click and keeps the current choice.
-            if (e.ColumnIndex == 2)
+            if (e.ColumnIndex == 2 && e.RowIndex >= 0)
             {
-                string nombreEstructura = ((DataGridViewComboBoxCell)dataGridViewEntradas[2, e.RowIndex]).Value.ToString();
+                string nombreEstructura = Convert.ToString(((DataGridViewComboBoxCell)dataGridViewEntradas[2, e.RowIndex]).Value);
                 ProyectoBase.actualizarComboEstructuras((DataGridViewComboBoxCell)dataGridViewEntradas[2, e.RowIndex], nombreEstructura);                
             }
                 
