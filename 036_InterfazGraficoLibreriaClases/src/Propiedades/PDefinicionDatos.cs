@@ -106,6 +106,8 @@ namespace InterfazGrafico.LibreriaClases.Propiedades
                                         DiccionarioValores[sValorNodo] = new Valor(sTagNodo, sValorSalidaNodo);
                                     else
                                         DiccionarioValores.Add(sValorNodo, new Valor(sTagNodo, sValorSalidaNodo));
+                                if (string.Empty.Equals(sTagNodo))
+                                    continue;
                                 // Extra tags are rebuilt from this node alone, so earlier nodes
                                 // with the same "valor" leave no tags behind.
                                 DiccionarioValores[sValorNodo].OtrosTags = new System.Collections.Generic.Dictionary<string, string>();
