@@ -174,7 +174,7 @@ namespace InterfazGrafico.LibreriaClases.Formularios
             // Column 3 is the button column for the fields to standardise. The bound check stops
             // the button from indexing past the per-row field lists. Both structures must be
             // chosen before the dialog opens.
-            if (e.ColumnIndex == 3 && e.RowIndex < Propiedades.ListaCamposDestinoEstandarizacion.Count)
+            if (e.ColumnIndex == 3 && e.RowIndex >= 0 && e.RowIndex < Propiedades.ListaCamposDestinoEstandarizacion.Count)
             {
                 ficheroEstructura = ProyectoBase.obtenerFicheroComboEstructura(comboBoxEstructuraEntrada);
                 if (string.Empty.Equals(ficheroEstructura))
