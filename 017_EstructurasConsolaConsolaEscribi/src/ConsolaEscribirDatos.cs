@@ -22,22 +22,19 @@ namespace Estructuras.Consola.ConsolaEscribirDatos
                 
                 PEscribirDatos pedatos;
                 ObtenerElementos obtenerelementos;
-                TextReader Escritura;
-                // Names are swapped against role: Escritura holds the input reader and Lectura the
-                // output writer. Keep the pairing when passing them to EscribirDatos and the close
-                // calls.
-                TextWriter Lectura;
+                TextReader entrada;
+                TextWriter salida;
                 Estructuras.Estructura.Estructura Estructura;
                 pedatos = new PEscribirDatos();
                 // Abro el fichero de parámetros
                 pedatos.leer(args[0]);
                 obtenerelementos = new ObtenerElementos();
-                Escritura = obtenerelementos.ObtenerOrigenDatos(pedatos.Entrada);
-                Lectura = obtenerelementos.ObtenerDestinoDatos(pedatos.Salida);
+                entrada = obtenerelementos.ObtenerOrigenDatos(pedatos.Entrada);
+                salida = obtenerelementos.ObtenerDestinoDatos(pedatos.Salida);
                 Estructura = obtenerelementos.ObtenerEstructura(pedatos.EstructuraEntrada);
                 try 
                 {
-                    Registros=Estructuras.EntradaSalida.Escribir.Escribir.EscribirDatos(Escritura,Lectura,pedatos.Delimitador,pedatos.Cabecera,Estructura);
+                    Registros=Estructuras.EntradaSalida.Escribir.Escribir.EscribirDatos(entrada,salida,pedatos.Delimitador,pedatos.Cabecera,Estructura);
                 }
                 catch(Estructuras.Comunes.Excepcion ex)
                 {
@@ -53,8 +50,8 @@ namespace Estructuras.Consola.ConsolaEscribirDatos
                 }
                 // Reached only when writing succeeds; on any exception the reader and writer are
                 // not closed here.
-                obtenerelementos.CerrarOrigenDatos(Escritura);
-                obtenerelementos.CerrarDestinoDatos(Lectura);
+                obtenerelementos.CerrarOrigenDatos(entrada);
+                obtenerelementos.CerrarDestinoDatos(salida);
                 // Se escribe en la cabecera de error el tiempo de fin
                 Console.Error.WriteLine("Fin:\t" + DateTime.Now.ToLocalTime());
                 Console.Error.WriteLine("Registros totales:\t" + Registros.ToString());
