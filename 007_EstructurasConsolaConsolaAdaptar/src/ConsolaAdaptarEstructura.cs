@@ -10,9 +10,7 @@ public class ConsolaAdaptarEstructura
 {
 	static int Main(String[] args)
 	{
-		// Holds the record count returned by the conversion; it is printed as the total, not as an
-		// error count.
-		long error_global= 0;
+		long registrosTotales= 0;
 		try
 		{
 			Console.Error.WriteLine("Componente:\t" + "AdaptarEstructura");
@@ -25,17 +23,17 @@ public class ConsolaAdaptarEstructura
 			parametros.leer(args[0]);
 
 			//ENTRADA/SALIDA DE DATOS
-			ObtenerElementos xml= new ObtenerElementos();
-			TextReader entrada= xml.ObtenerOrigenDatos(parametros.Entrada);
-			TextWriter salida= xml.ObtenerDestinoDatos(parametros.Salida);
-			Estructura.Estructura estructura_entrada= xml.ObtenerEstructura(parametros.EstructuraEntrada);
-			Estructura.Estructura estructura_salida= xml.ObtenerEstructura(parametros.EstructuraSalida);
+			ObtenerElementos obtenerElementos= new ObtenerElementos();
+			TextReader entrada= obtenerElementos.ObtenerOrigenDatos(parametros.Entrada);
+			TextWriter salida= obtenerElementos.ObtenerDestinoDatos(parametros.Salida);
+			Estructura.Estructura estructura_entrada= obtenerElementos.ObtenerEstructura(parametros.EstructuraEntrada);
+			Estructura.Estructura estructura_salida= obtenerElementos.ObtenerEstructura(parametros.EstructuraSalida);
 
 
 			//INICIO PROCESO
 			try
 			{
-				error_global= Adaptar.AdaptarEstructura(entrada, salida, estructura_entrada, estructura_salida);
+				registrosTotales= Adaptar.AdaptarEstructura(entrada, salida, estructura_entrada, estructura_salida);
 			}
 			catch(Excepcion e)
 			{
@@ -49,11 +47,11 @@ public class ConsolaAdaptarEstructura
 
 			// Input and output are closed only after a successful conversion, before the end time
 			// is logged.
-			xml.CerrarOrigenDatos(entrada);
-			xml.CerrarDestinoDatos(salida);
+			obtenerElementos.CerrarOrigenDatos(entrada);
+			obtenerElementos.CerrarDestinoDatos(salida);
 			Console.Error.WriteLine("Fin:\t" + DateTime.Now.ToLocalTime());
 
-			Console.Error.WriteLine("Registros totales:\t" + error_global.ToString());
+			Console.Error.WriteLine("Registros totales:\t" + registrosTotales.ToString());
 			return 0;
 		}
 		catch(Excepcion e)
