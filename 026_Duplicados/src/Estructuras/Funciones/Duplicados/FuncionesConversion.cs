@@ -132,31 +132,31 @@ namespace Estructuras.Funciones.Duplicados
                 return String.Empty;
             else
             {
-                String daton = dato.ToUpper();
+                String datoMayusculas = dato.ToUpper();
 
                 // Prefix rules apply once, and only the first match counts. KN is tested before K
                 // so that "KN" does not become "CN".
-                if (daton.StartsWith("MAC")) daton = "MCC" + daton.Substring(3);
-                else if (daton.StartsWith("PH")) daton = "FF" + daton.Substring(2);
-                else if (daton.StartsWith("KN")) daton = "N" + daton.Substring(2);
-                else if (daton.StartsWith("K")) daton = "C" + daton.Substring(1);
-                else if (daton.StartsWith("SCH")) daton = "SSS" + daton.Substring(3);
+                if (datoMayusculas.StartsWith("MAC")) datoMayusculas = "MCC" + datoMayusculas.Substring(3);
+                else if (datoMayusculas.StartsWith("PH")) datoMayusculas = "FF" + datoMayusculas.Substring(2);
+                else if (datoMayusculas.StartsWith("KN")) datoMayusculas = "N" + datoMayusculas.Substring(2);
+                else if (datoMayusculas.StartsWith("K")) datoMayusculas = "C" + datoMayusculas.Substring(1);
+                else if (datoMayusculas.StartsWith("SCH")) datoMayusculas = "SSS" + datoMayusculas.Substring(3);
 
                 // Suffix rules run after the prefix rules, on the already rewritten string.
-                if (daton.EndsWith("EE")) daton = daton.Substring(0, daton.Length - 2) + "Y";
-                else if (daton.EndsWith("IE")) daton = daton.Substring(0, daton.Length - 2) + "Y";
-                else if (daton.EndsWith("DT") || daton.EndsWith("RT") || daton.EndsWith("RD") || daton.EndsWith("NT") || daton.EndsWith("ND"))
-                    daton = daton.Substring(0, daton.Length - 2) + "D";
+                if (datoMayusculas.EndsWith("EE")) datoMayusculas = datoMayusculas.Substring(0, datoMayusculas.Length - 2) + "Y";
+                else if (datoMayusculas.EndsWith("IE")) datoMayusculas = datoMayusculas.Substring(0, datoMayusculas.Length - 2) + "Y";
+                else if (datoMayusculas.EndsWith("DT") || datoMayusculas.EndsWith("RT") || datoMayusculas.EndsWith("RD") || datoMayusculas.EndsWith("NT") || datoMayusculas.EndsWith("ND"))
+                    datoMayusculas = datoMayusculas.Substring(0, datoMayusculas.Length - 2) + "D";
 
-                daton = daton.Replace('I', 'A');
-                daton = daton.Replace('O', 'A');
-                daton = daton.Replace('U', 'A');
+                datoMayusculas = datoMayusculas.Replace('I', 'A');
+                datoMayusculas = datoMayusculas.Replace('O', 'A');
+                datoMayusculas = datoMayusculas.Replace('U', 'A');
 
-                Char[] datos = daton.ToCharArray();
+                Char[] datos = datoMayusculas.ToCharArray();
                 // The loop starts at 1, so the first letter is never rewritten by the rules below.
                 Char primeraLetra = datos[0];
                 // Positions of placeholder blanks left by KN, which are taken out after the loop.
-                List<Int32> lestra = new List<Int32>();
+                List<Int32> posicionesEliminar = new List<Int32>();
 
                 Int32 indice;
                 for (indice = 1; indice < datos.Length; indice++)
@@ -187,7 +187,7 @@ namespace Estructuras.Funciones.Duplicados
                             {
                                 datos[indice] = 'N';
                                 datos[indice + 1] = ' ';
-                                lestra.Add(indice + 1);
+                                posicionesEliminar.Add(indice + 1);
                                 indice++;
                             }
                             else datos[indice] = 'C';
@@ -218,19 +218,19 @@ namespace Estructuras.Funciones.Duplicados
                             break;
                     }
                 }
-                String datoc = new String(datos);
+                String datoSinHuecos = new String(datos);
                 // Removal runs from the last position backward, so earlier stored positions stay
                 // valid.
-                for (Int32 posicion = lestra.Count - 1; posicion >= 0; posicion--) datoc = datoc.Remove(lestra[posicion], 1);
-                datos = datoc.ToCharArray();
+                for (Int32 posicion = posicionesEliminar.Count - 1; posicion >= 0; posicion--) datoSinHuecos = datoSinHuecos.Remove(posicionesEliminar[posicion], 1);
+                datos = datoSinHuecos.ToCharArray();
 
                 // Only one of the S or AY endings is handled. A trailing A is then dropped
                 // separately, so "AY" first becomes "Y" and is not cut.
                 if (new String(datos).EndsWith("S")) datos = new String(datos).Substring(0, datos.Length - 1).ToCharArray();
                 else if (new String(datos).EndsWith("AY"))
                 {
-                    String t = new String(datos).Substring(0, datos.Length - 2) + "Y";
-                    datos = t.ToCharArray();
+                    String datoConY = new String(datos).Substring(0, datos.Length - 2) + "Y";
+                    datos = datoConY.ToCharArray();
                 }
 
                 if (new String(datos).EndsWith("A")) datos = new String(datos).Substring(0, datos.Length - 1).ToCharArray();
