@@ -447,22 +447,22 @@ namespace Estructuras.Funciones.Duplicados {
 					}
 				}
 				else if (nombre.Length == 1) {
-					bool lineal = false;
+					bool encontrado = false;
 					int pos = 0;
-					while (!lineal && pos < candidato.Length) {
+					while (!encontrado && pos < candidato.Length) {
 						if (candidato[pos].Equals(nombre[0])) {
-							lineal = true;
+							encontrado = true;
 							resultado = 100 / candidato.Length;
 						}
 						pos++;
 					}
 				}
 				else if (candidato.Length == 1) {
-					bool lineal = false;
+					bool encontrado = false;
 					int pos = 0;
-					while (!lineal && pos < nombre.Length) {
+					while (!encontrado && pos < nombre.Length) {
 						if (nombre[pos].Equals(candidato[0])) {
-							lineal = true;
+							encontrado = true;
 							resultado = 100 / nombre.Length;
 						}
 						pos++;
