@@ -109,16 +109,15 @@ namespace Estructuras.Consola.ConsolaLeerDatos
             // with the values from the node paths in CLeerDatos.
             base.leer(fichero);
 
-            System.Xml.XmlDocument pXmlAside;
-            pXmlAside = LeerXml.AbrirFicheroParametros(fichero);
+            System.Xml.XmlDocument xmlParametros = LeerXml.AbrirFicheroParametros(fichero);
 
-            this.Entrada = LeerXml.ObtenerValorCampo(pXmlAside, CLeerDatos.RutaEntrada);
-            this.Salida = LeerXml.ObtenerValorCampo(pXmlAside, CLeerDatos.RutaSalida);
-            this.Delimitador = LeerXml.ObtenerValorCampo(pXmlAside, CLeerDatos.RutaDelimitador);
-            this.EstructuraSalida = LeerXml.ObtenerValorCampo(pXmlAside, CLeerDatos.RutaEstructuraSalida);
+            this.Entrada = LeerXml.ObtenerValorCampo(xmlParametros, CLeerDatos.RutaEntrada);
+            this.Salida = LeerXml.ObtenerValorCampo(xmlParametros, CLeerDatos.RutaSalida);
+            this.Delimitador = LeerXml.ObtenerValorCampo(xmlParametros, CLeerDatos.RutaDelimitador);
+            this.EstructuraSalida = LeerXml.ObtenerValorCampo(xmlParametros, CLeerDatos.RutaEstructuraSalida);
             // Boolean.Parse accepts only "true" or "false" in any case; any other text in the
             // cabecera node, or a missing or empty node, falls back to the default header value.
-            try { this.Cabecera = Boolean.Parse(LeerXml.ObtenerValorCampo(pXmlAside, CLeerDatos.RutaCabecera)); }
+            try { this.Cabecera = Boolean.Parse(LeerXml.ObtenerValorCampo(xmlParametros, CLeerDatos.RutaCabecera)); }
             catch (Exception) { this.Cabecera = PLeerDatos.ValorDefectoCabecera; }
         }
 
