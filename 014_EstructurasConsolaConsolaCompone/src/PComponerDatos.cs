@@ -48,14 +48,14 @@ namespace Estructuras.Consola.ConsolaComponerDatos
         {
             base.leer(fichero);
 
-            XmlDocument arbolDoM = LeerXml.AbrirFicheroParametros(fichero);
+            XmlDocument xmlParametros = LeerXml.AbrirFicheroParametros(fichero);
 
             // The XPath of each value is built from CComponerDatos, e.g. "/ComponerDatos/entrada";
             // renaming a node constant changes the expected file layout.
-            Entrada = LeerXml.ObtenerValorCampo(arbolDoM, CComponerDatos.RutaEntrada);
-            Salida = LeerXml.ObtenerValorCampo(arbolDoM, CComponerDatos.RutaSalida);
+            Entrada = LeerXml.ObtenerValorCampo(xmlParametros, CComponerDatos.RutaEntrada);
+            Salida = LeerXml.ObtenerValorCampo(xmlParametros, CComponerDatos.RutaSalida);
             // The stylesheet sits one level deeper, at "/ComponerDatos/configuracion/fichero_xsl".
-            FicheroXSL = LeerXml.ObtenerValorCampo(arbolDoM, CComponerDatos.RutaFicheroXSL);
+            FicheroXSL = LeerXml.ObtenerValorCampo(xmlParametros, CComponerDatos.RutaFicheroXSL);
         }
     }
 }
