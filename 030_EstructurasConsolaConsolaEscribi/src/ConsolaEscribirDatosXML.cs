@@ -32,17 +32,17 @@ namespace Estructuras.Consola.ConsolaEscribirDatosXML
                 if (!(args.Length == 1)) throw new Excepcion("Se debe especificar una unica entrada, el fichero de configuracion.", 10000);
 
                 //leer propiedades ficheros
-                PEscribirDatosXML por = new PEscribirDatosXML();
+                PEscribirDatosXML parametros = new PEscribirDatosXML();
                 // The configuration must be loaded before the source, target and structure can be
                 // resolved from it.
-                por.leer(args[0]);
+                parametros.leer(args[0]);
 
                 //obtener los valores de entrada
-                ObtenerElementos lobtenerelementos = new ObtenerElementos();
+                ObtenerElementos obtenerElementos = new ObtenerElementos();
 
-                TextReader entrada = lobtenerelementos.ObtenerOrigenDatos(por.Entrada);
-                TextWriter destino = lobtenerelementos.ObtenerDestinoDatos(por.Salida);
-                Estructuras.Estructura.Estructura lestructura_entrada = lobtenerelementos.ObtenerEstructura(por.EstructuraEntrada);
+                TextReader entrada = obtenerElementos.ObtenerOrigenDatos(parametros.Entrada);
+                TextWriter destino = obtenerElementos.ObtenerDestinoDatos(parametros.Salida);
+                Estructuras.Estructura.Estructura estructuraEntrada = obtenerElementos.ObtenerEstructura(parametros.EstructuraEntrada);
 
                 // Entrada and destino are closed only when writing succeeds; on any exception
                 // control jumps to the outer catch and the close calls below are skipped.
@@ -52,7 +52,7 @@ namespace Estructuras.Consola.ConsolaEscribirDatosXML
                     nRegistros = Escribir.EscribirDatosXML(
                         entrada,
                         destino,
-                        lestructura_entrada);
+                        estructuraEntrada);
                 }
                 catch (Excepcion err)
                 {
@@ -68,8 +68,8 @@ namespace Estructuras.Consola.ConsolaEscribirDatosXML
                 }
 
                 //cerrar la entrada y el destino
-                lobtenerelementos.CerrarOrigenDatos(entrada);
-                lobtenerelementos.CerrarDestinoDatos(destino);
+                obtenerElementos.CerrarOrigenDatos(entrada);
+                obtenerElementos.CerrarDestinoDatos(destino);
 
                 //cabecera
                 Console.Error.WriteLine("Fin:\t" + DateTime.Now.ToLocalTime());
