@@ -29,14 +29,14 @@ namespace Estructuras.Consola.ConsolaAnalizarDatos
                 // afterwards.
                 Propiedades.leer(args[0]);
                 // creamos la clase de acceso a ficheros
-                ObtenerElementos OrigenDatos = new ObtenerElementos();
+                ObtenerElementos obtenerElementos = new ObtenerElementos();
                 // creamos datos de entrada
-                TextReader Datos = OrigenDatos.ObtenerOrigenDatos(Propiedades.Entrada);
-                TextWriter Palabras = OrigenDatos.ObtenerDestinoDatos(Propiedades.Salida);
-                TextWriter DatosNoEncontrados = OrigenDatos.ObtenerDestinoDatos(Propiedades.SalidaPalabrasNoEncontradas);
-                TextWriter PatronesNoEncontrados = OrigenDatos.ObtenerDestinoDatos(Propiedades.SalidaPatronesNoEncontrados);
-                Estructura.Estructura EstructuraEntrada = OrigenDatos.ObtenerEstructura(Propiedades.EstructuraEntrada);
-                Estructura.Estructura EstructuraSalida = OrigenDatos.ObtenerEstructura(Propiedades.EstructuraSalida);
+                TextReader Datos = obtenerElementos.ObtenerOrigenDatos(Propiedades.Entrada);
+                TextWriter Palabras = obtenerElementos.ObtenerDestinoDatos(Propiedades.Salida);
+                TextWriter DatosNoEncontrados = obtenerElementos.ObtenerDestinoDatos(Propiedades.SalidaPalabrasNoEncontradas);
+                TextWriter PatronesNoEncontrados = obtenerElementos.ObtenerDestinoDatos(Propiedades.SalidaPatronesNoEncontrados);
+                Estructura.Estructura EstructuraEntrada = obtenerElementos.ObtenerEstructura(Propiedades.EstructuraEntrada);
+                Estructura.Estructura EstructuraSalida = obtenerElementos.ObtenerEstructura(Propiedades.EstructuraSalida);
                 // leemos la definición de los datos
                 PDefinicionDatos PropiedadesDatos = new PDefinicionDatos(); 
                 PropiedadesDatos.leer(Propiedades.DefinicionDatos);
@@ -66,14 +66,14 @@ namespace Estructuras.Consola.ConsolaAnalizarDatos
                     throw new Excepcion("Error al ejecutar la función: " + e.Message, e, 1000);
                 }
                 // cerramos los ficheros de entrada/salida.
-                OrigenDatos.CerrarOrigenDatos(Datos);
-                OrigenDatos.CerrarDestinoDatos(PatronesNoEncontrados);
+                obtenerElementos.CerrarOrigenDatos(Datos);
+                obtenerElementos.CerrarDestinoDatos(PatronesNoEncontrados);
                 // nombreFicheroSalida is set before each close so the close call refers to the
                 // matching output file; the patterns file is closed before any name is set.
-                OrigenDatos.nombreFicheroSalida = Propiedades.SalidaPalabrasNoEncontradas;
-                OrigenDatos.CerrarDestinoDatos(DatosNoEncontrados);
-                OrigenDatos.nombreFicheroSalida = Propiedades.Salida;
-                OrigenDatos.CerrarDestinoDatos(Palabras);
+                obtenerElementos.nombreFicheroSalida = Propiedades.SalidaPalabrasNoEncontradas;
+                obtenerElementos.CerrarDestinoDatos(DatosNoEncontrados);
+                obtenerElementos.nombreFicheroSalida = Propiedades.Salida;
+                obtenerElementos.CerrarDestinoDatos(Palabras);
                 // mostramos el final del componente
                 Console.Error.WriteLine("Fin:\t" + DateTime.Now.ToLocalTime());
                 // result holds total records, values not found and records not matching a pattern,

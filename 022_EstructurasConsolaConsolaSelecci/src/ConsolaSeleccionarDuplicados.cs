@@ -31,16 +31,16 @@ namespace Estructuras.Consola.ConsolaSeleccionarDuplicados
                 PSeleccionarDuplicados p = new PSeleccionarDuplicados();
                 p.leer(args[0]);
 
-                ObtenerElementos o = new ObtenerElementos();
+                ObtenerElementos obtenerElementos = new ObtenerElementos();
 
-                TextReader entrada = o.ObtenerOrigenDatos(p.Entrada);
-                Estructura.Estructura estructura = o.ObtenerEstructura(p.Estructura);
+                TextReader entrada = obtenerElementos.ObtenerOrigenDatos(p.Entrada);
+                Estructura.Estructura estructura = obtenerElementos.ObtenerEstructura(p.Estructura);
                 List<TextWriter> salidas = new List<TextWriter>();
 
                 // Writers are opened in the order of ListaSalidas so that salidas[i] matches
                 // ListaSalidas[i] and the i-th criterion and parameter.
                 for (int i = 0; i < p.ListaSalidas.Count; ++i)
-                    salidas.Add(o.ObtenerDestinoDatos(p.ListaSalidas[i]));
+                    salidas.Add(obtenerElementos.ObtenerDestinoDatos(p.ListaSalidas[i]));
 
                 try
                 {
@@ -61,14 +61,14 @@ namespace Estructuras.Consola.ConsolaSeleccionarDuplicados
 
                 // Streams are closed only after the whole selection succeeds; on an exception this
                 // point is never reached.
-                o.CerrarOrigenDatos(entrada);
+                obtenerElementos.CerrarOrigenDatos(entrada);
 
                 for (int i = 0; i < p.ListaSalidas.Count; ++i)
                 {
                     // nombreFicheroSalida is set before each close, so closing depends on the path
                     // matching the writer at the same index.
-                    o.nombreFicheroSalida = p.ListaSalidas[i];
-                    o.CerrarDestinoDatos(salidas[i]);
+                    obtenerElementos.nombreFicheroSalida = p.ListaSalidas[i];
+                    obtenerElementos.CerrarDestinoDatos(salidas[i]);
                 }
 
                 Console.Error.WriteLine("Fin:\t" + DateTime.Now.ToLocalTime());

@@ -29,13 +29,13 @@ namespace Estructuras.Consola.ConsolaTransformarCondicional
 
                 parametros.leer(args[0]);
 
-                ObtenerElementos oe = new ObtenerElementos();
+                ObtenerElementos obtenerElementos = new ObtenerElementos();
                 // Input, output and both layouts are all resolved before any record is processed,
                 // so a bad setting fails before output starts.
-                TextReader entrada = oe.ObtenerOrigenDatos(parametros.Entrada);
-                TextWriter salida = oe.ObtenerDestinoDatos(parametros.Salida);
-                Estructuras.Estructura.Estructura estruturaEntrada = oe.ObtenerEstructura(parametros.EstructuraEntrada);
-                Estructuras.Estructura.Estructura estruturaSalida = oe.ObtenerEstructura(parametros.EstructuraSalida);
+                TextReader entrada = obtenerElementos.ObtenerOrigenDatos(parametros.Entrada);
+                TextWriter salida = obtenerElementos.ObtenerDestinoDatos(parametros.Salida);
+                Estructuras.Estructura.Estructura estruturaEntrada = obtenerElementos.ObtenerEstructura(parametros.EstructuraEntrada);
+                Estructuras.Estructura.Estructura estruturaSalida = obtenerElementos.ObtenerEstructura(parametros.EstructuraSalida);
 
                 try
                 {
@@ -71,8 +71,8 @@ namespace Estructuras.Consola.ConsolaTransformarCondicional
 
                 // Closing happens only on success; when the transform throws, control jumps past
                 // these calls.
-                oe.CerrarOrigenDatos(entrada);
-                oe.CerrarDestinoDatos(salida);
+                obtenerElementos.CerrarOrigenDatos(entrada);
+                obtenerElementos.CerrarDestinoDatos(salida);
 
                 Console.Error.WriteLine("Fin:\t" + DateTime.Now.ToLocalTime());
                 Console.Error.WriteLine("Registros totales:\t" + registros);

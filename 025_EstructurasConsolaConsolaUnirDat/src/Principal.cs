@@ -14,7 +14,7 @@ namespace Estructuras.Consola.ConsolaUnirDatos
 		{
 			List<long> numeroRegistrosLeidos;
 			PUnirDatos p;
-			ObtenerElementos objetos;
+			ObtenerElementos obtenerElementos;
 			TextWriter destino;
 			Estructura.Estructura estructuraSalida;
 			List<TextReader> ficheroEntrada;
@@ -35,9 +35,9 @@ namespace Estructuras.Consola.ConsolaUnirDatos
 				p.leer(args[0]);
 
 				//obtener ficheros
-				objetos = new ObtenerElementos();
-				destino = objetos.ObtenerDestinoDatos(p.Salida);
-				estructuraSalida = objetos.ObtenerEstructura(p.EstructuraSalida);
+				obtenerElementos = new ObtenerElementos();
+				destino = obtenerElementos.ObtenerDestinoDatos(p.Salida);
+				estructuraSalida = obtenerElementos.ObtenerEstructura(p.EstructuraSalida);
 
 				//obtener estructuras
 				ficheroEntrada = new List<TextReader>();
@@ -46,8 +46,8 @@ namespace Estructuras.Consola.ConsolaUnirDatos
 				// describes the same input, so all three must have equal length.
 				for (bucle = 0; bucle < p.ListaEntradas.Count; bucle++)
 				{
-					ficheroEntrada.Add(objetos.ObtenerOrigenDatos(p.ListaEntradas[bucle]));
-					estructurasEntrada.Add(objetos.ObtenerEstructura(p.ListaEstructurasEntrada[bucle]));
+					ficheroEntrada.Add(obtenerElementos.ObtenerOrigenDatos(p.ListaEntradas[bucle]));
+					estructurasEntrada.Add(obtenerElementos.ObtenerEstructura(p.ListaEstructurasEntrada[bucle]));
 				}
 				try
 				{
@@ -70,10 +70,10 @@ namespace Estructuras.Consola.ConsolaUnirDatos
 				{
 					// The input name is set before each close so the closing call can refer to the
 					// file being closed.
-					objetos.nombreFicheroEntrada = p.ListaEntradas[bucle];
-					objetos.CerrarOrigenDatos(ficheroEntrada[bucle]);
+					obtenerElementos.nombreFicheroEntrada = p.ListaEntradas[bucle];
+					obtenerElementos.CerrarOrigenDatos(ficheroEntrada[bucle]);
 				}
-				objetos.CerrarDestinoDatos(destino);
+				obtenerElementos.CerrarDestinoDatos(destino);
 
 
 				Console.Error.WriteLine("Fin:\t" + DateTime.Now.ToLocalTime());

@@ -30,10 +30,10 @@ namespace Estructuras.Consola.ConsolaLeerDatosXML
 				PLeerDatosXML propiedades = new PLeerDatosXML();
 				propiedades.leer(args[0]);
 
-				ObtenerElementos oe = new ObtenerElementos();
-				TextReader entrada = oe.ObtenerOrigenDatos(propiedades.Entrada);
-				TextWriter salida = oe.ObtenerDestinoDatos(propiedades.Salida);
-				Estructura.Estructura estructuraSalida = oe.ObtenerEstructura(propiedades.EstructuraSalida);
+				ObtenerElementos obtenerElementos = new ObtenerElementos();
+				TextReader entrada = obtenerElementos.ObtenerOrigenDatos(propiedades.Entrada);
+				TextWriter salida = obtenerElementos.ObtenerDestinoDatos(propiedades.Salida);
+				Estructura.Estructura estructuraSalida = obtenerElementos.ObtenerEstructura(propiedades.EstructuraSalida);
 
 				// Rewraps failures from the read so the message names the function; an Excepcion
 				// keeps its own code, anything else gets 1000.
@@ -52,8 +52,8 @@ namespace Estructuras.Consola.ConsolaLeerDatosXML
 
 				// Reached only when the read succeeds; on an exception the source and destination
 				// are left unclosed.
-				oe.CerrarOrigenDatos(entrada);
-				oe.CerrarDestinoDatos(salida);
+				obtenerElementos.CerrarOrigenDatos(entrada);
+				obtenerElementos.CerrarDestinoDatos(salida);
 
 				// Written after closing, so the end time includes flushing the output.
 				Console.Error.WriteLine("Fin:\t" + DateTime.Now.ToLocalTime());
