@@ -635,10 +635,10 @@ namespace InterfazGrafico.LibreriaClases.Formularios
         }
         public void verNotas()
         {
-            FormVerNotas formBuffer = new FormVerNotas(this.Proy.RutasProyecto.NombreProyecto, this.Proy);
+            FormVerNotas formNotas = new FormVerNotas(this.Proy.RutasProyecto.NombreProyecto, this.Proy);
             // Non-modal, so the project is marked modified as soon as the notes window opens,
             // whether or not anything is edited.
-            formBuffer.Show();
+            formNotas.Show();
             this.Proy.proyectoModificado();
         }
 
