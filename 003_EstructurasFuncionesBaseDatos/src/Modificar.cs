@@ -54,7 +54,7 @@ namespace Estructuras.Funciones.BaseDatos
                 OdbcCommand orSentencia = conex.CreateCommand();
 
                 // Creamos una transacción
-                OdbcTransaction seg = conex.BeginTransaction();
+                OdbcTransaction transaccion = conex.BeginTransaction();
 
                 string registro = entrada.ReadLine();
                 while (registro != null)
@@ -81,13 +81,13 @@ namespace Estructuras.Funciones.BaseDatos
 
                     try
                     {
-                        orSentencia.Transaction = seg;
+                        orSentencia.Transaction = transaccion;
                         int filas = orSentencia.ExecuteNonQuery();
                         resultados[1]+= filas;
                     }
                     catch (Exception ex)
                     {
-                        seg.Rollback();
+                        transaccion.Rollback();
                         throw new Excepcion("Error al ejecutar el código sql proporcionado: " + ex.Message,
                             14401);
                     }
@@ -95,16 +95,16 @@ namespace Estructuras.Funciones.BaseDatos
                     resultados[0]++;
                     if (frecuenciaCommit > 0 && resultados[0] % frecuenciaCommit == 0)
                     {
-                        seg.Commit();
+                        transaccion.Commit();
                         // Creamos una transacción
-                        seg = conex.BeginTransaction();
+                        transaccion = conex.BeginTransaction();
                     }
                     
                     registro = entrada.ReadLine();
                 }
                 // Confirmamos la transacción (solo si no el número de registros no es múltiplo de frecuencia Commit)
                 if (frecuenciaCommit <= 0 || resultados[0] % frecuenciaCommit != 0)
-                    seg.Commit();
+                    transaccion.Commit();
 
                 // Además de cerrar, es importante destruir el objeto conexión, para liberar los recursos
                 try

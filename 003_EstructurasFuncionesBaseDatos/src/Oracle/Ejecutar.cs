@@ -44,20 +44,20 @@ namespace Estructuras.Funciones.BaseDatos.Oracle
                 OracleCommand sentencia = conex.CreateCommand();
 
                 // Creamos una transacción
-                OracleTransaction seg = conex.BeginTransaction();
+                OracleTransaction transaccion = conex.BeginTransaction();
 
                 sentencia.CommandType = System.Data.CommandType.StoredProcedure;
                 sentencia.CommandText = nombreProcedimiento;
 
                 try
                 {
-                    sentencia.Transaction = seg;
+                    sentencia.Transaction = transaccion;
                     sentencia.ExecuteNonQuery();
-                    seg.Commit();
+                    transaccion.Commit();
                 }
                 catch (Exception ex)
                 {
-                    seg.Rollback();
+                    transaccion.Rollback();
                     throw new Excepcion("Error al ejecutar el procedimiento almacenado: " + ex.Message,
                         14301);
                 }
@@ -137,7 +137,7 @@ namespace Estructuras.Funciones.BaseDatos.Oracle
                 OracleCommand sentencia = conex.CreateCommand();
 
                 // Creamos una transacción
-                OracleTransaction seg = conex.BeginTransaction();
+                OracleTransaction transaccion = conex.BeginTransaction();
 
                 sentencia.CommandType = System.Data.CommandType.StoredProcedure;
                 sentencia.CommandText = nombreProcedimiento;
@@ -169,12 +169,12 @@ namespace Estructuras.Funciones.BaseDatos.Oracle
 
                     try
                     {
-                        sentencia.Transaction = seg;
+                        sentencia.Transaction = transaccion;
                         sentencia.ExecuteNonQuery();                        
                     }
                     catch (Exception ex)
                     {
-                        seg.Rollback();
+                        transaccion.Rollback();
                         throw new Excepcion("Error al ejecutar el procedimiento almacenado con parámetros: " + ex.Message,
                             14201);
                     }
@@ -196,14 +196,14 @@ namespace Estructuras.Funciones.BaseDatos.Oracle
                     registro = entrada.ReadLine();
                     if (frecuenciaCommit > 0 && contador % frecuenciaCommit == 0)
                     {
-                        seg.Commit();
+                        transaccion.Commit();
                         // Creamos una transacción
-                        seg = conex.BeginTransaction();
+                        transaccion = conex.BeginTransaction();
                     }
                 }
                 // Confirmamos la transacción (solo si no el número de registros no es múltiplo de frecuencia Commit)
                 if (frecuenciaCommit <= 0 || contador % frecuenciaCommit != 0)
-                    seg.Commit();
+                    transaccion.Commit();
 
                 try
                 {
@@ -277,7 +277,7 @@ namespace Estructuras.Funciones.BaseDatos.Oracle
                 OracleCommand sentencia = conex.CreateCommand();
 
                 // Creamos una transacción
-                OracleTransaction seg = conex.BeginTransaction();
+                OracleTransaction transaccion = conex.BeginTransaction();
 
                 string registro = entrada.ReadLine();
                 while (registro != null)
@@ -303,12 +303,12 @@ namespace Estructuras.Funciones.BaseDatos.Oracle
                     sentencia.CommandText = sentencia2;
                     try
                     {
-                        sentencia.Transaction = seg;
+                        sentencia.Transaction = transaccion;
                         sentencia.ExecuteNonQuery();
                     }
                     catch (Exception ex)
                     {
-                        seg.Rollback();
+                        transaccion.Rollback();
                         throw new Excepcion("Error al ejecutar el código sql proporcionado: " + ex.Message,
                             14401);
                     }
@@ -318,7 +318,7 @@ namespace Estructuras.Funciones.BaseDatos.Oracle
 
                 }
                 // Confirmamos la transacción
-                seg.Commit();
+                transaccion.Commit();
 
                 // Além de cerrar, es importante destruir el objeto conexión, para liberar los recursos
                 try

@@ -56,7 +56,7 @@ namespace Estructuras.Funciones.BaseDatos.Oracle
                 OracleCommand orSentencia = conex.CreateCommand();
 
                 // Creamos una transacción
-                OracleTransaction seg = conex.BeginTransaction();
+                OracleTransaction transaccion = conex.BeginTransaction();
 
                 string registro = entrada.ReadLine();
                 while (registro != null)
@@ -83,13 +83,13 @@ namespace Estructuras.Funciones.BaseDatos.Oracle
 
                     try
                     {
-                        orSentencia.Transaction = seg;
+                        orSentencia.Transaction = transaccion;
                         int filas = orSentencia.ExecuteNonQuery();
                         resultados[1]+= filas;
                     }
                     catch (Exception ex)
                     {
-                        seg.Rollback();
+                        transaccion.Rollback();
                         throw new Excepcion("Error al ejecutar el código sql proporcionado: " + ex.Message,
                             14401);
                     }
@@ -97,16 +97,16 @@ namespace Estructuras.Funciones.BaseDatos.Oracle
                     resultados[0]++;
                     if (frecuenciaCommit > 0 && resultados[0] % frecuenciaCommit == 0)
                     {
-                        seg.Commit();
+                        transaccion.Commit();
                         // Creamos una transacción
-                        seg = conex.BeginTransaction();
+                        transaccion = conex.BeginTransaction();
                     }
                     
                     registro = entrada.ReadLine();
                 }
                 // Confirmamos la transacción (solo si no el número de registros no es múltiplo de frecuencia Commit)
                 if (frecuenciaCommit <= 0 || resultados[0] % frecuenciaCommit != 0)
-                    seg.Commit();
+                    transaccion.Commit();
 
                 // Además de cerrar, es importante destruir el objeto conexión, para liberar los recursos
                 try

@@ -24,7 +24,7 @@ namespace Estructuras.Funciones.BaseDatos.SqlServer
 
 			try
 			{
-				string msd = sentencia;
+				string sentenciaOriginal = sentencia;
 				List<long> contador = new List<long>() {0, 0};
 
 				SqlCommand cd = cn.CreateCommand();
@@ -33,7 +33,7 @@ namespace Estructuras.Funciones.BaseDatos.SqlServer
 				string linea = entrada.ReadLine();
 				while(linea != null) 
 				{
-					sentencia = msd;
+					sentencia = sentenciaOriginal;
 					if(linea.Length != formatoEntrada.LongitudRegistro) throw new Estructuras.Comunes.Excepcion("Error, la longitud del registro de entrada y del formato no coinciden", 14105);
 
 					foreach(string campo in formatoEntrada.obtenerCampos())
