@@ -40,7 +40,7 @@ namespace Estructuras.Funciones.BaseDatos.SqlServer
 					{
 						string valor = formatoEntrada.obtenerValorCampo(linea, campo).TrimEnd(null).Replace("'", "''");
 						st = st.Replace("%?"+campo.ToUpper()+"%", valor);
-						st = st.Replace("%?"+(campo as string)+"%", valor);
+						st = st.Replace("%?"+campo+"%", valor);
 						st = st.Replace("%?"+campo.ToLower()+"%", valor);
 					}
 

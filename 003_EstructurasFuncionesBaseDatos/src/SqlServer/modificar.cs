@@ -40,7 +40,7 @@ namespace Estructuras.Funciones.BaseDatos.SqlServer
 					{
 						string valor = formatoEntrada.obtenerValorCampo(linea, campo).TrimEnd(null).Replace("'", "''");
 						sentencia = sentencia.Replace("%?"+campo.ToUpper()+"%", valor);
-						sentencia = sentencia.Replace("%?"+(campo as string)+"%", valor);
+						sentencia = sentencia.Replace("%?"+campo+"%", valor);
 						sentencia = sentencia.Replace("%?"+campo.ToLower()+"%", valor);
 					}
 
@@ -48,8 +48,7 @@ namespace Estructuras.Funciones.BaseDatos.SqlServer
 					try
 					{
 						cd.Transaction = tr;
-						int res = cd.ExecuteNonQuery();
-						contador[1]+= res;
+						contador[1]+= cd.ExecuteNonQuery();
 					}
 					catch(Exception x)
 					{
