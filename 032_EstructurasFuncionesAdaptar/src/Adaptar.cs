@@ -12,19 +12,18 @@ namespace Estructuras.Funciones.Adaptar
         {
             try
             {
-                long l = 0;
-                string mensaje = entrada.ReadLine();
+                long contador = 0;
+                string linea = entrada.ReadLine();
 
                 // Empty input returns 0; every line, including blank ones, is converted.
-                while (mensaje != null)
+                while (linea != null)
                 {
 
-                    string temporal = formatoSalida.nuevoRegistro(mensaje, formatoEntrada);
-                    salida.WriteLine(temporal);
-                    mensaje = entrada.ReadLine();
-                    l++;
+                    salida.WriteLine(formatoSalida.nuevoRegistro(linea, formatoEntrada));
+                    linea = entrada.ReadLine();
+                    contador++;
                 }
-                return l;
+                return contador;
             }
             catch (Excepcion err)
             {
