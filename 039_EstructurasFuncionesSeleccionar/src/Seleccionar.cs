@@ -29,8 +29,8 @@ namespace Estructuras.Funciones.Seleccionar
                 DataTable tabla = new DataTable();
                 // Extra numeric column holding each record's read position (0, 1, 2...), so it
                 // sorts by number.
-                String campo = DateTime.Now.ToString();
-                tabla.Columns.Add(campo, System.Type.GetType("System.Double"));
+                String columnaPosicion = DateTime.Now.ToString();
+                tabla.Columns.Add(columnaPosicion, System.Type.GetType("System.Double"));
 
                 foreach (String nombreCampo in formatoEntrada.obtenerCampos())
                 {
@@ -48,7 +48,7 @@ namespace Estructuras.Funciones.Seleccionar
                         throw new Comunes.Excepcion(Constantes.ErrorLongitudRegistroYFormatoNoCoinciden, Constantes.CodigoErrorLongitudRegistroYFormatoNoCoinciden);
 
                     DataRow dataRow = tabla.NewRow();
-                    dataRow[campo] = j;
+                    dataRow[columnaPosicion] = j;
                     foreach (String nombreCampo in formatoEntrada.obtenerCampos())
                     {
                         dataRow[nombreCampo] = formatoEntrada.obtenerValorCampo(linea, nombreCampo);
@@ -63,16 +63,16 @@ namespace Estructuras.Funciones.Seleccionar
                 foreach (String seleccion in selecciones)
                 {
                     numeroRegistrosPorFichero.Add(0);
-                    DataRow[] daTa = null;
+                    DataRow[] filas = null;
                     // DataTable filter syntax writes inequality as "<>".
                     String seleccionSql = seleccion.Replace("!=", "<>");
                     // The position column is always the last sort key, so unsorted output and ties
                     // keep input order.
                     if (string.Empty.Equals(ordenar[i]))
-                        daTa = tabla.Select(seleccionSql, campo.ToString() + " ASC");
+                        filas = tabla.Select(seleccionSql, columnaPosicion + " ASC");
                     else
-                        daTa = tabla.Select(seleccionSql, ordenar[i] + ", " + campo.ToString() + " ASC");
-                    foreach (DataRow dr in daTa)
+                        filas = tabla.Select(seleccionSql, ordenar[i] + ", " + columnaPosicion + " ASC");
+                    foreach (DataRow dr in filas)
                     {
                         String registro = formatoEntrada.nuevoRegistro();
                         foreach (String nombreCampo in formatoEntrada.obtenerCampos())
