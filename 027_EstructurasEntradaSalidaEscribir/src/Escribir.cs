@@ -90,12 +90,11 @@ namespace Estructuras.EntradaSalida.Escribir
 
                 // Only one character of the delimiter is used. For example ";;" writes ";", and
                 // the two-character text "\t" becomes a real tab.
-                char delimitador_ibm = delimitador[0];
+                char caracterDelimitador = delimitador[0];
 
                 if (delimitador.Length > 1)
                 {
-                    delimitador_ibm = delimitador[0];
-                    if ("\\t".Equals(delimitador)) delimitador_ibm = '\t';
+                    if ("\\t".Equals(delimitador)) caracterDelimitador = '\t';
                 }
 
                 long contador = 0;
@@ -108,7 +107,7 @@ namespace Estructuras.EntradaSalida.Escribir
                     {
                         // Every field is followed by the delimiter, and the last one is cut off
                         // below. For example fields A and B give "A;B".
-                        linea_cabecera = string.Concat(linea_cabecera, campo, delimitador_ibm);
+                        linea_cabecera = string.Concat(linea_cabecera, campo, caracterDelimitador);
                     }
                     
                     salida.WriteLine(linea_cabecera.Substring(0, linea_cabecera.Length - 1));
@@ -126,7 +125,7 @@ namespace Estructuras.EntradaSalida.Escribir
                     {
                         // Values are trimmed at both ends, so padding from the fixed-width record
                         // does not reach the output.
-                        linea_bien = string.Concat(linea_bien, formatoEntrada.obtenerValorCampo(linea, campo).Trim(), delimitador_ibm);
+                        linea_bien = string.Concat(linea_bien, formatoEntrada.obtenerValorCampo(linea, campo).Trim(), caracterDelimitador);
                     }
 
                     // Para eliminar el último delimitador
