@@ -197,11 +197,11 @@ namespace Estructuras.Funciones.Transformar
                     // Each condition is checked against registroproc as changed by the earlier
                     // conditions' functions, so order matters when a function writes a field a
                     // later condition reads.
-                    foreach (string funcioncomp in condiciones)
+                    foreach (string condicion in condiciones)
                     {
                         // Conditions read fields through formatoSalida, so campo names refer to
                         // the output layout after nuevoRegistro, not to the input layout.
-                        if (FuncionesCondicion.EjecutarComprobacion(formatoSalida, ref registroproc, camposCondiciones[i], funcioncomp, parametrosCondiciones[i]))
+                        if (FuncionesCondicion.EjecutarComprobacion(formatoSalida, ref registroproc, camposCondiciones[i], condicion, parametrosCondiciones[i]))
                         {
                             // Caso în que la condiciónse cumple (Verdadero)
                             if (!string.Empty.Equals(funcionesVerdadero[i]))
