@@ -51,44 +51,44 @@ namespace InterfazGrafico.LibreriaClases.Propiedades {
 				try {
 					int num = LeerXml.ObtenerNumeroNodosCampo(fXml, @"/Estructura/campos");
 					for (int i = 0; i < num; ++i) {
-						string n = string.Empty;
+						string nombre = string.Empty;
 						// A field without a name is skipped before anything is added, so no
 						// position or length is left without its name.
-						try { n = LeerXml.ObtenerValorCampo(fXml, @"/Estructura/campos", i, @"nombre"); }
+						try { nombre = LeerXml.ObtenerValorCampo(fXml, @"/Estructura/campos", i, @"nombre"); }
 						catch (Exception) { continue; }
-						ListaNombresCampos.Add(n);
-						int j = 0;
+						ListaNombresCampos.Add(nombre);
+						int posicionInicial = 0;
 						try { 
-							j = int.Parse(LeerXml.ObtenerValorCampo(fXml, @"/Estructura/campos", i, @"posicion_inicial"));
+							posicionInicial = int.Parse(LeerXml.ObtenerValorCampo(fXml, @"/Estructura/campos", i, @"posicion_inicial"));
 							// A negative or missing start position places the field right after
 							// the previous one. For example, a previous field at 10 with length 5
 							// gives 15, and the first field starts at 0.
-							if (j < 0) {
+							if (posicionInicial < 0) {
 								// Si no se ha especificado, entonces ponemos la siguiente disponible
-								if (ListaPosicionInicialCampos.Count == 0) j = 0;
-								else j = ListaPosicionInicialCampos[ListaPosicionInicialCampos.Count - 1] + 
+								if (ListaPosicionInicialCampos.Count == 0) posicionInicial = 0;
+								else posicionInicial = ListaPosicionInicialCampos[ListaPosicionInicialCampos.Count - 1] + 
 									ListaLongitudCampos[ListaLongitudCampos.Count - 1];
 							}
 						}
 						catch (Exception) { // Si no se ha especificado, entonces ponemos la siguiente disponible
-							if (ListaPosicionInicialCampos.Count == 0) j = 0;
-							else j = ListaPosicionInicialCampos[ListaPosicionInicialCampos.Count - 1] + 
+							if (ListaPosicionInicialCampos.Count == 0) posicionInicial = 0;
+							else posicionInicial = ListaPosicionInicialCampos[ListaPosicionInicialCampos.Count - 1] + 
 								ListaLongitudCampos[ListaLongitudCampos.Count - 1];
 						}
-						ListaPosicionInicialCampos.Add(j);
-						int l = 0;
+						ListaPosicionInicialCampos.Add(posicionInicial);
+						int longitud = 0;
 						// La longitud debe ser mayor que cero
 						try {
-							l = int.Parse(LeerXml.ObtenerValorCampo(fXml, @"/Estructura/campos", i, @"longitud"));
+							longitud = int.Parse(LeerXml.ObtenerValorCampo(fXml, @"/Estructura/campos", i, @"longitud"));
 							// A length of zero or less, or one that cannot be parsed, becomes 1.
 							// That way every field takes up at least one character and the next
 							// computed position always advances.
-							if (l <= 0) l = 1;
+							if (longitud <= 0) longitud = 1;
 						}
-						catch (Exception) { l = 1; }
+						catch (Exception) { longitud = 1; }
 						// The length is added last, so the next field's computed position uses
 						// this field's finished position and length.
-						ListaLongitudCampos.Add(l);
+						ListaLongitudCampos.Add(longitud);
 					}
 				}
 				catch (Exception) { ListaNombresCampos = new List<string>(); ListaPosicionInicialCampos = new List<int>(); ListaLongitudCampos = new List<int>(); }
