@@ -75,18 +75,18 @@ namespace InterfazGrafico.LibreriaClases.Propiedades {
 					// never end up with different lengths.
 					int num = LeerXml.ObtenerNumeroNodosCampo(fXml, @"/OrdenarDatos/configuracion/claves");
 					for (int i = 0; i < num; ++i) {
-						string s = string.Empty;
+						string campo = string.Empty;
 						// A key without a field name is skipped entirely, so nothing is added to
 						// either list and the field and direction stay paired by index.
-						try { s = LeerXml.ObtenerValorCampo(fXml, @"/OrdenarDatos/configuracion/claves", i, @"./campo"); }
+						try { campo = LeerXml.ObtenerValorCampo(fXml, @"/OrdenarDatos/configuracion/claves", i, @"./campo"); }
 						catch (Exception) { continue; }
-						bool b = true;
+						bool ascendente = true;
 						// A missing or unparsable direction falls back to ascending (true).
-						try { b = bool.Parse(LeerXml.ObtenerValorCampo(fXml, @"/OrdenarDatos/configuracion/claves", i, @"./orden_ascendente")); }
-						catch (Exception) { b = true; }
+						try { ascendente = bool.Parse(LeerXml.ObtenerValorCampo(fXml, @"/OrdenarDatos/configuracion/claves", i, @"./orden_ascendente")); }
+						catch (Exception) { ascendente = true; }
 						// Both lists always grow in the same step, which keeps each direction
 						// aligned with its field.
-						ListaCamposClave.Add(s); ListaOrdenAscendente.Add(b);
+						ListaCamposClave.Add(campo); ListaOrdenAscendente.Add(ascendente);
 					}
 				}
 				catch (Exception) { ListaCamposClave = new List<string>(); ListaOrdenAscendente = new List<bool>(); }
