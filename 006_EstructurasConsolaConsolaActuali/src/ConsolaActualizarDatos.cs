@@ -26,7 +26,7 @@ namespace Estructuras.Consola.ConsolaActualizarDatos
 				Console.Error.WriteLine("Inicio:\t"+DateTime.Now.ToLocalTime());
 				//obtenemos los datos para los ficheros necesarios
 				if (args.Length != 1)
-					throw new Excepcion("Se debe especificar una unica entrada, el fichero de configuracion.",10000);
+					throw new Excepcion("Se debe especificar una unica entrada, el fichero de configuracion.",Estructuras.Comunes.Constantes.CODIGO_ERROR_NUMERO_PARAMETROS_ENTRADA);
 				// The single argument is the configuration file path. Any other number of
 				// arguments ends the run with code 10000.
 				PActualizarDatos pActualizarDatos = new PActualizarDatos();
@@ -62,7 +62,7 @@ namespace Estructuras.Consola.ConsolaActualizarDatos
 					// 1000 so that it still produces a specific exit code.
 					throw new Excepcion("Error al ejecutar la función: "+ex.Message, ex, ex.Codigo);
 				}catch (Exception ex){
-					throw new Excepcion("Error al ejecutar la función: "+ex.Message, ex, 1000); //1000 Excepción general.
+					throw new Excepcion("Error al ejecutar la función: "+ex.Message, ex, Estructuras.Comunes.Constantes.CODIGO_ERROR_EJECUCION); //1000 Excepción general.
 				}
 				//Se cierran las construcciones de clases (si son stream o buffer).
 				factoriaE_S.nombreFicheroEntrada = pActualizarDatos.Entrada;

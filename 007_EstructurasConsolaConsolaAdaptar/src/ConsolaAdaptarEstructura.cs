@@ -18,7 +18,7 @@ public class ConsolaAdaptarEstructura
 
 			//LECTURA DE PARÁMETROS
 			if(args.Length!=1)
-				throw new Excepcion("Se debe especificar una unica entrada, el fichero de configuracion.", 10000);
+				throw new Excepcion("Se debe especificar una unica entrada, el fichero de configuracion.", Estructuras.Comunes.Constantes.CODIGO_ERROR_NUMERO_PARAMETROS_ENTRADA);
 			PAdaptarEstructura parametros= new PAdaptarEstructura();
 			parametros.leer(args[0]);
 
@@ -41,7 +41,7 @@ public class ConsolaAdaptarEstructura
 			}
 			catch(Exception e)
 			{
-				throw new Excepcion("Error al ejecutar la función: " + e.Message, e, 1000);
+				throw new Excepcion("Error al ejecutar la función: " + e.Message, e, Estructuras.Comunes.Constantes.CODIGO_ERROR_EJECUCION);
 			}
 
 

@@ -22,7 +22,7 @@ namespace Estructuras.Consola.ConsolaAnalizarDatos
                 Console.Error.WriteLine("Inicio:\t" + DateTime.Now.ToLocalTime());
                 // comprobamos los argumentos de entrada del componente
                 if (args.Length != 1)
-                    throw new Estructuras.Comunes.Excepcion("Se debe especificar una unica entrada, el fichero de configuracion.", 10000);
+                    throw new Estructuras.Comunes.Excepcion("Se debe especificar una unica entrada, el fichero de configuracion.", Estructuras.Comunes.Constantes.CODIGO_ERROR_NUMERO_PARAMETROS_ENTRADA);
                 // leemos las propiedades de las entradas del componente
                 PAnalizarDatos Propiedades = new PAnalizarDatos();
                 // The configuration gives every path, including the two definition files read
@@ -63,7 +63,7 @@ namespace Estructuras.Consola.ConsolaAnalizarDatos
                 }
                 catch (Exception e)
                 {
-                    throw new Excepcion("Error al ejecutar la función: " + e.Message, e, 1000);
+                    throw new Excepcion("Error al ejecutar la función: " + e.Message, e, Estructuras.Comunes.Constantes.CODIGO_ERROR_EJECUCION);
                 }
                 // cerramos los ficheros de entrada/salida.
                 obtenerElementos.CerrarOrigenDatos(Datos);

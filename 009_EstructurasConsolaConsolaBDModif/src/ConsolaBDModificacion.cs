@@ -30,7 +30,7 @@ namespace Estructuras.Consola.ConsolaBDModificacion
 				// Exactly one argument, the settings file path, is accepted; anything else ends
 				// with code 10000.
 				if (args.Length != 1)
-					throw new Excepcion("Se debe especificar una unica entrada, el fichero de configuracion.", 10000);
+					throw new Excepcion("Se debe especificar una unica entrada, el fichero de configuracion.", Estructuras.Comunes.Constantes.CODIGO_ERROR_NUMERO_PARAMETROS_ENTRADA);
 				PBDModificacion propiedades = new PBDModificacion();					// se leen los parámetros de configuración
 				propiedades.leer(args[0]);
 				ObtenerElementos obtencionElementos = new ObtenerElementos();
@@ -66,7 +66,7 @@ namespace Estructuras.Consola.ConsolaBDModificacion
 				}
 				catch (Exception e)
 				{
-					throw new Excepcion("Error al ejecutar la función: " + e.Message, e, 1000);
+					throw new Excepcion("Error al ejecutar la función: " + e.Message, e, Estructuras.Comunes.Constantes.CODIGO_ERROR_EJECUCION);
 				}
 
 				// The input is closed only after a successful run. When an error is thrown this

@@ -27,7 +27,7 @@ public class ConsolaBDSeleccionar
 			// Exactly one argument, the settings file path, is accepted; otherwise the exit code
 			// is 10000.
 			if (args.Length != 1)
-				throw new Excepcion("Se debe especificar una unica entrada, el fichero de configuracion.", 10000);
+				throw new Excepcion("Se debe especificar una unica entrada, el fichero de configuracion.", Estructuras.Comunes.Constantes.CODIGO_ERROR_NUMERO_PARAMETROS_ENTRADA);
 			
 			param = new PBDSeleccionar();
 			param.leer(args[0]);
@@ -65,7 +65,7 @@ public class ConsolaBDSeleccionar
 			{
 				// Failures that are not Excepcion, such as driver or I/O errors, are wrapped and
 				// reported with exit code 1000.
-				throw new Excepcion("Error al ejecutar la función: " + error.Message, error, 1000 );
+				throw new Excepcion("Error al ejecutar la función: " + error.Message, error, Estructuras.Comunes.Constantes.CODIGO_ERROR_EJECUCION );
 			}
 
 

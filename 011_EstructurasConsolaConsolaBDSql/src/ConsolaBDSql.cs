@@ -34,7 +34,7 @@ namespace Estructuras.Consola.ConsolaBDSql
 
 				// Obtenemos los parámetros.
 				if(args.Length != 1)
-					throw new Excepcion("Se debe especificar una unica entrada, el fichero de configuracion.", 10000);
+					throw new Excepcion("Se debe especificar una unica entrada, el fichero de configuracion.", Estructuras.Comunes.Constantes.CODIGO_ERROR_NUMERO_PARAMETROS_ENTRADA);
 				parametros = new PBDSql();
 				parametros.leer(args[0]);
 
@@ -78,7 +78,7 @@ namespace Estructuras.Consola.ConsolaBDSql
 				}
 				catch(Exception ex)
 				{
-					throw new Excepcion("Error al ejecutar la función: "+ex.Message, ex, 1000);
+					throw new Excepcion("Error al ejecutar la función: "+ex.Message, ex, Estructuras.Comunes.Constantes.CODIGO_ERROR_EJECUCION);
 				}
 
 				// Cerramos el fichero SQL.

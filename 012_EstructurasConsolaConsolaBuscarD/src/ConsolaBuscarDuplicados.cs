@@ -27,7 +27,7 @@ namespace Estructuras.Consola.ConsolaBuscarDuplicados {
 				Console.Error.WriteLine("Inicio:\t" + DateTime.Now.ToLocalTime());
 				// Exactly one argument, the job file path, is accepted. Zero or several arguments
 				// end the run with exit code 10000 before any file is opened.
-				if (args.Length!=1) throw new Excepcion("Se debe especificar una unica entrada, el fichero de configuracion.", 10000);
+				if (args.Length!=1) throw new Excepcion("Se debe especificar una unica entrada, el fichero de configuracion.", Estructuras.Comunes.Constantes.CODIGO_ERROR_NUMERO_PARAMETROS_ENTRADA);
 				pBuscarDuplicados = new PBuscarDuplicados();
 				pBuscarDuplicados.leer(args[0]);
 				
@@ -70,7 +70,7 @@ namespace Estructuras.Consola.ConsolaBuscarDuplicados {
 					// Any exception that is not an Excepcion is mapped to code 1000, so errors
 					// raised during the search are told apart from configuration errors (10000,
 					// 10010, 10012) and from the generic exit code 1.
-					throw new Excepcion("Error al ejecutar la función: " + exc.Message, exc, 1000);
+					throw new Excepcion("Error al ejecutar la función: " + exc.Message, exc, Estructuras.Comunes.Constantes.CODIGO_ERROR_EJECUCION);
 				}
 				// The source and destination are closed only on the success path. If the search
 				// throws, control jumps to the outer handlers and these two calls are skipped.

@@ -28,7 +28,7 @@ namespace Estructuras.Consola.ConsolaComponerDatos
                 //Comprobamos que han indicado solo un parámetro
                 if (args.Length != 1)
                 {
-                    throw new Excepcion("Se debe especificar una unica entrada, el fichero de configuracion.", 10000);
+                    throw new Excepcion("Se debe especificar una unica entrada, el fichero de configuracion.", Estructuras.Comunes.Constantes.CODIGO_ERROR_NUMERO_PARAMETROS_ENTRADA);
                 }
 
                 //Leemos los parametros de entrada
@@ -74,7 +74,7 @@ namespace Estructuras.Consola.ConsolaComponerDatos
                 {
                     // Errors that are not Excepcion get code 1000, which tells them apart from the
                     // generic 1 in the outer handler.
-                    throw new Excepcion("Error al ejecutar la función: " + e.Message, e, 1000);
+                    throw new Excepcion("Error al ejecutar la función: " + e.Message, e, Estructuras.Comunes.Constantes.CODIGO_ERROR_EJECUCION);
                 }
 
                 //Cerramos origen y destino

@@ -26,7 +26,7 @@ namespace Estructuras.Consola.ConsolaCrearEstadisticas
                 Console.Error.WriteLine("Inicio:\t" + System.DateTime.Now.ToLocalTime());
                 //Se comprueba que se reciba por parámetro el fichero de configuración
                 if (args.Length != 1)
-                    throw new Estructuras.Comunes.Excepcion("Se debe especificar una unica entrada, el fichero de configuracion.", 10000);
+                    throw new Estructuras.Comunes.Excepcion("Se debe especificar una unica entrada, el fichero de configuracion.", Estructuras.Comunes.Constantes.CODIGO_ERROR_NUMERO_PARAMETROS_ENTRADA);
                 //Se inicializan las propiedades que se leerán en el fichero de configuración
                 PCrearEstadisticas propiedades = new PCrearEstadisticas();
                 //Se abre el archivo de configuración del componente
@@ -60,7 +60,7 @@ namespace Estructuras.Consola.ConsolaCrearEstadisticas
                 catch (Exception e)
                 {
                     //Se lanza la excepción
-                    throw new Estructuras.Comunes.Excepcion("Error al ejecutar la función: " + e.Message, e, 1000);
+                    throw new Estructuras.Comunes.Excepcion("Error al ejecutar la función: " + e.Message, e, Estructuras.Comunes.Constantes.CODIGO_ERROR_EJECUCION);
                 }
                 //Se cierran el origen y el destino de los datos
                 generadorElementos.CerrarOrigenDatos(lector);

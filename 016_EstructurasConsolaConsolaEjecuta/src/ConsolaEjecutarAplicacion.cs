@@ -16,7 +16,7 @@ namespace Estructuras.Consola.ConsolaEjecutarAplicacion
 
                 // Exactly one argument, the settings file path, is accepted; any other count exits
                 // with code 10000.
-                if (args.Length != 1) throw (new Excepcion("Se debe especificar una unica entrada, el fichero de configuracion.", 10000));
+                if (args.Length != 1) throw (new Excepcion("Se debe especificar una unica entrada, el fichero de configuracion.", Estructuras.Comunes.Constantes.CODIGO_ERROR_NUMERO_PARAMETROS_ENTRADA));
                 
                 PEjecutarAplicacion p = new PEjecutarAplicacion();
                 p.leer(args[0]);
@@ -33,7 +33,7 @@ namespace Estructuras.Consola.ConsolaEjecutarAplicacion
                 }
                 catch (Exception exception)
                 {
-                    throw (new Excepcion("Error al ejecutar la función: " + exception.Message, exception, 1000));
+                    throw (new Excepcion("Error al ejecutar la función: " + exception.Message, exception, Estructuras.Comunes.Constantes.CODIGO_ERROR_EJECUCION));
                 }
 
                 // The end time is written only on success, so its absence in the error stream

@@ -18,7 +18,7 @@ namespace Estructuras.Consola.ConsolaEscribirDatos
                 Console.Error.WriteLine("Inicio:\t" + DateTime.Now.ToLocalTime());
                 // Si la cantidad de información que se pasa a la función no es 1 sale la función
                 if(args.Length!=1)
-                    throw new Estructuras.Comunes.Excepcion("Se debe especificar una unica entrada, el fichero de configuracion.",10000);
+                    throw new Estructuras.Comunes.Excepcion("Se debe especificar una unica entrada, el fichero de configuracion.",Estructuras.Comunes.Constantes.CODIGO_ERROR_NUMERO_PARAMETROS_ENTRADA);
                 
                 PEscribirDatos pedatos;
                 ObtenerElementos obtenerelementos;
@@ -46,7 +46,7 @@ namespace Estructuras.Consola.ConsolaEscribirDatos
                 {
                     // Any other exception during writing is wrapped with code 1000, which then
                     // becomes the exit code.
-                    throw new Estructuras.Comunes.Excepcion("Error al ejecutar la función: " + ex.Message ,ex,1000);
+                    throw new Estructuras.Comunes.Excepcion("Error al ejecutar la función: " + ex.Message ,ex,Estructuras.Comunes.Constantes.CODIGO_ERROR_EJECUCION);
                 }
                 // Reached only when writing succeeds; on any exception the reader and writer are
                 // not closed here.

@@ -23,7 +23,7 @@ namespace Estructuras.Consola.ConsolaEstandarizarDuplicados {
 				// The program expects exactly one argument, the configuration file. Anything else
 				// ends with code 10000 through the outer handler.
 				if(args.Length != 1)
-					throw new Excepcion("Se debe especificar una unica entrada, el fichero de configuracion.", 10000);
+					throw new Excepcion("Se debe especificar una unica entrada, el fichero de configuracion.", Estructuras.Comunes.Constantes.CODIGO_ERROR_NUMERO_PARAMETROS_ENTRADA);
 				PEstandarizarDuplicados parametros = new PEstandarizarDuplicados();
 				parametros.leer(args[0]);
 				ObtenerElementos metodosGenericos = new ObtenerElementos();
@@ -46,7 +46,7 @@ namespace Estructuras.Consola.ConsolaEstandarizarDuplicados {
     				throw new Excepcion("Error al ejecutar la función: "+e.Message, e, e.Codigo);
     			}
     			catch(Exception e) {
-    				throw new Excepcion("Error al ejecutar la función: "+e.Message, e, 1000);
+    				throw new Excepcion("Error al ejecutar la función: "+e.Message, e, Estructuras.Comunes.Constantes.CODIGO_ERROR_EJECUCION);
     			}
 				// The input and output are closed only on success. After an error, the handlers
 				// return without closing them.

@@ -29,7 +29,7 @@ namespace Estructuras.Consola.ConsolaLeerDatos
 
                 // Exactly one argument, the configuration file path, is required; anything else
                 // exits with code 10000.
-                if (args.Length != 1) throw new Excepcion("Se debe especificar una unica entrada, el fichero de configuracion.", 10000);
+                if (args.Length != 1) throw new Excepcion("Se debe especificar una unica entrada, el fichero de configuracion.", Estructuras.Comunes.Constantes.CODIGO_ERROR_NUMERO_PARAMETROS_ENTRADA);
 
                 pPropiedadesLeerDatos = new PLeerDatos();
                 pPropiedadesLeerDatos.leer(args[0]);
@@ -49,7 +49,7 @@ namespace Estructuras.Consola.ConsolaLeerDatos
                 }
                 catch (Exception pEx)
                 {
-                    throw new Excepcion("Error al ejecutar la función: " + pEx.Message, pEx, 1000);
+                    throw new Excepcion("Error al ejecutar la función: " + pEx.Message, pEx, Estructuras.Comunes.Constantes.CODIGO_ERROR_EJECUCION);
                 }
 
                 // Input and output are closed only after a successful read; on any exception they

@@ -33,7 +33,7 @@ namespace Estructuras.Consola.ConsolaOrdenarDatos
 
 				// Argumentos de la función
 			
-				if(args.Length != 1) throw new Excepcion("Se debe especificar una unica entrada, el fichero de configuracion.", 10000);
+				if(args.Length != 1) throw new Excepcion("Se debe especificar una unica entrada, el fichero de configuracion.", Estructuras.Comunes.Constantes.CODIGO_ERROR_NUMERO_PARAMETROS_ENTRADA);
 				
 				POrdenarDatos prmOrdenarDatos = new POrdenarDatos();
 				prmOrdenarDatos.leer(args[0]);
@@ -60,7 +60,7 @@ namespace Estructuras.Consola.ConsolaOrdenarDatos
 				}
 				catch (Exception e)
 				{
-					throw new Excepcion("Error al ejecutar la función: " + e.Message, e, 1000);
+					throw new Excepcion("Error al ejecutar la función: " + e.Message, e, Estructuras.Comunes.Constantes.CODIGO_ERROR_EJECUCION);
 				}
 
 				// The source and destination are closed only after the sort returns normally.

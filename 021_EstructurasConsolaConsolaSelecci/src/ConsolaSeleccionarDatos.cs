@@ -34,7 +34,7 @@ namespace Estructuras.Consola.ConsolaSeleccionarDatos
 				// Comprobaciones previas.
 				if (args.Length != 1)
 				{
-					throw new Estructuras.Comunes.Excepcion("Se debe especificar una unica entrada, el fichero de configuracion.", 10000);
+					throw new Estructuras.Comunes.Excepcion("Se debe especificar una unica entrada, el fichero de configuracion.", Estructuras.Comunes.Constantes.CODIGO_ERROR_NUMERO_PARAMETROS_ENTRADA);
 				}
 
 				// Leer parametros.
@@ -66,7 +66,7 @@ namespace Estructuras.Consola.ConsolaSeleccionarDatos
 				{
 					// Failures that are not an Excepcion all map to code 1000 here, before the
 					// outer handler can turn them into 1.
-					throw new Estructuras.Comunes.Excepcion("Error al ejecutar la función: " + e.Message, e, 1000);
+					throw new Estructuras.Comunes.Excepcion("Error al ejecutar la función: " + e.Message, e, Estructuras.Comunes.Constantes.CODIGO_ERROR_EJECUCION);
 				}
 
 

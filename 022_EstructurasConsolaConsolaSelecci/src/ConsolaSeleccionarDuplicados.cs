@@ -26,7 +26,7 @@ namespace Estructuras.Consola.ConsolaSeleccionarDuplicados
                 // with code 10000.
                 if(args.Length != 1)
                     throw new Excepcion("Se debe especificar una unica entrada, el fichero de configuracion."
-                        , 10000);
+                        , Estructuras.Comunes.Constantes.CODIGO_ERROR_NUMERO_PARAMETROS_ENTRADA);
 
                 PSeleccionarDuplicados p = new PSeleccionarDuplicados();
                 p.leer(args[0]);
@@ -56,7 +56,7 @@ namespace Estructuras.Consola.ConsolaSeleccionarDuplicados
                 }
                 catch (Exception e)
                 {
-                    throw new Excepcion("Error al ejecutar la función: " + e.Message, e, 1000);
+                    throw new Excepcion("Error al ejecutar la función: " + e.Message, e, Estructuras.Comunes.Constantes.CODIGO_ERROR_EJECUCION);
                 }
 
                 // Streams are closed only after the whole selection succeeds; on an exception this

@@ -23,7 +23,7 @@ namespace Estructuras.Consola.ConsolaTransformarCondicional
 
                 // Exactly one argument, the settings file path, is accepted; anything else ends
                 // with code 10000.
-                if (args.Length != 1) throw new Excepcion("Se debe especificar una unica entrada, el fichero de configuracion.", 10000);
+                if (args.Length != 1) throw new Excepcion("Se debe especificar una unica entrada, el fichero de configuracion.", Estructuras.Comunes.Constantes.CODIGO_ERROR_NUMERO_PARAMETROS_ENTRADA);
 
                 PTransformarCondicional parametros = new PTransformarCondicional();
 
@@ -66,7 +66,7 @@ namespace Estructuras.Consola.ConsolaTransformarCondicional
                 catch (Exception ex)
                 {
                     // Errors not raised as Excepcion are wrapped with the generic code 1000.
-                    throw new Excepcion("Error al ejecutar la función: " + ex.Message, ex, 1000);
+                    throw new Excepcion("Error al ejecutar la función: " + ex.Message, ex, Estructuras.Comunes.Constantes.CODIGO_ERROR_EJECUCION);
                 }
 
                 // Closing happens only on success; when the transform throws, control jumps past

@@ -19,7 +19,7 @@ namespace Estructuras.Consola.ConsolaTransformarDatos{
         Console.Error.WriteLine("Inicio:\t" + DateTime.Now.ToLocalTime ());
         // Exactly one argument, the XML settings file path, is accepted; any other count ends with
         // code 10000.
-        if(args.Length != 1) throw new Excepcion("Se debe especificar una unica entrada, el fichero de configuracion.",10000);
+        if(args.Length != 1) throw new Excepcion("Se debe especificar una unica entrada, el fichero de configuracion.",Estructuras.Comunes.Constantes.CODIGO_ERROR_NUMERO_PARAMETROS_ENTRADA);
 	PTransformarDatos p = new PTransformarDatos();
 	p.leer(args[0]);
 
@@ -36,7 +36,7 @@ namespace Estructuras.Consola.ConsolaTransformarDatos{
         }catch(Excepcion ex){
           throw new Excepcion("Error al ejecutar la función: " + ex.Message,ex,ex.Codigo);
         }catch(Exception ex){
-          throw new Excepcion("Error al ejecutar la función: " + ex.Message,ex,1000);
+          throw new Excepcion("Error al ejecutar la función: " + ex.Message,ex,Estructuras.Comunes.Constantes.CODIGO_ERROR_EJECUCION);
         }
 
         // Source and destination are closed only after a successful transform; on an exception

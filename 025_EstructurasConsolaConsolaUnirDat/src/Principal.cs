@@ -28,7 +28,7 @@ namespace Estructuras.Consola.ConsolaUnirDatos
 				// Exactly one argument, the parameter file path, is accepted; anything else exits
 				// with code 10000.
 				if (args.Length != 1)
-					throw new Excepcion("Se debe especificar una unica entrada, el fichero de configuracion.", 10000);
+					throw new Excepcion("Se debe especificar una unica entrada, el fichero de configuracion.", Estructuras.Comunes.Constantes.CODIGO_ERROR_NUMERO_PARAMETROS_ENTRADA);
 
 				//obtener entradas
 				p = new PUnirDatos();
@@ -63,7 +63,7 @@ namespace Estructuras.Consola.ConsolaUnirDatos
 				{
 					// Unexpected errors from the merge are reported with code 1000, distinct from
 					// the exit code 1 used for errors raised outside it.
-					throw new Excepcion("Error al ejecutar la función: " + exc.Message, exc, 1000);
+					throw new Excepcion("Error al ejecutar la función: " + exc.Message, exc, Estructuras.Comunes.Constantes.CODIGO_ERROR_EJECUCION);
 				}
 				//Cerrar ficheros
 				for (bucle = 0; bucle < p.ListaEntradas.Count; bucle++)

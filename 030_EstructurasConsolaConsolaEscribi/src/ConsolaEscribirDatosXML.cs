@@ -29,7 +29,7 @@ namespace Estructuras.Consola.ConsolaEscribirDatosXML
                 Console.Error.WriteLine("Inicio:\t" + DateTime.Now.ToLocalTime());
 
                 // obtener parametros - el único parámetro es el fichero de configuración
-                if (!(args.Length == 1)) throw new Excepcion("Se debe especificar una unica entrada, el fichero de configuracion.", 10000);
+                if (!(args.Length == 1)) throw new Excepcion("Se debe especificar una unica entrada, el fichero de configuracion.", Estructuras.Comunes.Constantes.CODIGO_ERROR_NUMERO_PARAMETROS_ENTRADA);
 
                 //leer propiedades ficheros
                 PEscribirDatosXML parametros = new PEscribirDatosXML();
@@ -64,7 +64,7 @@ namespace Estructuras.Consola.ConsolaEscribirDatosXML
                 {
                     // Any non-Excepcion failure from the writer is mapped to code 1000, which is
                     // distinct from the exit code 1 used for errors outside this block.
-                    throw new Excepcion("Error al ejecutar la función: " + err.Message, err, 1000);
+                    throw new Excepcion("Error al ejecutar la función: " + err.Message, err, Estructuras.Comunes.Constantes.CODIGO_ERROR_EJECUCION);
                 }
 
                 //cerrar la entrada y el destino

@@ -25,7 +25,7 @@ namespace Estructuras.Consola.ConsolaLeerDatosXML
 				// Anything other than exactly one argument fails with code 10000 before the
 				// settings file is touched.
 				if (args.Length != 1)
-					throw new Excepcion("Se debe especificar una unica entrada, el fichero de configuracion.", 10000);
+					throw new Excepcion("Se debe especificar una unica entrada, el fichero de configuracion.", Estructuras.Comunes.Constantes.CODIGO_ERROR_NUMERO_PARAMETROS_ENTRADA);
 
 				PLeerDatosXML propiedades = new PLeerDatosXML();
 				propiedades.leer(args[0]);
@@ -47,7 +47,7 @@ namespace Estructuras.Consola.ConsolaLeerDatosXML
 				}
 				catch (Exception e)
 				{
-					throw new Excepcion("Error al ejecutar la función: " + e.Message, e, 1000);
+					throw new Excepcion("Error al ejecutar la función: " + e.Message, e, Estructuras.Comunes.Constantes.CODIGO_ERROR_EJECUCION);
 				}
 
 				// Reached only when the read succeeds; on an exception the source and destination
