@@ -27,14 +27,14 @@ namespace Estructuras.Funciones.Actualizar
                 List<long> registrosLeidos = new List<long>();
                 registrosLeidos.Add(0);
                 if (entradaTablas.Count != camposMaestroClave.Count)
-                    throw new Excepcion(Constantes.ErrorNumeroTablasYGruposCamposClaveNoCoinciden, 11001);
+                    throw new Excepcion(Constantes.ErrorNumeroTablasYGruposCamposClaveNoCoinciden, Constantes.CodigoErrorNumeroTablasYGruposCamposClaveNoCoinciden);
                 if (entradaTablas.Count != camposTablaClave.Count)
-                    throw new Excepcion(Constantes.ErrorNumeroTablasYGruposCamposClaveNoCoincidenTabla, 11002);
+                    throw new Excepcion(Constantes.ErrorNumeroTablasYGruposCamposClaveNoCoincidenTabla, Constantes.CodigoErrorNumeroTablasYGruposCamposClaveNoCoincidenTabla);
 
                 if (entradaTablas.Count != camposMaestroActualizar.Count)
-                    throw new Excepcion(Constantes.ErrorNumeroTablasYGruposCamposActualizarNoCoinciden, 11003);
+                    throw new Excepcion(Constantes.ErrorNumeroTablasYGruposCamposActualizarNoCoinciden, Constantes.CodigoErrorNumeroTablasYGruposCamposActualizarNoCoinciden);
                 if (entradaTablas.Count != camposTablaFuente.Count)
-                    throw new Excepcion(Constantes.ErrorNumeroTablasYGruposCamposFuenteNoCoincidenTabla, 11004);
+                    throw new Excepcion(Constantes.ErrorNumeroTablasYGruposCamposFuenteNoCoincidenTabla, Constantes.CodigoErrorNumeroTablasYGruposCamposFuenteNoCoincidenTabla);
 
                 //Cargamos todas las tablas
                 List<List<string>> tablasMemoria = new List<List<string>>();
@@ -46,7 +46,7 @@ namespace Estructuras.Funciones.Actualizar
                     // Checked here as well as in the loop so a bad first record fails before any
                     // table is loaded into memory.
                     if (registroMaestro.Length != formatoMaestro.LongitudRegistro)
-                        throw new Excepcion(Constantes.ErrorLongitudRegistroYFormatoNoCoincidenMaestro, 11005);
+                        throw new Excepcion(Constantes.ErrorLongitudRegistroYFormatoNoCoincidenMaestro, Constantes.CodigoErrorLongitudRegistroYFormatoNoCoincidenMaestro);
                     int idxTabla = 0;
                     foreach (TextReader tabla in entradaTablas)
                     {
@@ -55,7 +55,7 @@ namespace Estructuras.Funciones.Actualizar
                         while (registroTabla != null)
                         {
                             if (registroTabla.Length != formatoTabla[idxTabla].LongitudRegistro)
-                                throw new Excepcion(Constantes.ErrorLongitudRegistroYFormatoNoCoincidenTabla, 11006);
+                                throw new Excepcion(Constantes.ErrorLongitudRegistroYFormatoNoCoincidenTabla, Constantes.CodigoErrorLongitudRegistroYFormatoNoCoincidenTabla);
                             camposTabla.Add(registroTabla);
                             registroTabla = tabla.ReadLine();
                         }
@@ -70,7 +70,7 @@ namespace Estructuras.Funciones.Actualizar
                 {
                     registrosLeidos[0]++;
                     if (registroMaestro.Length != formatoMaestro.LongitudRegistro)
-                        throw new Excepcion(Constantes.ErrorLongitudRegistroYFormatoNoCoincidenMaestro, 11005);
+                        throw new Excepcion(Constantes.ErrorLongitudRegistroYFormatoNoCoincidenMaestro, Constantes.CodigoErrorLongitudRegistroYFormatoNoCoincidenMaestro);
                     int idxTabla = 0;
                     // The output record starts from the master record, so fields with no match
                     // keep their master-derived values.
@@ -80,9 +80,9 @@ namespace Estructuras.Funciones.Actualizar
                         // Checked for every master record even though the groups never change, so
                         // a mismatch only surfaces once a master record exists.
                         if (camposMaestroClave[idxTabla].Count != camposTablaClave[idxTabla].Count)
-                            throw new Excepcion(Constantes.ErrorNumeroCamposClaveMaestroYTablaNoCoinciden, 11007);
+                            throw new Excepcion(Constantes.ErrorNumeroCamposClaveMaestroYTablaNoCoinciden, Constantes.CodigoErrorNumeroCamposClaveMaestroYTablaNoCoinciden);
                         if (camposMaestroActualizar[idxTabla].Count != camposTablaFuente[idxTabla].Count)
-                            throw new Excepcion(Constantes.ErrorNumeroCamposActualizarMaestroYTablaNoCoinciden, 11008);
+                            throw new Excepcion(Constantes.ErrorNumeroCamposActualizarMaestroYTablaNoCoinciden, Constantes.CodigoErrorNumeroCamposActualizarMaestroYTablaNoCoinciden);
 
                         bool coincidenClaves = false;
                         int k = 0;
@@ -114,7 +114,7 @@ namespace Estructuras.Funciones.Actualizar
                                 }
                                 catch (Exception)
                                 {
-                                    throw new Excepcion(Constantes.ErrorActualizarDatosMaestroCampo + campo, 11009);
+                                    throw new Excepcion(Constantes.ErrorActualizarDatosMaestroCampo + campo, Constantes.CodigoErrorActualizarDatosMaestroCampo);
                                 }
                             }
                         }
@@ -135,7 +135,7 @@ namespace Estructuras.Funciones.Actualizar
             }
             catch (Exception e)
             {
-                throw new Excepcion(Constantes.ErrorActualizarDatos + e.Message, 11000);
+                throw new Excepcion(Constantes.ErrorActualizarDatos + e.Message, Constantes.CodigoErrorActualizarDatos);
             }
         }
 
