@@ -193,7 +193,7 @@ namespace Estructuras.Funciones.Transformar
                         }
 
                     default:
-                        throw new Estructuras.Comunes.Excepcion("No se encuentra la funcion: " + funcion, 26005);
+                        throw new Estructuras.Comunes.Excepcion("No se encuentra la funcion: " + funcion, Constantes.CodigoErrorFuncionNoExiste);
                 }
             } catch (Estructuras.Comunes.Excepcion e)
             {
@@ -201,7 +201,7 @@ namespace Estructuras.Funciones.Transformar
             }
             catch (System.Exception e)
             {
-                throw new Estructuras.Comunes.Excepcion("Error al ejecutar la funcion " + funcion + ": " + e.Message, 26006);
+                throw new Estructuras.Comunes.Excepcion("Error al ejecutar la funcion " + funcion + ": " + e.Message, Constantes.CodigoErrorEjecutarFuncion);
             }
         }
 
@@ -228,26 +228,26 @@ namespace Estructuras.Funciones.Transformar
                 case "d/M/yyyy":
                     subtokens = dato.Split(new string[] { "/" }, System.StringSplitOptions.None);
                     if (subtokens.Length != 3)
-                        throw new Estructuras.Comunes.Excepcion("Error, el formato de fecha especificado no es válido: " + formato, 26109);
+                        throw new Estructuras.Comunes.Excepcion("Error, el formato de fecha especificado no es válido: " + formato, Constantes.CodigoErrorFormatoFechaNoValido);
                     return new System.DateTime(int.Parse(subtokens[2]), int.Parse(subtokens[1]), int.Parse(subtokens[0]));
 
                 case "MM/dd/yyyy":
                     subtokens = dato.Split(new string[] { "/" }, System.StringSplitOptions.None);
                     if (subtokens.Length != 3)
-                        throw new Estructuras.Comunes.Excepcion("Error, el formato de fecha especificado no es válido: " + formato, 26109);
+                        throw new Estructuras.Comunes.Excepcion("Error, el formato de fecha especificado no es válido: " + formato, Constantes.CodigoErrorFormatoFechaNoValido);
                     return new System.DateTime(int.Parse(subtokens[2]), int.Parse(subtokens[0]), int.Parse(subtokens[1]));
 
                 case "dd-MM-yyyy":
                 case "d-M-yyyy":
                     subtokens = dato.Split(new string[] { "-" }, System.StringSplitOptions.None);
                     if (subtokens.Length != 3)
-                        throw new Estructuras.Comunes.Excepcion("Error, el formato de fecha especificado no es válido: " + formato, 26109);
+                        throw new Estructuras.Comunes.Excepcion("Error, el formato de fecha especificado no es válido: " + formato, Constantes.CodigoErrorFormatoFechaNoValido);
                     return new System.DateTime(int.Parse(subtokens[2]), int.Parse(subtokens[1]), int.Parse(subtokens[0]));
 
                 case "MM-dd-yyyy":
                     subtokens = dato.Split(new string[] { "-" }, System.StringSplitOptions.None);
                     if (subtokens.Length != 3)
-                        throw new Estructuras.Comunes.Excepcion("Error, el formato de fecha especificado no es válido: " + formato, 26109);
+                        throw new Estructuras.Comunes.Excepcion("Error, el formato de fecha especificado no es válido: " + formato, Constantes.CodigoErrorFormatoFechaNoValido);
                     return new System.DateTime(int.Parse(subtokens[2]), int.Parse(subtokens[0]), int.Parse(subtokens[1]));
 
                 // The month is read from positions 6-7 and the day from 4-5, so "20243101" gives
@@ -256,7 +256,7 @@ namespace Estructuras.Funciones.Transformar
                     return new System.DateTime(int.Parse(dato.Substring(0, 4)), int.Parse(dato.Substring(6, 2)), int.Parse(dato.Substring(4, 2)));
 
                 default:
-                    throw new Estructuras.Comunes.Excepcion("Error, el formato de fecha especificado no es válido: " + formato, 26109);
+                    throw new Estructuras.Comunes.Excepcion("Error, el formato de fecha especificado no es válido: " + formato, Constantes.CodigoErrorFormatoFechaNoValido);
             }
         }
 

@@ -164,9 +164,9 @@ namespace Estructuras.Funciones.Transformar
                         // before converting; a format outside it throws 26109 rather than reaching
                         // ConvertirAFecha.
                         if (!new List<string>(new string[] { "yyyyMMdd","dd/MM/yyyy","d/M/yyyy","MM/dd/yyyy","yyyyddMM","dd-MM-yyyy","d-M-yyyy","MM-dd-yyyy"}).Contains(parametrosEntrada[0]))
-                            throw new Estructuras.Comunes.Excepcion("Error, el formato de fecha especificado no es válido: " + parametrosEntrada[0], 26109);
+                            throw new Estructuras.Comunes.Excepcion("Error, el formato de fecha especificado no es válido: " + parametrosEntrada[0], Constantes.CodigoErrorFormatoFechaNoValido);
                         if (!new List<string>(new string[] { "yyyyMMdd","dd/MM/yyyy","d/M/yyyy","MM/dd/yyyy","yyyyddMM","dd-MM-yyyy","d-M-yyyy","MM-dd-yyyy" }).Contains(parametrosEntrada[1]))
-                            throw new Estructuras.Comunes.Excepcion("Error, el formato de fecha especificado no es válido: " + parametrosEntrada[1], 26109);
+                            throw new Estructuras.Comunes.Excepcion("Error, el formato de fecha especificado no es válido: " + parametrosEntrada[1], Constantes.CodigoErrorFormatoFechaNoValido);
 
                         // The output pattern is applied with the current culture. For example,
                         // "31/01/2024" read as dd/MM/yyyy and written as yyyyMMdd gives
@@ -176,7 +176,7 @@ namespace Estructuras.Funciones.Transformar
                         break;
 
                     default:
-                        throw new Estructuras.Comunes.Excepcion("No se encuentra la funcion: " + funcion, 26005);
+                        throw new Estructuras.Comunes.Excepcion("No se encuentra la funcion: " + funcion, Constantes.CodigoErrorFuncionNoExiste);
                 }
             } catch (Estructuras.Comunes.Excepcion e)
             {
@@ -185,7 +185,7 @@ namespace Estructuras.Funciones.Transformar
             }
             catch (Exception e)
             {
-                throw new Estructuras.Comunes.Excepcion("Error al ejecutar la funcion " + funcion + ": " + e.Message, 26006);
+                throw new Estructuras.Comunes.Excepcion("Error al ejecutar la funcion " + funcion + ": " + e.Message, Constantes.CodigoErrorEjecutarFuncion);
             }
         }
 

@@ -41,15 +41,15 @@ namespace Estructuras.Funciones.Transformar
             {
                 // Comprobamos que el número de funciones a aplicar y el de campos de origen son los mismos
                 if (funciones.Count != camposOrigen.Count)
-                    throw new Estructuras.Comunes.Excepcion("Error, el número de funciones a aplicar no coincide con el número de campos origen", 26001);
+                    throw new Estructuras.Comunes.Excepcion("Error, el número de funciones a aplicar no coincide con el número de campos origen", Constantes.CodigoErrorNumeroFuncionesYCamposOrigenNoCoinciden);
 
                 // Comprobamos que el número de funciones a aplicar y el de campos de destino son los mismos
                 if (funciones.Count != camposDestino.Count)
-                    throw new Estructuras.Comunes.Excepcion("Error, el número de funciones a aplicar no coincide con el número de campos destino", 26002);
+                    throw new Estructuras.Comunes.Excepcion("Error, el número de funciones a aplicar no coincide con el número de campos destino", Constantes.CodigoErrorNumeroFuncionesYCamposDestinoNoCoinciden);
 
                 // Comprobamos que el número de funciones a aplicar y el número de conjuntos de parámetros son los mismos
                 if (funciones.Count != parametros.Count)
-                    throw new Estructuras.Comunes.Excepcion("Error, el número de funciones a aplicar no coincide con el número de conjuntos de parámetros", 26003);
+                    throw new Estructuras.Comunes.Excepcion("Error, el número de funciones a aplicar no coincide con el número de conjuntos de parámetros", Constantes.CodigoErrorNumeroFuncionesYParametrosNoCoinciden);
 
                 // Leemos la primera línea de datos de entrada
                 string registro = entrada.ReadLine();
@@ -63,7 +63,7 @@ namespace Estructuras.Funciones.Transformar
                 {
                     // Comprobamos que el tamaño del registro tiene la misma longitud que la estructura que lo va a analizar, para evitar errores posteriores
                     if (registro.Length != formatoEntrada.LongitudRegistro)
-                        throw new Estructuras.Comunes.Excepcion("Error, la longitud del registro de entrada y del formato no coinciden", 26004);
+                        throw new Estructuras.Comunes.Excepcion("Error, la longitud del registro de entrada y del formato no coinciden", Constantes.CodigoErrorLongitudRegistroYFormatoNoCoinciden);
 
                     // Cuando tenemos el registro separado en campos, aplicamos las funciones a realizar sobre el registro
                     // solo si hay alguna función y parámetros a transformar.
@@ -117,7 +117,7 @@ namespace Estructuras.Funciones.Transformar
             {
                 // Covers everything else, such as reader/writer I/O errors or a null list; the
                 // original message is appended to the text.
-                throw new Estructuras.Comunes.Excepcion("Error al transformar los datos; " + e.Message, 26000);
+                throw new Estructuras.Comunes.Excepcion("Error al transformar los datos; " + e.Message, Constantes.CodigoErrorTransformarDatos);
             }
 
         }
@@ -145,35 +145,35 @@ namespace Estructuras.Funciones.Transformar
             {
                 // Comprobamos que el número de condiciones a aplicar y el de campos a comprobar son los mismos
                 if (condiciones.Count != camposCondiciones.Count)
-                    throw new Estructuras.Comunes.Excepcion("Error, el número de condiciones a aplicar no coincide con el número de campos a comprobar", 26101);
+                    throw new Estructuras.Comunes.Excepcion("Error, el número de condiciones a aplicar no coincide con el número de campos a comprobar", Constantes.CodigoErrorNumeroCondicionesYCamposNoCoinciden);
 
                 // Comprobamos que el número de condiciones a aplicar y el número de grupos de parámetros son los mismos
                 if (condiciones.Count != parametrosCondiciones.Count)
-                    throw new Estructuras.Comunes.Excepcion("Error, el número de condiciones a aplicar no coincide con el número de conjuntos de parámetros", 26102);
+                    throw new Estructuras.Comunes.Excepcion("Error, el número de condiciones a aplicar no coincide con el número de conjuntos de parámetros", Constantes.CodigoErrorNumeroCondicionesYParametrosNoCoinciden);
 
                 // Comprobamos que el número de funciones a aplicar para el caso Verdadero y el de campos de origen son los mismos
                 if (funcionesVerdadero.Count != camposOrigenVerdadero.Count)
-                    throw new Estructuras.Comunes.Excepcion("Error, el número de funciones a aplicar en caso de cumplirse la condición no coincide con el número de campos origen", 26103);
+                    throw new Estructuras.Comunes.Excepcion("Error, el número de funciones a aplicar en caso de cumplirse la condición no coincide con el número de campos origen", Constantes.CodigoErrorNumeroFuncionesYCamposOrigenNoCoincidenVerdadero);
 
                 // Comprobamos que el número de funciones a aplicar para el caso Verdadero y el de campos de destino son los mismos
                 if (funcionesVerdadero.Count != camposDestinoVerdadero.Count)
-                    throw new Estructuras.Comunes.Excepcion("Error, el número de funciones a aplicar en caso de cumplirse la condición no coincide con el número de campos destino", 26104);
+                    throw new Estructuras.Comunes.Excepcion("Error, el número de funciones a aplicar en caso de cumplirse la condición no coincide con el número de campos destino", Constantes.CodigoErrorNumeroFuncionesYCamposDestinoNoCoincidenVerdadero);
 
                 // Comprobamos que el número de funciones a aplicar para el caso Verdadero y el número de conjuntos de parámetros son los mismos
                 if (funcionesVerdadero.Count != parametrosVerdadero.Count)
-                    throw new Estructuras.Comunes.Excepcion("Error, el número de funciones a aplicar en caso de cumplirse la condición no coincide con el número de conjuntos de parámetros", 26105);
+                    throw new Estructuras.Comunes.Excepcion("Error, el número de funciones a aplicar en caso de cumplirse la condición no coincide con el número de conjuntos de parámetros", Constantes.CodigoErrorNumeroFuncionesYParametrosNoCoincidenVerdadero);
 
                 // Comprobamos que el número de funciones a aplicar para el caso Falso y el de campos de origen son los mismos
                 if (funcionesFalso.Count != camposOrigenFalso.Count)
-                    throw new Estructuras.Comunes.Excepcion("Error, el número de funciones a aplicar en caso de no cumplirse la condición no coincide con el número de campos origen", 26106);
+                    throw new Estructuras.Comunes.Excepcion("Error, el número de funciones a aplicar en caso de no cumplirse la condición no coincide con el número de campos origen", Constantes.CodigoErrorNumeroFuncionesYCamposOrigenNoCoincidenFalso);
 
                 // Comprobamos que el número de funciones a aplicar para el caso Falso y el de campos de destino son los mismos
                 if (funcionesFalso.Count != camposDestinoFalso.Count)
-                    throw new Estructuras.Comunes.Excepcion("Error, el número de funciones a aplicar en caso de no cumplirse la condición no coincide con el número de campos destino", 26107);
+                    throw new Estructuras.Comunes.Excepcion("Error, el número de funciones a aplicar en caso de no cumplirse la condición no coincide con el número de campos destino", Constantes.CodigoErrorNumeroFuncionesYCamposDestinoNoCoincidenFalso);
 
                 // Comprobamos que el número de funciones a aplicar para el caso Falso y el número de conjuntos de parámetros son los mismos
                 if (funcionesFalso.Count != parametrosFalso.Count)
-                    throw new Estructuras.Comunes.Excepcion("Error, el número de funciones a aplicar en caso de no cumplirse la condición no coincide con el número de conjuntos de parámetros", 26108);
+                    throw new Estructuras.Comunes.Excepcion("Error, el número de funciones a aplicar en caso de no cumplirse la condición no coincide con el número de conjuntos de parámetros", Constantes.CodigoErrorNumeroFuncionesYParametrosNoCoincidenFalso);
 
                 // Leemos la primera línea de datos de entrada
                 string registro = entrada.ReadLine();
@@ -182,7 +182,7 @@ namespace Estructuras.Funciones.Transformar
                 {
                     // Comprobamos que el tamaño del registro tiene la misma longitud que la estructura que lo va a analizar, para evitar errores posteriores
                     if (registro.Length != formatoEntrada.LongitudRegistro)
-                        throw new Estructuras.Comunes.Excepcion("Error, la longitud del registro de entrada y del formato no coinciden", 26004);
+                        throw new Estructuras.Comunes.Excepcion("Error, la longitud del registro de entrada y del formato no coinciden", Constantes.CodigoErrorLongitudRegistroYFormatoNoCoinciden);
 
                     // Cuando tenemos el registro separado en campos, aplicamos las funciones a realizar sobre el registro
                     // solo si hay alguna función y parámetros a transformar.
@@ -240,7 +240,7 @@ namespace Estructuras.Funciones.Transformar
             catch (Exception err)
             {
                 // Anything else is wrapped with code 26000, keeping the original message.
-                throw new Estructuras.Comunes.Excepcion("Error al transformar los datos; " + err.Message, 26000);
+                throw new Estructuras.Comunes.Excepcion("Error al transformar los datos; " + err.Message, Constantes.CodigoErrorTransformarDatos);
             }
 
         }
