@@ -50,7 +50,7 @@ namespace Estructuras.Funciones.Componer
         catch (Exception e)
         {
           e1 = e;
-          throw new Excepcion("Error al acceder a los datos de entrada: " + e1.Message, 13002);
+          throw new Excepcion("Error al acceder a los datos de entrada: " + e1.Message, Constantes.CodigoErrorAccederDatosEntrada);
         }
         // Crear el transformador del formato
         XslCompiledTransform xsl = new XslCompiledTransform();
@@ -63,7 +63,7 @@ namespace Estructuras.Funciones.Componer
         catch (Exception e)
         {
           e1 = e;
-          throw new Excepcion("Error, el documento XSL indicado no es valido: " + e1.Message, 13003);
+          throw new Excepcion("Error, el documento XSL indicado no es valido: " + e1.Message, Constantes.CodigoErrorDocumentoXSLNoValido);
         }
         // Obtener los datos de salida 
         try
@@ -80,11 +80,11 @@ namespace Estructuras.Funciones.Componer
         {
           e1 = e;
           // The underlying message is appended so the caller sees the cause next to the code.
-          throw new Excepcion("Error al transformar los datos usando el documento XSL indicado: " + e1.Message, 13004);
+          throw new Excepcion("Error al transformar los datos usando el documento XSL indicado: " + e1.Message, Constantes.CodigoErrorTransformacionXSL);
         }
       }
       catch (Excepcion e) { throw e; }
-      catch (Exception e) { e1 = e; throw new Excepcion("Error al componer los datos; " + e1.Message, 13000); }
+      catch (Exception e) { e1 = e; throw new Excepcion("Error al componer los datos; " + e1.Message, Constantes.CodigoErrorComponerDatos); }
     }
   }
 }
