@@ -20,7 +20,7 @@ namespace Estructuras.Funciones.BaseDatos
 			}
 			catch (Exception x)
 			{
-				throw new Estructuras.Comunes.Excepcion("Error al abrir la conexión con la base de datos: "+x.Message, 14001);
+				throw new Estructuras.Comunes.Excepcion("Error al abrir la conexión con la base de datos: "+x.Message, Constantes.CodigoErrorAbrirConexionBBDD);
 			}
 
 			try
@@ -38,7 +38,7 @@ namespace Estructuras.Funciones.BaseDatos
 				linea = entrada.ReadLine();
 				while(linea != null) 
 				{
-					if(linea.Length != formatoEntrada.LongitudRegistro) throw new Estructuras.Comunes.Excepcion("Error, la longitud del registro de entrada y del formato no coinciden", 14105);
+					if(linea.Length != formatoEntrada.LongitudRegistro) throw new Estructuras.Comunes.Excepcion("Error, la longitud del registro de entrada y del formato no coinciden", Constantes.CodigoErrorLongitudRegistroYFormatoNoCoinciden);
 
 					cd.Parameters.Clear();
 
@@ -63,7 +63,7 @@ namespace Estructuras.Funciones.BaseDatos
 					catch(Exception x)
 					{
 						tr.Rollback();
-						throw new Estructuras.Comunes.Excepcion("Error al ejecutar el procedimiento almacenado con parámetros: "+x.Message, 14201);
+						throw new Estructuras.Comunes.Excepcion("Error al ejecutar el procedimiento almacenado con parámetros: "+x.Message, Constantes.CodigoErrorEjecutarProcedimientoParametrosBBDD);
 					}
 
 					registroSalida = formatoSalida.nuevoRegistro(linea, formatoEntrada);
@@ -93,7 +93,7 @@ namespace Estructuras.Funciones.BaseDatos
 				}
 				catch(Exception x)
 				{
-					throw new Estructuras.Comunes.Excepcion("Error al cerrar la conexión con la base de datos: "+x.Message, 14005);
+					throw new Estructuras.Comunes.Excepcion("Error al cerrar la conexión con la base de datos: "+x.Message, Constantes.CodigoErrorCerrarConexionBBDD);
 				}
 
 				return contador;
@@ -114,7 +114,7 @@ namespace Estructuras.Funciones.BaseDatos
 					cn.Close();
 					cn.Dispose();
 				}
-				throw new Estructuras.Comunes.Excepcion("Error al ejecutar el procedimiento almacenado con parámetros en la base de datos; "+x.Message, 14200);
+				throw new Estructuras.Comunes.Excepcion("Error al ejecutar el procedimiento almacenado con parámetros en la base de datos; "+x.Message, Constantes.CodigoErrorEjecutarProcedimientoParametros);
 			}
 		}
 		public static void ProcedimientoAlmacenado(string cadenaConexion, string nombreProcedimiento)
@@ -127,7 +127,7 @@ namespace Estructuras.Funciones.BaseDatos
 			}
 			catch (Exception x)
 			{
-				throw new Estructuras.Comunes.Excepcion("Error al abrir la conexión con la base de datos: "+x.Message, 14001);
+				throw new Estructuras.Comunes.Excepcion("Error al abrir la conexión con la base de datos: "+x.Message, Constantes.CodigoErrorAbrirConexionBBDD);
 			}
 
 			try
@@ -146,7 +146,7 @@ namespace Estructuras.Funciones.BaseDatos
 				catch(Exception x)
 				{
 					tr.Rollback();
-					throw new Estructuras.Comunes.Excepcion("Error al ejecutar el procedimiento almacenado: "+x.Message, 14301);
+					throw new Estructuras.Comunes.Excepcion("Error al ejecutar el procedimiento almacenado: "+x.Message, Constantes.CodigoErrorEjecutarProcedimientoBBDD);
 				}
 
 				try
@@ -156,7 +156,7 @@ namespace Estructuras.Funciones.BaseDatos
 				}
 				catch(Exception x)
 				{
-					throw new Estructuras.Comunes.Excepcion("Error al cerrar la conexión con la base de datos: "+x.Message, 14005);
+					throw new Estructuras.Comunes.Excepcion("Error al cerrar la conexión con la base de datos: "+x.Message, Constantes.CodigoErrorCerrarConexionBBDD);
 				}
 			}
 			catch(Estructuras.Comunes.Excepcion x)
@@ -175,7 +175,7 @@ namespace Estructuras.Funciones.BaseDatos
 					cn.Close();
 					cn.Dispose();
 				}
-				throw new Estructuras.Comunes.Excepcion("Error al ejecutar el procedimiento almacenado en la base de datos; "+x.Message, 14300);
+				throw new Estructuras.Comunes.Excepcion("Error al ejecutar el procedimiento almacenado en la base de datos; "+x.Message, Constantes.CodigoErrorEjecutarProcedimiento);
 			}
 		}
 	}

@@ -39,7 +39,7 @@ namespace Estructuras.Funciones.BaseDatos
             catch (Exception ex)
             {
                 throw new Excepcion("Error al abrir la conexión con la base de datos: " + ex.Message,
-                    14001);
+                    Constantes.CodigoErrorAbrirConexionBBDD);
             }
             
             try
@@ -63,7 +63,7 @@ namespace Estructuras.Funciones.BaseDatos
 
                     if (registro.Length != formatoEntrada.LongitudRegistro)
                         throw new Excepcion("Error, la longitud del registro de entrada y del formato no coinciden",
-                            14105);
+                            Constantes.CodigoErrorLongitudRegistroYFormatoNoCoinciden);
 
                     // Rellenamos los parámetros de la función
                     foreach (string campo in formatoEntrada.obtenerCampos())
@@ -89,7 +89,7 @@ namespace Estructuras.Funciones.BaseDatos
                     {
                         transaccion.Rollback();
                         throw new Excepcion("Error al ejecutar el código sql proporcionado: " + ex.Message,
-                            14401);
+                            Constantes.CodigoErrorEjecutarSQLBBDD);
                     }
 
                     resultados[0]++;
@@ -115,7 +115,7 @@ namespace Estructuras.Funciones.BaseDatos
                 catch (Exception ex)
                 {
                     throw new Excepcion("Error al cerrar la conexión con la base de datos: " + ex.Message,
-                        14005);
+                        Constantes.CodigoErrorCerrarConexionBBDD);
                 }
                 return resultados;
             }
@@ -139,7 +139,7 @@ namespace Estructuras.Funciones.BaseDatos
                 }
                 throw new Excepcion("Error al ejecutar el código sql proporcionado en la"
                 + " base de datos; " + ex.Message,
-                    14400);
+                    Constantes.CodigoErrorEjecutarSQL);
             }
         }
     }

@@ -19,7 +19,7 @@ namespace Estructuras.Funciones.BaseDatos
 			}
 			catch (Exception x)
 			{
-				throw new Estructuras.Comunes.Excepcion("Error al abrir la conexión con la base de datos: "+x.Message, 14001);
+				throw new Estructuras.Comunes.Excepcion("Error al abrir la conexión con la base de datos: "+x.Message, Constantes.CodigoErrorAbrirConexionBBDD);
 			}
 
 			try
@@ -35,7 +35,7 @@ namespace Estructuras.Funciones.BaseDatos
 				while(linea != null)
 				{
 					string st = sentencia;
-					if(linea.Length != formatoEntrada.LongitudRegistro) throw new Estructuras.Comunes.Excepcion("Error, la longitud del registro de entrada y del formato no coinciden", 14105);
+					if(linea.Length != formatoEntrada.LongitudRegistro) throw new Estructuras.Comunes.Excepcion("Error, la longitud del registro de entrada y del formato no coinciden", Constantes.CodigoErrorLongitudRegistroYFormatoNoCoinciden);
 
 					foreach(string campo in formatoEntrada.obtenerCampos())
 					{
@@ -54,7 +54,7 @@ namespace Estructuras.Funciones.BaseDatos
 					catch(Exception x)
 					{
 						tr.Rollback();
-						throw new Estructuras.Comunes.Excepcion("Error al ejecutar el código sql proporcionado: "+x.Message, 14401);
+						throw new Estructuras.Comunes.Excepcion("Error al ejecutar el código sql proporcionado: "+x.Message, Constantes.CodigoErrorEjecutarSQLBBDD);
 					}
 					contador++;
 					linea = entrada.ReadLine();
@@ -69,7 +69,7 @@ namespace Estructuras.Funciones.BaseDatos
 				}
 				catch(Exception x)
 				{
-					throw new Estructuras.Comunes.Excepcion("Error al cerrar la conexión con la base de datos: "+x.Message, 14005);
+					throw new Estructuras.Comunes.Excepcion("Error al cerrar la conexión con la base de datos: "+x.Message, Constantes.CodigoErrorCerrarConexionBBDD);
 				}
 
 				return contador;
@@ -90,7 +90,7 @@ namespace Estructuras.Funciones.BaseDatos
 					cn.Close();
 					cn.Dispose();
 				}
-				throw new Estructuras.Comunes.Excepcion("Error al ejecutar el código sql proporcionado en la base de datos; "+x.Message, 14400);
+				throw new Estructuras.Comunes.Excepcion("Error al ejecutar el código sql proporcionado en la base de datos; "+x.Message, Constantes.CodigoErrorEjecutarSQL);
 			}
 		}
 	}

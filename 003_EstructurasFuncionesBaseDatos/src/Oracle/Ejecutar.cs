@@ -35,7 +35,7 @@ namespace Estructuras.Funciones.BaseDatos.Oracle
             catch (Exception ex)
             {
                 throw new Excepcion("Error al abrir la conexión con la base de datos: " + ex.Message,
-                    14001);
+                    Constantes.CodigoErrorAbrirConexionBBDD);
             }
 
             try
@@ -59,7 +59,7 @@ namespace Estructuras.Funciones.BaseDatos.Oracle
                 {
                     transaccion.Rollback();
                     throw new Excepcion("Error al ejecutar el procedimiento almacenado: " + ex.Message,
-                        14301);
+                        Constantes.CodigoErrorEjecutarProcedimientoBBDD);
                 }
  
                 try
@@ -71,7 +71,7 @@ namespace Estructuras.Funciones.BaseDatos.Oracle
                 catch (Exception ex)
                 {
                     throw new Excepcion("Error al cerrar la conexión con la base de datos: " + ex.Message,
-                        14005);
+                        Constantes.CodigoErrorCerrarConexionBBDD);
                 }
             }
             catch (Excepcion ex)
@@ -93,7 +93,7 @@ namespace Estructuras.Funciones.BaseDatos.Oracle
                     conex.Dispose();
                 }
                 throw new Excepcion("Error al ejecutar el procedimiento almacenado en la base de datos; " + ex.Message,
-                    14300);
+                    Constantes.CodigoErrorEjecutarProcedimiento);
             }
         }
 
@@ -126,7 +126,7 @@ namespace Estructuras.Funciones.BaseDatos.Oracle
             catch (Exception ex)
             {
                 throw new Excepcion("Error al abrir la conexión con la base de datos: " + ex.Message,
-                    14001);
+                    Constantes.CodigoErrorAbrirConexionBBDD);
             }
 
             try
@@ -147,7 +147,7 @@ namespace Estructuras.Funciones.BaseDatos.Oracle
                 {
                     if (registro.Length != formatoEntrada.LongitudRegistro)
                         throw new Excepcion("Error, la longitud del registro de entrada y del formato no coinciden",
-                            14105);
+                            Constantes.CodigoErrorLongitudRegistroYFormatoNoCoinciden);
 
                     // Rellenamos los parámetros de la función
                     sentencia.Parameters.Clear();
@@ -176,7 +176,7 @@ namespace Estructuras.Funciones.BaseDatos.Oracle
                     {
                         transaccion.Rollback();
                         throw new Excepcion("Error al ejecutar el procedimiento almacenado con parámetros: " + ex.Message,
-                            14201);
+                            Constantes.CodigoErrorEjecutarProcedimientoParametrosBBDD);
                     }
 
                     // Actualizamos el registro de salida con los parámetros de salida
@@ -214,7 +214,7 @@ namespace Estructuras.Funciones.BaseDatos.Oracle
                 catch (Exception ex)
                 {
                     throw new Excepcion("Error al cerrar la conexión con la base de datos: " + ex.Message,
-                        14005);
+                        Constantes.CodigoErrorCerrarConexionBBDD);
                 }
                 return contador;
             }
@@ -238,7 +238,7 @@ namespace Estructuras.Funciones.BaseDatos.Oracle
                 }
                 throw new Excepcion("Error al ejecutar el procedimiento almacenado con parámetros en la"
                 + " base de datos; " + ex.Message,
-                    14200);
+                    Constantes.CodigoErrorEjecutarProcedimientoParametros);
             }
         }
 
@@ -264,7 +264,7 @@ namespace Estructuras.Funciones.BaseDatos.Oracle
             catch (Exception ex)
             {
                 throw new Excepcion("Error al abrir la conexión con la base de datos: " + ex.Message,
-                    14001);
+                    Constantes.CodigoErrorAbrirConexionBBDD);
             }
 
             try
@@ -286,7 +286,7 @@ namespace Estructuras.Funciones.BaseDatos.Oracle
 
                     if (registro.Length != formatoEntrada.LongitudRegistro)
                         throw new Excepcion("Error, la longitud del registro de entrada y del formato no coinciden",
-                            14105);
+                            Constantes.CodigoErrorLongitudRegistroYFormatoNoCoinciden);
 
                     // Rellenamos los parámetros de la función
                     foreach (string campo in formatoEntrada.obtenerCampos())
@@ -310,7 +310,7 @@ namespace Estructuras.Funciones.BaseDatos.Oracle
                     {
                         transaccion.Rollback();
                         throw new Excepcion("Error al ejecutar el código sql proporcionado: " + ex.Message,
-                            14401);
+                            Constantes.CodigoErrorEjecutarSQLBBDD);
                     }
 
                     contador++;
@@ -329,7 +329,7 @@ namespace Estructuras.Funciones.BaseDatos.Oracle
                 catch (Exception ex)
                 {
                     throw new Excepcion("Error al cerrar la conexión con la base de datos: " + ex.Message,
-                        14005);
+                        Constantes.CodigoErrorCerrarConexionBBDD);
                 }
                 return contador;
             }
@@ -353,7 +353,7 @@ namespace Estructuras.Funciones.BaseDatos.Oracle
                 }
                 throw new Excepcion("Error al ejecutar el código sql proporcionado en la"
                 + " base de datos; " + ex.Message,
-                    14400);
+                    Constantes.CodigoErrorEjecutarSQL);
             }
         }
     }

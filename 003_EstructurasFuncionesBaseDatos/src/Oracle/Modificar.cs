@@ -41,7 +41,7 @@ namespace Estructuras.Funciones.BaseDatos.Oracle
             catch (Exception ex)
             {
                 throw new Excepcion("Error al abrir la conexión con la base de datos: " + ex.Message,
-                    14001);
+                    Constantes.CodigoErrorAbrirConexionBBDD);
             }
 
             try
@@ -65,7 +65,7 @@ namespace Estructuras.Funciones.BaseDatos.Oracle
 
                     if (registro.Length != formatoEntrada.LongitudRegistro)
                         throw new Excepcion("Error, la longitud del registro de entrada y del formato no coinciden",
-                            14105);
+                            Constantes.CodigoErrorLongitudRegistroYFormatoNoCoinciden);
 
                     // Rellenamos los parámetros de la función
                     foreach (string campo in formatoEntrada.obtenerCampos())
@@ -91,7 +91,7 @@ namespace Estructuras.Funciones.BaseDatos.Oracle
                     {
                         transaccion.Rollback();
                         throw new Excepcion("Error al ejecutar el código sql proporcionado: " + ex.Message,
-                            14401);
+                            Constantes.CodigoErrorEjecutarSQLBBDD);
                     }
 
                     resultados[0]++;
@@ -117,7 +117,7 @@ namespace Estructuras.Funciones.BaseDatos.Oracle
                 catch (Exception ex)
                 {
                     throw new Excepcion("Error al cerrar la conexión con la base de datos: " + ex.Message,
-                        14005);
+                        Constantes.CodigoErrorCerrarConexionBBDD);
                 }
                 return resultados;
             }
@@ -141,7 +141,7 @@ namespace Estructuras.Funciones.BaseDatos.Oracle
                 }
                 throw new Excepcion("Error al ejecutar el código sql proporcionado en la"
                 + " base de datos; " + ex.Message,
-                    14400);
+                    Constantes.CodigoErrorEjecutarSQL);
             }
         }
     }

@@ -19,7 +19,7 @@ namespace Estructuras.Funciones.BaseDatos.SqlServer
 			}
 			catch (Exception x)
 			{
-				throw new Estructuras.Comunes.Excepcion("Error al abrir la conexión con la base de datos: "+x.Message, 14001);
+				throw new Estructuras.Comunes.Excepcion("Error al abrir la conexión con la base de datos: "+x.Message, Constantes.CodigoErrorAbrirConexionBBDD);
 			}
 
 			try
@@ -37,7 +37,7 @@ namespace Estructuras.Funciones.BaseDatos.SqlServer
 				linea = entrada.ReadLine();
 				while(linea != null) 
 				{
-					if(linea.Length != formatoEntrada.LongitudRegistro) throw new Estructuras.Comunes.Excepcion("Error, la longitud del registro de entrada y del formato no coinciden", 14105);
+					if(linea.Length != formatoEntrada.LongitudRegistro) throw new Estructuras.Comunes.Excepcion("Error, la longitud del registro de entrada y del formato no coinciden", Constantes.CodigoErrorLongitudRegistroYFormatoNoCoinciden);
 
 					cd.Parameters.Clear();
 
@@ -62,7 +62,7 @@ namespace Estructuras.Funciones.BaseDatos.SqlServer
 					catch(Exception x)
 					{
 						tr.Rollback();
-						throw new Estructuras.Comunes.Excepcion("Error al ejecutar el procedimiento almacenado con parámetros: "+x.Message, 14201);
+						throw new Estructuras.Comunes.Excepcion("Error al ejecutar el procedimiento almacenado con parámetros: "+x.Message, Constantes.CodigoErrorEjecutarProcedimientoParametrosBBDD);
 					}
 
 					registroSalida = formatoSalida.nuevoRegistro(linea, formatoEntrada);
@@ -92,7 +92,7 @@ namespace Estructuras.Funciones.BaseDatos.SqlServer
 				}
 				catch(Exception x)
 				{
-					throw new Estructuras.Comunes.Excepcion("Error al cerrar la conexión con la base de datos: "+x.Message, 14005);
+					throw new Estructuras.Comunes.Excepcion("Error al cerrar la conexión con la base de datos: "+x.Message, Constantes.CodigoErrorCerrarConexionBBDD);
 				}
 
 				return contador;
@@ -113,7 +113,7 @@ namespace Estructuras.Funciones.BaseDatos.SqlServer
 					cn.Close();
 					cn.Dispose();
 				}
-				throw new Estructuras.Comunes.Excepcion("Error al ejecutar el procedimiento almacenado con parámetros en la base de datos; "+x.Message, 14200);
+				throw new Estructuras.Comunes.Excepcion("Error al ejecutar el procedimiento almacenado con parámetros en la base de datos; "+x.Message, Constantes.CodigoErrorEjecutarProcedimientoParametros);
 			}
 		}
 		public static void ProcedimientoAlmacenado(string cadenaConexion, string nombreProcedimiento)
@@ -126,7 +126,7 @@ namespace Estructuras.Funciones.BaseDatos.SqlServer
 			}
 			catch (Exception x)
 			{
-				throw new Estructuras.Comunes.Excepcion("Error al abrir la conexión con la base de datos: "+x.Message, 14001);
+				throw new Estructuras.Comunes.Excepcion("Error al abrir la conexión con la base de datos: "+x.Message, Constantes.CodigoErrorAbrirConexionBBDD);
 			}
 
 			try
@@ -145,7 +145,7 @@ namespace Estructuras.Funciones.BaseDatos.SqlServer
 				catch(Exception x)
 				{
 					tr.Rollback();
-					throw new Estructuras.Comunes.Excepcion("Error al ejecutar el procedimiento almacenado: "+x.Message, 14301);
+					throw new Estructuras.Comunes.Excepcion("Error al ejecutar el procedimiento almacenado: "+x.Message, Constantes.CodigoErrorEjecutarProcedimientoBBDD);
 				}
 
 				try
@@ -155,7 +155,7 @@ namespace Estructuras.Funciones.BaseDatos.SqlServer
 				}
 				catch(Exception x)
 				{
-					throw new Estructuras.Comunes.Excepcion("Error al cerrar la conexión con la base de datos: "+x.Message, 14005);
+					throw new Estructuras.Comunes.Excepcion("Error al cerrar la conexión con la base de datos: "+x.Message, Constantes.CodigoErrorCerrarConexionBBDD);
 				}
 			}
 			catch(Estructuras.Comunes.Excepcion x)
@@ -174,7 +174,7 @@ namespace Estructuras.Funciones.BaseDatos.SqlServer
 					cn.Close();
 					cn.Dispose();
 				}
-				throw new Estructuras.Comunes.Excepcion("Error al ejecutar el procedimiento almacenado en la base de datos; "+x.Message, 14300);
+				throw new Estructuras.Comunes.Excepcion("Error al ejecutar el procedimiento almacenado en la base de datos; "+x.Message, Constantes.CodigoErrorEjecutarProcedimiento);
 			}
 		}
 	}

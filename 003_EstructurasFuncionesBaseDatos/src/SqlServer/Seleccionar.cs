@@ -38,7 +38,7 @@ namespace Estructuras.Funciones.BaseDatos.SqlServer
             catch (Exception ex)
             {
                 throw new Excepcion("Error al abrir la conexión con la base de datos: " + ex.Message,
-                    14001);
+                    Constantes.CodigoErrorAbrirConexionBBDD);
             }
 
             SqlDataReader conjuntoRegistros;
@@ -59,7 +59,7 @@ namespace Estructuras.Funciones.BaseDatos.SqlServer
                     conex.Dispose();
                 }
                 throw new Excepcion("Error al ejecutar la sentencia select: " + ex.Message,
-                    14102);
+                    Constantes.CodigoErrorEjecutarSelectBBDD);
             }
 
             try
@@ -73,7 +73,7 @@ namespace Estructuras.Funciones.BaseDatos.SqlServer
                     if (conjuntoRegistros.FieldCount != formatoSalida.obtenerCampos().Count)
                         throw new Excepcion("Error, el número de campos de la estructura de salida"
                             + " y el número de campos seleccionados no coinciden",
-                            14104);
+                            Constantes.CodigoErrorNumeroCamposRegistroYSelectNoCoinciden);
 
                     // Actualizamos el registro de salida con los parámetros de salida
                     registro2 = formatoSalida.nuevoRegistro();
@@ -107,7 +107,7 @@ namespace Estructuras.Funciones.BaseDatos.SqlServer
                 catch (Exception ex)
                 {
                     throw new Excepcion("Error al cerrar la conexión con la base de datos: " + ex.Message,
-                        14005);
+                        Constantes.CodigoErrorCerrarConexionBBDD);
                 }
                 return contador;
             }
@@ -134,7 +134,7 @@ namespace Estructuras.Funciones.BaseDatos.SqlServer
                     conex.Dispose();
                 }
                 throw new Excepcion("Error al seleccionar los datos desde la base de datos; " + ex.Message,
-                    14100);
+                    Constantes.CodigoErrorSelectDatos);
             }
         }
     }

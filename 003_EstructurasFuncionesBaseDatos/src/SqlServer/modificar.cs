@@ -19,7 +19,7 @@ namespace Estructuras.Funciones.BaseDatos.SqlServer
 			}
 			catch (Exception x)
 			{
-				throw new Estructuras.Comunes.Excepcion("Error al abrir la conexión con la base de datos: "+x.Message, 14001);
+				throw new Estructuras.Comunes.Excepcion("Error al abrir la conexión con la base de datos: "+x.Message, Constantes.CodigoErrorAbrirConexionBBDD);
 			}
 
 			try
@@ -34,7 +34,7 @@ namespace Estructuras.Funciones.BaseDatos.SqlServer
 				while(linea != null) 
 				{
 					sentencia = sentenciaOriginal;
-					if(linea.Length != formatoEntrada.LongitudRegistro) throw new Estructuras.Comunes.Excepcion("Error, la longitud del registro de entrada y del formato no coinciden", 14105);
+					if(linea.Length != formatoEntrada.LongitudRegistro) throw new Estructuras.Comunes.Excepcion("Error, la longitud del registro de entrada y del formato no coinciden", Constantes.CodigoErrorLongitudRegistroYFormatoNoCoinciden);
 
 					foreach(string campo in formatoEntrada.obtenerCampos())
 					{
@@ -53,7 +53,7 @@ namespace Estructuras.Funciones.BaseDatos.SqlServer
 					catch(Exception x)
 					{
 						tr.Rollback();
-						throw new Estructuras.Comunes.Excepcion("Error al ejecutar el código sql proporcionado: "+x.Message, 14401);
+						throw new Estructuras.Comunes.Excepcion("Error al ejecutar el código sql proporcionado: "+x.Message, Constantes.CodigoErrorEjecutarSQLBBDD);
 					}
 					contador[0]++;
 					if(frecuenciaCommit > 0 && (contador[0]%frecuenciaCommit == 0))
@@ -73,7 +73,7 @@ namespace Estructuras.Funciones.BaseDatos.SqlServer
 				}
 				catch(Exception x)
 				{
-					throw new Estructuras.Comunes.Excepcion("Error al cerrar la conexión con la base de datos: "+x.Message, 14005);
+					throw new Estructuras.Comunes.Excepcion("Error al cerrar la conexión con la base de datos: "+x.Message, Constantes.CodigoErrorCerrarConexionBBDD);
 				}
 
 				return contador;
@@ -94,7 +94,7 @@ namespace Estructuras.Funciones.BaseDatos.SqlServer
 					cn.Close();
 					cn.Dispose();
 				}
-				throw new Estructuras.Comunes.Excepcion("Error al ejecutar el código sql proporcionado en la base de datos; "+x.Message, 14400);
+				throw new Estructuras.Comunes.Excepcion("Error al ejecutar el código sql proporcionado en la base de datos; "+x.Message, Constantes.CodigoErrorEjecutarSQL);
 			}
 		}
 	}
