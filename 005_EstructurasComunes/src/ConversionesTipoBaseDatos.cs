@@ -45,7 +45,7 @@ namespace Estructuras.Comunes
                 case "SQLServer":
                     return TipoBaseDatos.SQLServer;
             }
-            throw new Excepcion("Error, el tipo de base de datos indicado no es válido: " + tipo, 10104);
+            throw new Excepcion("Error, el tipo de base de datos indicado no es válido: " + tipo, Constantes.CODIGO_ERROR_TIPO_BASE_DATOS_NO_DEFINIDO);
         }
     }
 }

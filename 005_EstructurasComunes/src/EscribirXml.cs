@@ -33,7 +33,7 @@ namespace Estructuras.Comunes
             }
             catch (Exception ex)
             {
-                throw new Excepcion("Error al abrir el fichero indicado para la escritura de datos en formato XML", ex, 10026);
+                throw new Excepcion("Error al abrir el fichero indicado para la escritura de datos en formato XML", ex, Constantes.CODIGO_ERROR_ABRIR_ESCRITURA_FICHERO_XML);
             }
         }
 
@@ -53,7 +53,7 @@ namespace Estructuras.Comunes
             }
             catch (Exception ex)
             {
-                throw new Excepcion("Error al escribir en el fichero XML", ex, 10027);
+                throw new Excepcion("Error al escribir en el fichero XML", ex, Constantes.CODIGO_ERROR_ESCRIBIR_FICHERO_XML);
             }
         }
 
@@ -74,7 +74,7 @@ namespace Estructuras.Comunes
             }
             catch (Exception ex)
             {
-                throw new Excepcion("Error al escribir en el fichero XML", ex, 10027);
+                throw new Excepcion("Error al escribir en el fichero XML", ex, Constantes.CODIGO_ERROR_ESCRIBIR_FICHERO_XML);
             }
         }
 
@@ -90,7 +90,7 @@ namespace Estructuras.Comunes
             }
             catch (Exception ex)
             {
-                throw new Excepcion("Error al escribir en el fichero XML", ex, 10027);
+                throw new Excepcion("Error al escribir en el fichero XML", ex, Constantes.CODIGO_ERROR_ESCRIBIR_FICHERO_XML);
             }
         }
 
@@ -110,7 +110,7 @@ namespace Estructuras.Comunes
             }
             catch (Exception ex)
             {
-                throw new Excepcion("Error al escribir en el fichero XML", ex, 10027);
+                throw new Excepcion("Error al escribir en el fichero XML", ex, Constantes.CODIGO_ERROR_ESCRIBIR_FICHERO_XML);
             }
         }
 
@@ -126,7 +126,7 @@ namespace Estructuras.Comunes
             }
             catch (Exception ex)
             {
-                throw new Excepcion("Error al escribir en el fichero XML", ex, 10027);
+                throw new Excepcion("Error al escribir en el fichero XML", ex, Constantes.CODIGO_ERROR_ESCRIBIR_FICHERO_XML);
             }
         }
 
@@ -144,7 +144,7 @@ namespace Estructuras.Comunes
             }
             catch (Exception ex)
             {
-                throw new Excepcion("Error al cerrar el fichero XML", ex, 10028);
+                throw new Excepcion("Error al cerrar el fichero XML", ex, Constantes.CODIGO_ERROR_CERRAR_ESCRITURA_FICHERO_XML);
             }
         }
 

@@ -41,7 +41,7 @@ namespace Estructuras.Comunes
             {
                 // Codes used by this class: 10001 load, 10002 element value, 10003 attribute,
                 // 10004 list, 10005 node existence, 10006 child count.
-                throw new Excepcion("Error al leer del fichero de configuración.", ex, 10001);
+                throw new Excepcion("Error al leer del fichero de configuración.", ex, Constantes.CODIGO_ERROR_LECTURA_FICHERO_CONFIGURACION);
             }
         }
 
@@ -69,7 +69,7 @@ namespace Estructuras.Comunes
             }
             catch (Exception ex)
             {
-                throw new Excepcion("Error al obtener el valor del nodo: " + rutaCampo, ex, 10002);
+                throw new Excepcion("Error al obtener el valor del nodo: " + rutaCampo, ex, Constantes.CODIGO_ERROR_OBTENER_VALOR_NODO);
             }
         }
 
@@ -92,7 +92,7 @@ namespace Estructuras.Comunes
             }
             catch (Exception ex)
             {
-                throw new Excepcion("Error al obtener el valor del atributo: " + rutaCampo + "[" + nombreAtributo + "]", ex, 10003);
+                throw new Excepcion("Error al obtener el valor del atributo: " + rutaCampo + "[" + nombreAtributo + "]", ex, Constantes.CODIGO_ERROR_OBTENER_VALOR_ATRIBUTO);
             }
         }
 
@@ -119,7 +119,7 @@ namespace Estructuras.Comunes
             }
             catch (Exception ex)
             {
-                throw new Excepcion("Error al obtener el listado con el valor del nodo: " + rutaCampo, ex, 10004);
+                throw new Excepcion("Error al obtener el listado con el valor del nodo: " + rutaCampo, ex, Constantes.CODIGO_ERROR_OBTENER_LISTADO_VALOR_NODO);
             }
         }
 
@@ -141,7 +141,7 @@ namespace Estructuras.Comunes
             }
             catch (Exception ex)
             {
-                throw new Excepcion("Error al obtener el número de nodos hijo del nodo: " + rutaCampo, ex, 10006);
+                throw new Excepcion("Error al obtener el número de nodos hijo del nodo: " + rutaCampo, ex, Constantes.CODIGO_ERROR_OBTENER_NUMERO_NODOS_HIJO);
             }
         }
 
@@ -166,7 +166,7 @@ namespace Estructuras.Comunes
             }
             catch (Exception ex)
             {
-                throw new Excepcion("Error al obtener el número de nodos hijo del nodo: " + rutaCampo + "[" + indiceHijo.ToString() + "]" + campoInterior, ex, 10006);
+                throw new Excepcion("Error al obtener el número de nodos hijo del nodo: " + rutaCampo + "[" + indiceHijo.ToString() + "]" + campoInterior, ex, Constantes.CODIGO_ERROR_OBTENER_NUMERO_NODOS_HIJO);
             }
         }
 
@@ -192,7 +192,7 @@ namespace Estructuras.Comunes
             }
             catch (Exception ex)
             {
-                throw new Excepcion("Error al obtener el número de nodos hijo del nodo: " + rutaCampo + "[" + indiceHijo.ToString() + "]" + campoInterior + "[" + indiceHijoInterior.ToString() + "]" + campoHijoInterior, ex, 10006);
+                throw new Excepcion("Error al obtener el número de nodos hijo del nodo: " + rutaCampo + "[" + indiceHijo.ToString() + "]" + campoInterior + "[" + indiceHijoInterior.ToString() + "]" + campoHijoInterior, ex, Constantes.CODIGO_ERROR_OBTENER_NUMERO_NODOS_HIJO);
             }
         }
 
@@ -217,7 +217,7 @@ namespace Estructuras.Comunes
             }
             catch (Exception ex)
             {
-                throw new Excepcion("Error al obtener el valor del nodo: " + rutaCampo + "[" + indiceHijo.ToString() + "]", ex, 10002);
+                throw new Excepcion("Error al obtener el valor del nodo: " + rutaCampo + "[" + indiceHijo.ToString() + "]", ex, Constantes.CODIGO_ERROR_OBTENER_VALOR_NODO);
             }
 
         }
@@ -243,7 +243,7 @@ namespace Estructuras.Comunes
             }
             catch (Exception ex)
             {
-                throw new Excepcion("Error al obtener el valor del atributo: " + rutaCampo + "[" + indiceHijo.ToString() + "][" + nombreAtributo + "]", ex, 10003);
+                throw new Excepcion("Error al obtener el valor del atributo: " + rutaCampo + "[" + indiceHijo.ToString() + "][" + nombreAtributo + "]", ex, Constantes.CODIGO_ERROR_OBTENER_VALOR_ATRIBUTO);
             }
         }
 
@@ -268,7 +268,7 @@ namespace Estructuras.Comunes
             }
             catch (Exception ex)
             {
-                throw new Excepcion("Error al obtener el valor del nodo: " + rutaCampo + "[" + indiceHijo.ToString() + "]" + campoInterior, ex, 10002);
+                throw new Excepcion("Error al obtener el valor del nodo: " + rutaCampo + "[" + indiceHijo.ToString() + "]" + campoInterior, ex, Constantes.CODIGO_ERROR_OBTENER_VALOR_NODO);
             }
 
         }
@@ -294,7 +294,7 @@ namespace Estructuras.Comunes
             }
             catch (Exception ex)
             {
-                throw new Excepcion("Error al obtener el valor del nodo: " + rutaCampo + "[" + indiceHijo.ToString() + "]" + campoInterior + "[" + indiceHijoInterior.ToString() + "]" + campoHijoInterior, ex, 10002);
+                throw new Excepcion("Error al obtener el valor del nodo: " + rutaCampo + "[" + indiceHijo.ToString() + "]" + campoInterior + "[" + indiceHijoInterior.ToString() + "]" + campoHijoInterior, ex, Constantes.CODIGO_ERROR_OBTENER_VALOR_NODO);
             }
 
         }
@@ -323,7 +323,7 @@ namespace Estructuras.Comunes
             }
             catch (Exception ex)
             {
-                throw new Excepcion("Error al obtener el valor del nodo: " + rutaCampo + "[" + indiceHijo.ToString() + "]" + campoInterior + "[" + indiceHijoInterior.ToString() + "]" + campoHijoInterior, ex, 10002);
+                throw new Excepcion("Error al obtener el valor del nodo: " + rutaCampo + "[" + indiceHijo.ToString() + "]" + campoInterior + "[" + indiceHijoInterior.ToString() + "]" + campoHijoInterior, ex, Constantes.CODIGO_ERROR_OBTENER_VALOR_NODO);
             }
 
         }
@@ -348,7 +348,7 @@ namespace Estructuras.Comunes
             }
             catch (Exception ex)
             {
-                throw new Excepcion("Error al obtener el valor del nodo: " + rutaCampo + "[" + indiceHijo.ToString() + "]" + campoInterior + "[" + indiceHijoInterior.ToString() + "]", ex, 10002);
+                throw new Excepcion("Error al obtener el valor del nodo: " + rutaCampo + "[" + indiceHijo.ToString() + "]" + campoInterior + "[" + indiceHijoInterior.ToString() + "]", ex, Constantes.CODIGO_ERROR_OBTENER_VALOR_NODO);
             }
 
         }
@@ -375,7 +375,7 @@ namespace Estructuras.Comunes
             }
             catch (Exception ex)
             {
-                throw new Excepcion("Error al obtener el listado con el valor del nodo: " + rutaCampo + "[" + indiceHijo.ToString() + "]", ex, 10004);
+                throw new Excepcion("Error al obtener el listado con el valor del nodo: " + rutaCampo + "[" + indiceHijo.ToString() + "]", ex, Constantes.CODIGO_ERROR_OBTENER_LISTADO_VALOR_NODO);
             }
         }
 
@@ -400,7 +400,7 @@ namespace Estructuras.Comunes
             }
             catch (Exception ex)
             {
-                throw new Excepcion("Error al obtener el listado con el valor del nodo: " + rutaCampo + "[" + indiceHijo.ToString() + "]" + campoInterior, ex, 10004);
+                throw new Excepcion("Error al obtener el listado con el valor del nodo: " + rutaCampo + "[" + indiceHijo.ToString() + "]" + campoInterior, ex, Constantes.CODIGO_ERROR_OBTENER_LISTADO_VALOR_NODO);
             }
         }
 
@@ -421,7 +421,7 @@ namespace Estructuras.Comunes
             }
             catch (Exception ex)
             {
-                throw new Excepcion("Error al acceder el nodo: " + rutaNodo, ex, 10005);
+                throw new Excepcion("Error al acceder el nodo: " + rutaNodo, ex, Constantes.CODIGO_ERROR_ACCEDER_NODO);
             }
 
         }

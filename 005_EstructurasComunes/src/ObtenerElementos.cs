@@ -34,7 +34,7 @@ namespace Estructuras.Comunes
             this.nombreFicheroEntrada = nombreFicheroEntrada;
             // Only the empty string is rejected here, with 10014. Null passes on and fails inside
             // Comunes.ObtenerEntrada with code 1.
-            if (string.Empty.Equals(this.nombreFicheroEntrada)) throw new Excepcion("Error, debe especificar un valor para indicar la entrada de datos", 10014);
+            if (string.Empty.Equals(this.nombreFicheroEntrada)) throw new Excepcion("Error, debe especificar un valor para indicar la entrada de datos", Constantes.CODIGO_ERROR_VALOR_ENTRADA_DATOS_NO_INDICADO);
             try
             {
                 return Comunes.ObtenerEntrada(this.nombreFicheroEntrada);
@@ -47,7 +47,7 @@ namespace Estructuras.Comunes
             }
             catch (Exception ex)
             {
-                throw new Excepcion("Error al obtener la entrada de datos: " + ex.Message, 10015);
+                throw new Excepcion("Error al obtener la entrada de datos: " + ex.Message, Constantes.CODIGO_ERROR_OBTENER_ENTRADA_DATOS);
             }
 
         }
@@ -62,7 +62,7 @@ namespace Estructuras.Comunes
             this.nombreFicheroSalida = nombreFicheroSalida;
             // The same rules as for the input apply: empty gives 10016 and other failures give
             // 10017.
-            if (string.Empty.Equals(this.nombreFicheroSalida)) throw new Excepcion("Error, debe especificar un valor para indicar la salida de datos", 10016);
+            if (string.Empty.Equals(this.nombreFicheroSalida)) throw new Excepcion("Error, debe especificar un valor para indicar la salida de datos", Constantes.CODIGO_ERROR_VALOR_SALIDA_DATOS_NO_INDICADO);
             try
             {
                 return Comunes.ObtenerSalida(this.nombreFicheroSalida);
@@ -73,7 +73,7 @@ namespace Estructuras.Comunes
             }
             catch (Exception ex)
             {
-                throw new Excepcion("Error al obtener la salida de datos: " + ex.Message, 10017);
+                throw new Excepcion("Error al obtener la salida de datos: " + ex.Message, Constantes.CODIGO_ERROR_OBTENER_SALIDA_DATOS);
             }
 
         }
@@ -87,7 +87,7 @@ namespace Estructuras.Comunes
         {
             // Only the empty string is rejected, with 10018. Non-Excepcion failures in the
             // constructor become 10019.
-            if (string.Empty.Equals(nombreEstructura)) throw new Excepcion("Error, debe especificar un valor para indicar la estructura de los datos", 10018);
+            if (string.Empty.Equals(nombreEstructura)) throw new Excepcion("Error, debe especificar un valor para indicar la estructura de los datos", Constantes.CODIGO_ERROR_VALOR_ESTRUCTURA_DATOS_NO_INDICADO);
             try
             {
                 return new Estructuras.Estructura.Estructura(nombreEstructura);
@@ -98,7 +98,7 @@ namespace Estructuras.Comunes
             }
             catch (Exception ex)
             {
-                throw new Excepcion("Error al obtener la estructura de los datos: " + ex.Message, 10019);
+                throw new Excepcion("Error al obtener la estructura de los datos: " + ex.Message, Constantes.CODIGO_ERROR_OBTENER_ESTRUCTURA_DATOS);
             }
         }
 
@@ -120,7 +120,7 @@ namespace Estructuras.Comunes
             }
             catch (Exception ex)
             {
-                throw new Excepcion("Error al cerrar la fuente de datos: " + ex.Message, 10020);
+                throw new Excepcion("Error al cerrar la fuente de datos: " + ex.Message, Constantes.CODIGO_ERROR_CERRAR_ENTRADA_DATOS);
             }
         }
 
@@ -142,7 +142,7 @@ namespace Estructuras.Comunes
             }
             catch (Exception ex)
             {
-                throw new Excepcion("Error al cerrar el destino de datos: " + ex.Message, 10021);
+                throw new Excepcion("Error al cerrar el destino de datos: " + ex.Message, Constantes.CODIGO_ERROR_CERRAR_SALIDA_DATOS);
             }
         }
     }
