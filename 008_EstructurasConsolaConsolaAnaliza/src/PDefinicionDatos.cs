@@ -20,7 +20,7 @@ namespace Estructuras.Consola.ConsolaAnalizarDatos
                 case "Enlace": return TiposNodosDefinicionDatos.Enlace;
                 case "Mascara": return TiposNodosDefinicionDatos.Mascara;
             }
-            throw new Excepcion("Error, el tipo de nodo indicado no es válido: ", 10101);
+            throw new Excepcion("Error, el tipo de nodo indicado no es válido: ", Estructuras.Comunes.Constantes.CODIGO_ERROR_TIPO_NODO_DEFINICION_DATOS_NO_DEFINIDO);
         }
     }
 
@@ -62,7 +62,7 @@ namespace Estructuras.Consola.ConsolaAnalizarDatos
             {
                 // Any failure opening the file is reported as code 10022 and the original
                 // exception is not kept.
-                throw new Excepcion("Error al cargar el fichero de definición de datos de análisis",10022);
+                throw new Excepcion("Error al cargar el fichero de definición de datos de análisis",Estructuras.Comunes.Constantes.CODIGO_ERROR_CARGAR_FICHERO_DEFINICION_DATOS);
             }                   
             // obtenemos la información del fichero
             try
@@ -140,7 +140,7 @@ namespace Estructuras.Consola.ConsolaAnalizarDatos
             {
                 // Every failure while walking the nodes surfaces as this single code, and the
                 // cause is discarded.
-                throw new Excepcion("Error al obtener la definición de los datos de análisis", 10023);
+                throw new Excepcion("Error al obtener la definición de los datos de análisis", Estructuras.Comunes.Constantes.CODIGO_ERROR_OBTENER_DEFINICION_DATOS);
             }
         }
         #endregion

@@ -36,7 +36,7 @@ namespace Estructuras.Consola.ConsolaAnalizarDatos
             catch (Exception)
             {
                 // Any failure opening the file is reported as code 10024.
-                throw new Excepcion("Error al cargar el fichero de definición de registros de análisis",10024);
+                throw new Excepcion("Error al cargar el fichero de definición de registros de análisis",Estructuras.Comunes.Constantes.CODIGO_ERROR_CARGAR_FICHERO_DEFINICION_REGISTROS);
             }
             // obtenemos la información del fichero
             try
@@ -72,7 +72,7 @@ namespace Estructuras.Consola.ConsolaAnalizarDatos
             }
             catch (Exception)
             {
-                throw new Excepcion("Error al obtener la definición de los registros de análisis", 10025);
+                throw new Excepcion("Error al obtener la definición de los registros de análisis", Estructuras.Comunes.Constantes.CODIGO_ERROR_OBTENER_DEFINICION_REGISTROS);
             }
         }
         #endregion

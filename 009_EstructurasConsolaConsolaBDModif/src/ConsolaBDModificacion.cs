@@ -57,7 +57,7 @@ namespace Estructuras.Consola.ConsolaBDModificacion
 							break;													// Modificación de datos en base de datos SqlServer
 
 						default:
-							throw new Excepcion("Error, el tipo de base de datos indicado no es válido: ", 10104);
+							throw new Excepcion("Error, el tipo de base de datos indicado no es válido: ", Estructuras.Comunes.Constantes.CODIGO_ERROR_TIPO_BASE_DATOS_NO_DEFINIDO);
 					}
 				}
 				catch (Excepcion e)

@@ -52,7 +52,7 @@ public class ConsolaBDSeleccionar
 							param.Sentencia, estructuraSalida);
 						break;
 					default:
-						throw new Excepcion("Error, el tipo de base de datos indicado no es válido: ", 10104 );
+						throw new Excepcion("Error, el tipo de base de datos indicado no es válido: ", Estructuras.Comunes.Constantes.CODIGO_ERROR_TIPO_BASE_DATOS_NO_DEFINIDO );
 				}
 			}
 			catch(Excepcion error)

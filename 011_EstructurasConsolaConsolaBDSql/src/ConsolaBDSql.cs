@@ -69,7 +69,7 @@ namespace Estructuras.Consola.ConsolaBDSql
 						default:
 							// Reached only when the configured type converts to a value that has
 							// no branch here; it exits with code 10104.
-							throw new Excepcion("Error, el tipo de base de datos indicado no es válido: ", 10104);
+							throw new Excepcion("Error, el tipo de base de datos indicado no es válido: ", Estructuras.Comunes.Constantes.CODIGO_ERROR_TIPO_BASE_DATOS_NO_DEFINIDO);
 					}
 				}
 				catch(Excepcion ex)

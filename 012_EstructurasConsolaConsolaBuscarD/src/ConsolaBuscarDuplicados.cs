@@ -168,7 +168,7 @@ namespace Estructuras.Consola.ConsolaBuscarDuplicados {
 			try {
 				configuracion = LeerXml.AbrirFicheroParametros(fichero);
 			} catch (Exception) {
-				throw new Excepcion("Error al cargar el fichero de definición de patrones de búsqueda", 10012);
+				throw new Excepcion("Error al cargar el fichero de definición de patrones de búsqueda", Estructuras.Comunes.Constantes.CODIGO_ERROR_CARGAR_FICHERO_DEFINICION_PATRONES);
 			}
 			
 			try {
@@ -293,7 +293,7 @@ namespace Estructuras.Consola.ConsolaBuscarDuplicados {
 			try {
 				configuracion = LeerXml.AbrirFicheroParametros(fichero);
 			} catch (Excepcion) {
-				throw new Excepcion("Error al cargar el fichero de definición de funciones indicado de duplicados", 10010);
+				throw new Excepcion("Error al cargar el fichero de definición de funciones indicado de duplicados", Estructuras.Comunes.Constantes.CODIGO_ERROR_CARGAR_FICHERO_DEFINICION_FUNCIONES);
 			}
 			
 			try {

@@ -55,7 +55,7 @@ namespace Estructuras.Consola.ConsolaComponerDatos
                 {
                     // Any failure to open the stylesheet is reported as code 10007, and the
                     // original exception is not kept.
-                    throw new Excepcion("Error al cargar el fichero XSL indicado", 10007);
+                    throw new Excepcion("Error al cargar el fichero XSL indicado", Estructuras.Comunes.Constantes.CODIGO_ERROR_CARGAR_FICHERO_XSL);
                 }
 
                 //Realizamos la función específica del componente

@@ -154,7 +154,7 @@ namespace Estructuras.Consola.ConsolaCrearEstadisticas
                 
                 // Any failure to open or parse the definition file is reported as code 10008,
                 // discarding the original exception.
-                throw new Excepcion("Error al cargar el fichero de definición de estadísticas indicado",10008);
+                throw new Excepcion("Error al cargar el fichero de definición de estadísticas indicado",Estructuras.Comunes.Constantes.CODIGO_ERROR_CARGAR_FICHERO_DEFINICION_ESTADISTICAS);
             }
             try
             {
@@ -187,7 +187,7 @@ namespace Estructuras.Consola.ConsolaCrearEstadisticas
                 
                 // Any failure while reading, including a duplicate name from Dictionary.Add or a
                 // null name, surfaces here as code 10009.
-                throw new Excepcion("Error al obtener la definición de las estadísticas", 10009); 
+                throw new Excepcion("Error al obtener la definición de las estadísticas", Estructuras.Comunes.Constantes.CODIGO_ERROR_OBTENER_DEFINICION_ESTADISTICAS); 
             }
         }
 
