@@ -7,7 +7,7 @@ using Xunit;
 namespace Estructuras.Tests
 {
     /// <summary>
-    /// Consolas de base de datos (009, 010, 011) por su rama ODBC, contra el PostgreSQL que arranca .ci/postgresql.
+    /// Consolas de base de datos (ConsolaBDModificacion, ConsolaBDSelect, ConsolaBDSQL) por su rama ODBC, contra el PostgreSQL que arranca .ci/postgresql.
     /// </summary>
     public class ConsolasBaseDatosTests
     {
