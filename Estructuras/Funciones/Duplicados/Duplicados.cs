@@ -49,30 +49,30 @@ namespace Estructuras.Funciones.Duplicados {
 				contadores.Add(0);
 				//comprobamos las validaciones de los parámetros de entrada
 				if (!listaFuncionesComparacion.Count.Equals(listaRutinasComparacion.Count))
-					throw new Excepcion("Error, el número de funciones de comparación no coindice con el número de rutinas de comparación seleccionadas", 21001);
+					throw new Excepcion("Error, el número de funciones de comparación no coindice con el número de rutinas de comparación seleccionadas", Constantes.CodigoErrorNumeroFuncionesComparacionYRutinasNoCoinciden);
 				if (!listaFuncionesComparacion.Count.Equals(listaResultadoInvertido.Count))
-					throw new Excepcion("Error, el numero de funciones de comparacion no coincide con el numero indicaciones de resultado invertido", 21002);
+					throw new Excepcion("Error, el numero de funciones de comparacion no coincide con el numero indicaciones de resultado invertido", Constantes.CodigoErrorNumeroFuncionesComparacionYResultadoInvertidoNoCoinciden);
 				if (!listaFuncionesComparacion.Count.Equals(listaCamposOrigenComparacion.Count))
-					throw new Excepcion("Error, el numero de funciones de comparacion no coincide con el numero de campos origen indicados", 21003);
+					throw new Excepcion("Error, el numero de funciones de comparacion no coincide con el numero de campos origen indicados", Constantes.CodigoNumeroFuncionesComparacionYCamposOrigenNoCoinciden);
 				if (!listaFuncionesComparacion.Count.Equals(listaCamposDestinoComparacion.Count))
-					throw new Excepcion("Error, el numero de funciones de comparacion no coincide con el numero de campos destino indicados", 21004);
+					throw new Excepcion("Error, el numero de funciones de comparacion no coincide con el numero de campos destino indicados", Constantes.CodigoErrorNumeroFuncionesComparacionYCamposDestinoNoCoinciden);
 				if (!listaFuncionesComparacion.Count.Equals(listaParametrosComparacion.Count))
-					throw new Excepcion("Error, el numero de funciones de comparacion no coincide con el numero indicaciones de parámetros indicados", 21005);
+					throw new Excepcion("Error, el numero de funciones de comparacion no coincide con el numero indicaciones de parámetros indicados", Constantes.CodigoErrorNumeroFuncionesComparacionYParametrosNoCoinciden);
 				if (!listaPatrones.Count.Equals(listaTipoPatron.Count))
-					throw new Excepcion("Error, el número de patrones de comparación no coincide con el número de tipos de patrones", 21006);
+					throw new Excepcion("Error, el número de patrones de comparación no coincide con el número de tipos de patrones", Constantes.CodigoErrorNumeroPatronesYTiposNoCoinciden);
 				if (!listaPatrones.Count.Equals(listaFuncionesPatron.Count))
-					throw new Excepcion("Error, el número de patrones de comparación no coincide con el número de listas de funciones por patrón", 21007);
+					throw new Excepcion("Error, el número de patrones de comparación no coincide con el número de listas de funciones por patrón", Constantes.CodigoErrorNumeroPatronesYFuncionesNoCoinciden);
 				if (!listaPatrones.Count.Equals(listaMetodosComparacionFunciones.Count))
-					throw new Excepcion("Error, el número de patrones de comparación no coincide con el número de listas de métodos de comparación a usar", 21008);
+					throw new Excepcion("Error, el número de patrones de comparación no coincide con el número de listas de métodos de comparación a usar", Constantes.CodigoErrorNumeroPatronesYMetodosNoCoinciden);
 				if (!listaPatrones.Count.Equals(listaResultadoFuncionesPatron.Count))
-					throw new Excepcion("Error, el número de patrones de comparación no coincide con el número de listas de resultados por patrón", 21009);
+					throw new Excepcion("Error, el número de patrones de comparación no coincide con el número de listas de resultados por patrón", Constantes.CodigoErrorNumeroPatronesYResultadosNoCoinciden);
 				if (camposVentana.Count == 0)
-					throw new Excepcion("Error, el número de campos que forman la ventana no puede ser igual a 0", 21010);
+					throw new Excepcion("Error, el número de campos que forman la ventana no puede ser igual a 0", Constantes.CodigoErrorCamposVentanaNoIndicados);
 				if (tiposPatrones.Count == 0)
-					throw new Excepcion("Error, el número de tipos de patrones no puede ser 0", 21011);
+					throw new Excepcion("Error, el número de tipos de patrones no puede ser 0", Constantes.CodigoErrorTiposDiferentesPatronesNoIndicados);
 				// Type 0 is required; see the note on patterns of type 0 in the group loop.
 				if (!tiposPatrones.ContainsKey(0))
-					throw new Excepcion("Error, debe especificarse el tipo de patrón 0", 21012);
+					throw new Excepcion("Error, debe especificarse el tipo de patrón 0", Constantes.CodigoErrorTipoPatron0NoIndicado);
 
 				//inicializamos contadores, realizamos una primera lectura y creamos los objetos necesarios
 				foreach (string patron in listaPatrones)
@@ -92,7 +92,7 @@ namespace Estructuras.Funciones.Duplicados {
 						// The length is checked after the record is added. A wrong length aborts
 						// the whole run with 21014.
 						if (!registro.Length.Equals(formatoEntrada.LongitudRegistro))
-							throw new Excepcion("Error, la longitud del registro de entrada y del formato no coinciden", 21014);
+							throw new Excepcion("Error, la longitud del registro de entrada y del formato no coinciden", Constantes.CodigoErrorLongitudRegistroYFormatoNoCoinciden);
 					}
 					//en otro caso, queda procesar los registros en comun anteriores
 					else {
@@ -168,7 +168,7 @@ namespace Estructuras.Funciones.Duplicados {
 				throw excepcion;
 			}
 			catch (Exception e) {
-				throw new Excepcion("Error al buscar los duplicados; " + e.Message, 21000);
+				throw new Excepcion("Error al buscar los duplicados; " + e.Message, Constantes.CodigoErrorBuscarDuplicados);
 			}
 		}
 		/// <summary>
@@ -194,15 +194,15 @@ namespace Estructuras.Funciones.Duplicados {
 												List<bool> listaResultadoInvertido, List<string> listaCamposOrigenComparacion, List<string> listaCamposDestinoComparacion, List<string> listaParametrosComparacion,
 												string registroA, string registroB, Estructura formatoA, Estructura formatoB) {
 			if (!listaFuncionesPatron.Count.Equals(listaMetodosComparacionFunciones.Count))
-				throw new Excepcion("Error, El numero de comparaciones indicadas para este patron no coindice con el numero de tipos de comparaciones a realizar para dicho patron", 21015);
+				throw new Excepcion("Error, El numero de comparaciones indicadas para este patron no coindice con el numero de tipos de comparaciones a realizar para dicho patron", Constantes.CodigoErrorComparacionesYMetodosNoCoincidenPatron);
 			if (!listaFuncionesPatron.Count.Equals(listaResultadosComparacionFunciones.Count))
-				throw new Excepcion("Error, El numero de comparaciones indicadas para este patron no coindice con el numero de resultados de comparaciones a realizar para dicho patron", 21015);
+				throw new Excepcion("Error, El numero de comparaciones indicadas para este patron no coindice con el numero de resultados de comparaciones a realizar para dicho patron", Constantes.CodigoErrorComparacionesYResultadosNoCoincidenPatron);
 			bool coincide = true;
 			// All functions of the pattern must hold, as a logical AND. Evaluation stops at the
 			// first function that fails, and an empty function list counts as a match.
 			for (int funcion = 0; funcion < listaFuncionesPatron.Count && coincide; funcion++) {
 				if (!listaFuncionesComparacion.Contains(listaFuncionesPatron[funcion]))
-					throw new Excepcion("Error, la función de comparación especificada en el patrón no está definida", 21016);
+					throw new Excepcion("Error, la función de comparación especificada en el patrón no está definida", Constantes.CodigoErrorFuncionNoDefinida);
 				// If a function name is listed twice, IndexOf always uses its first definition.
 				int indice = listaFuncionesComparacion.IndexOf(listaFuncionesPatron[funcion]);
 				int resultado = EjecutarComparacion(listaRutinasComparacion[indice], listaResultadoInvertido[indice], formatoA.obtenerValorCampo(registroA, listaCamposOrigenComparacion[indice]), formatoB.obtenerValorCampo(registroB, listaCamposDestinoComparacion[indice]), listaParametrosComparacion[indice]);
@@ -222,7 +222,7 @@ namespace Estructuras.Funciones.Duplicados {
 					coincide = !(resultado == listaResultadosComparacionFunciones[listaFuncionesPatron[funcion]]);
 					break;
 				default:
-					throw new Excepcion("Error, el método lógico de comparación indicado no es válido", 21017);
+					throw new Excepcion("Error, el método lógico de comparación indicado no es válido", Constantes.CodigoErrorMetodoNoValido);
 				}
 			}
 			return coincide;
@@ -294,7 +294,7 @@ namespace Estructuras.Funciones.Duplicados {
 					resultadoComparacion = Nysiis(datoA, datoB);
 					break;
 				default:
-					throw new Excepcion("Error, el método de comparación indicado no es valido", 21019);
+					throw new Excepcion("Error, el método de comparación indicado no es valido", Constantes.CodigoErrorEjecutarMetodoNoValido);
 				}
 			}
 			catch (Excepcion ex) {
@@ -303,7 +303,7 @@ namespace Estructuras.Funciones.Duplicados {
 			catch (Exception e) {
 				// Any failure inside a comparison function, such as a bad numeric parameter,
 				// surfaces as 21018 with the original exception attached.
-				throw new Excepcion("Error al ejecutar el método " + funcionComparacion, e, 21018);
+				throw new Excepcion("Error al ejecutar el método " + funcionComparacion, e, Constantes.CodigoErrorEjecutarMetodo);
 			}
 			//en caso de indicarlo invertimos el resultado de la regla de comparación
 			if (invertirResultado)
@@ -923,7 +923,7 @@ namespace Estructuras.Funciones.Duplicados {
 				for (int i = 0; i < salidas.Count; i++)
 					contadores.Add(0);
 				if (!salidas.Count.Equals(tiposSeleccion.Count))
-					throw new Excepcion("Error, el numero de salidas no coinciden con el numero de tipos de selección de duplicados", 22001);
+					throw new Excepcion("Error, el numero de salidas no coinciden con el numero de tipos de selección de duplicados", Constantes.CodigoErrorNumeroSalidasYSeleccionNoCoinciden);
 
 				// The grouping rules are the same as in BuscarDuplicados, using the fields in
 				// claves.
@@ -948,7 +948,7 @@ namespace Estructuras.Funciones.Duplicados {
 					if (registro != null && (listaRegistros.Count == 0 || RegistrosIguales(registro, listaRegistros[0], claves, formatoEntrada))) {
 						listaRegistros.Add(registro);
 						if (!registro.Length.Equals(formatoEntrada.LongitudRegistro))
-							throw new Excepcion("Error, la longitud del registro de entrada y del formato no coinciden", 22002);
+							throw new Excepcion("Error, la longitud del registro de entrada y del formato no coinciden", Constantes.CodigoErrorLongitudRegistroYFormatoNoCoincidenSeleccionDuplicados);
 					}
 					//en otro caso, queda procesar los registros en comun anteriores
 					else {
@@ -1104,7 +1104,7 @@ namespace Estructuras.Funciones.Duplicados {
 								}
 								break;
 							default:
-								throw new Excepcion("Error, el tipo de selección indicado no se encuentra", 22003);					
+								throw new Excepcion("Error, el tipo de selección indicado no se encuentra", Constantes.CodigoErrorTipoSeleccionNoValido);					
 							}
 							indiceSalida++;
 							// This reset is what makes duplicate numbering restart for the next
@@ -1129,7 +1129,7 @@ namespace Estructuras.Funciones.Duplicados {
 				throw excepcion;
 			}
 			catch (Exception e) {
-				throw new Excepcion("Error al seleccionar duplicados; " + e.Message, 22000);
+				throw new Excepcion("Error al seleccionar duplicados; " + e.Message, Constantes.CodigoErrorSeleccionarDuplicados);
 			}
 		}
 		/// <summary>
@@ -1192,31 +1192,31 @@ namespace Estructuras.Funciones.Duplicados {
 					contadores.Add(0);
 				//comprobamos las validaciones de los parámetros de entrada
 				if (!listaFuncionesComparacion.Count.Equals(listaRutinasComparacion.Count))
-					throw new Excepcion("Error, el número de funciones de comparación no coindice con el número de rutinas de comparación seleccionadas", 24001);
+					throw new Excepcion("Error, el número de funciones de comparación no coindice con el número de rutinas de comparación seleccionadas", Constantes.CodigoErrorNumeroFuncionesComparacionYRutinasNoCoincidenTabla);
 				if (!listaFuncionesComparacion.Count.Equals(listaResultadoInvertido.Count))
-					throw new Excepcion("Error, el numero de funciones de comparacion no coincide con el numero indicaciones de resultado invertido", 24002);
+					throw new Excepcion("Error, el numero de funciones de comparacion no coincide con el numero indicaciones de resultado invertido", Constantes.CodigoErrorNumeroFuncionesComparacionYResultadoInvertidoNoCoincidenTabla);
 				if (!listaFuncionesComparacion.Count.Equals(listaCamposOrigenComparacion.Count))
-					throw new Excepcion("Error, el numero de funciones de comparacion no coincide con el numero de campos origen indicados", 24003);
+					throw new Excepcion("Error, el numero de funciones de comparacion no coincide con el numero de campos origen indicados", Constantes.CodigoNumeroFuncionesComparacionYCamposOrigenNoCoincidenTabla);
 				if (!listaFuncionesComparacion.Count.Equals(listaCamposDestinoComparacion.Count))
-					throw new Excepcion("Error, el numero de funciones de comparacion no coincide con el numero de campos destino indicados", 24004);
+					throw new Excepcion("Error, el numero de funciones de comparacion no coincide con el numero de campos destino indicados", Constantes.CodigoErrorNumeroFuncionesComparacionYCamposDestinoNoCoincidenTabla);
 				if (!listaFuncionesComparacion.Count.Equals(listaParametrosComparacion.Count))
-					throw new Excepcion("Error, el numero de funciones de comparacion no coincide con el numero indicaciones de parámetros indicados", 24005);
+					throw new Excepcion("Error, el numero de funciones de comparacion no coincide con el numero indicaciones de parámetros indicados", Constantes.CodigoErrorNumeroFuncionesComparacionYParametrosNoCoincidenTabla);
 				if (!listaPatrones.Count.Equals(listaTipoPatron.Count))
-					throw new Excepcion("Error, el número de patrones de comparación no coincide con el número de tipos de patrones", 24006);
+					throw new Excepcion("Error, el número de patrones de comparación no coincide con el número de tipos de patrones", Constantes.CodigoErrorNumeroPatronesYTiposNoCoincidenTabla);
 				if (!listaPatrones.Count.Equals(listaFuncionesPatron.Count))
-					throw new Excepcion("Error, el número de patrones de comparación no coincide con el número de listas de funciones por patrón", 24007);
+					throw new Excepcion("Error, el número de patrones de comparación no coincide con el número de listas de funciones por patrón", Constantes.CodigoErrorNumeroPatronesYFuncionesNoCoincidenTabla);
 				if (!listaPatrones.Count.Equals(listaMetodosComparacionFunciones.Count))
-					throw new Excepcion("Error, el número de patrones de comparación no coincide con el número de listas de métodos de comparación a usar", 24008);
+					throw new Excepcion("Error, el número de patrones de comparación no coincide con el número de listas de métodos de comparación a usar", Constantes.CodigoErrorNumeroPatronesYMetodosNoCoincidenTabla);
 				if (!listaPatrones.Count.Equals(listaResultadoFuncionesPatron.Count))
-					throw new Excepcion("Error, el número de patrones de comparación no coincide con el número de listas de resultados por patrón", 24009);
+					throw new Excepcion("Error, el número de patrones de comparación no coincide con el número de listas de resultados por patrón", Constantes.CodigoErrorNumeroPatronesYResultadosNoCoincidenTabla);
 				if (camposVentanaMaestro.Count == 0)
-					throw new Excepcion("Error, el número de campos que forman la ventana del maestro no puede ser igual a 0", 24010);
+					throw new Excepcion("Error, el número de campos que forman la ventana del maestro no puede ser igual a 0", Constantes.CodigoErrorCamposVentanaNoIndicadosMaestro);
 				if (camposVentanaTabla.Count == 0)
-					throw new Excepcion("Error, el número de campos que forman la ventana de la tabla no puede ser igual a 0", 24011);
+					throw new Excepcion("Error, el número de campos que forman la ventana de la tabla no puede ser igual a 0", Constantes.CodigoErrorCamposVentanaNoIndicadosTabla);
 				if (tiposPatrones.Count == 0)
-					throw new Excepcion("Error, el número de tipos de patrones no puede ser 0", 24012);
+					throw new Excepcion("Error, el número de tipos de patrones no puede ser 0", Constantes.CodigoErrorTiposDiferentesPatronesNoIndicadosTabla);
 				if (!tiposPatrones.ContainsKey(0))
-					throw new Excepcion("Error, debe especificarse el tipo de patrón 0", 24013);
+					throw new Excepcion("Error, debe especificarse el tipo de patrón 0", Constantes.CodigoErrorTipoPatron0NoIndicadoTabla);
 
 				//realizamos una primera lectura y creamos los objetos necesarios
 
@@ -1236,7 +1236,7 @@ namespace Estructuras.Funciones.Duplicados {
 					if (registro != null && (listaRegistros.Count == 0 || RegistrosIguales(registro, listaRegistros[0], camposVentanaMaestro, formatoMaestro))) {
 						listaRegistros.Add(registro);
 						if (!registro.Length.Equals(formatoMaestro.LongitudRegistro))
-							throw new Excepcion("Error, la longitud del registro de entrada del maestro y del formato no coinciden", 24014);
+							throw new Excepcion("Error, la longitud del registro de entrada del maestro y del formato no coinciden", Constantes.CodigoErrorLongitudRegistroYFormatoNoCoincidenMaestro);
 					}
 					//en otro caso, queda procesar los registros en comun anteriores, con la posibilidad de tener que crear la tabla de tiempos y buscarlos en la tabla de tiempos
 					else {
@@ -1275,7 +1275,7 @@ namespace Estructuras.Funciones.Duplicados {
 									if (registroTabla != null && (listaTablaTiempos.Count == 0 || RegistrosIguales(registroTabla, listaTablaTiempos[0], camposVentanaTabla, formatoTabla))) {
 										listaTablaTiempos.Add(registroTabla);
 										if (!registroTabla.Length.Equals(formatoTabla.LongitudRegistro))
-											throw new Excepcion("Error, la longitud del registro de entrada de la tabla y del formato no coinciden", 24015);
+											throw new Excepcion("Error, la longitud del registro de entrada de la tabla y del formato no coinciden", Constantes.CodigoErrorLongitudRegistroYFormatoNoCoincidenTabla);
 										registroTabla = entradaTabla.ReadLine();
 									}
 									//en otro caso, queda procesar los registros en comun anteriores
@@ -1294,7 +1294,7 @@ namespace Estructuras.Funciones.Duplicados {
 											tablaTiempos.Add(keyTabla, listaTablaTiempos);
 										}
 										catch (Exception) {
-											throw new Excepcion("Error al incluir una ventana de la tabla en el listado de ventanas", 24016);
+											throw new Excepcion("Error al incluir una ventana de la tabla en el listado de ventanas", Constantes.CodigoErrorIncluirVentanaListadoTabla);
 										}
 
 										//preparamos la lista para la siguiente ventana de la tabla
@@ -1363,7 +1363,7 @@ namespace Estructuras.Funciones.Duplicados {
 				throw excepcion;
 			}
 			catch (Exception e) {
-				throw new Excepcion("Error al buscar los duplicados usando una tabla de datos; " + e.Message, 24000);
+				throw new Excepcion("Error al buscar los duplicados usando una tabla de datos; " + e.Message, Constantes.CodigoErrorBuscarDuplicadosTabla);
 			}
 		}
 
@@ -1398,13 +1398,13 @@ namespace Estructuras.Funciones.Duplicados {
 				long numeroRegistrosLeidos = 0;
 				// Each function position pairs with the same position in the other lists.
 				if (!funcionesSeleccion.Count.Equals(camposAplicarFunciones.Count))
-					throw new Excepcion("Error, el numero de funciones no coincide con el numero de campos al que aplicar dichas funciones", 23001);
+					throw new Excepcion("Error, el numero de funciones no coincide con el numero de campos al que aplicar dichas funciones", Constantes.CodigoErrorNumeroFuncionesYCamposAnalizarNoCoinciden);
 				if (!funcionesSeleccion.Count.Equals(camposEstandarizar.Count))
-					throw new Excepcion("Error, el numero de funciones no coincide con el numero de grupos de campos que estandarizar", 23002);
+					throw new Excepcion("Error, el numero de funciones no coincide con el numero de grupos de campos que estandarizar", Constantes.CodigoErrorNumeroFuncionesYGruposCamposEstandarizarNoCoinciden);
 				if (!funcionesSeleccion.Count.Equals(camposFuenteEstandarizacion.Count))
-					throw new Excepcion("Error, el numero de funciones no coincide con el numero de grupos de campos que usar para estandarizar", 23003);
+					throw new Excepcion("Error, el numero de funciones no coincide con el numero de grupos de campos que usar para estandarizar", Constantes.CodigoErrorNumeroFuncionesYGruposCamposFuenteEstandarizacionNoCoinciden);
 				if (!funcionesSeleccion.Count.Equals(parametros.Count))
-					throw new Excepcion("Error, el numero de funciones no coincide con el numero de parametros necesarios", 23004);
+					throw new Excepcion("Error, el numero de funciones no coincide con el numero de parametros necesarios", Constantes.CodigoErrorNumeroFuncionesYGruposParametrosNoCoinciden);
 
 				string registro = entrada.ReadLine();
 				List<string> listaRegistros = new List<string>();
@@ -1416,7 +1416,7 @@ namespace Estructuras.Funciones.Duplicados {
 					if (registro != null && (listaRegistros.Count == 0 || RegistrosIguales(registro, listaRegistros[0], claves, formatoEntrada))) {
 						listaRegistros.Add(registro);
 						if (!registro.Length.Equals(formatoEntrada.LongitudRegistro))
-							throw new Excepcion("Error, la longitud del registro de entrada y del formato no coinciden", 23005);
+							throw new Excepcion("Error, la longitud del registro de entrada y del formato no coinciden", Constantes.CodigoErrorLongitudRegistroYFormatoNoCoincidenEstandarizarDuplicados);
 					}
 					//en otro caso, queda procesar los registros en comun anteriores
 					else {
@@ -1431,7 +1431,7 @@ namespace Estructuras.Funciones.Duplicados {
 							// processed, so a mismatch surfaces at the first group rather than
 							// before reading.
 							if (!camposEstandarizar[indicePosicion].Count.Equals(camposFuenteEstandarizacion[indicePosicion].Count))
-								throw new Excepcion("Error, el numero de campos a estandarizar no coincide con el numero de campos fuentes para estandarizar", 23006);
+								throw new Excepcion("Error, el numero de campos a estandarizar no coincide con el numero de campos fuentes para estandarizar", Constantes.CodigoErrorNumeroCamposDestinoYFuentesEstandarizarNoCoinciden);
 							listaRegistros = aplicarFuncion(listaRegistros, funcion, parametros[indicePosicion], camposAplicarFunciones[indicePosicion], camposFuenteEstandarizacion[indicePosicion], camposEstandarizar[indicePosicion], formatoEntrada, formatoSalida);
 							indicePosicion++;
 						}
@@ -1455,7 +1455,7 @@ namespace Estructuras.Funciones.Duplicados {
 				throw excepcion;
 			}
 			catch (Exception e) {
-				throw new Excepcion("Error al estandarizar duplicados; " + e.Message, 23000);
+				throw new Excepcion("Error al estandarizar duplicados; " + e.Message, Constantes.CodigoErrorEstandarizarDuplicados);
 			}
 		}
 
@@ -1529,7 +1529,7 @@ namespace Estructuras.Funciones.Duplicados {
 					i = int.Parse(parametro);
 				}
 				catch (Exception) {
-					throw new Excepcion("Error de conversion al obtener la posicion del registro a seleccionar", 23007);
+					throw new Excepcion("Error de conversion al obtener la posicion del registro a seleccionar", Constantes.CodigoErrorConversionPosicionRegistroSeleccionar);
 				}
 				if (i < 0)
 					i = 0;
@@ -1708,7 +1708,7 @@ namespace Estructuras.Funciones.Duplicados {
 				registroEstandarizado = grupoDuplicados[i];
 				break;
 			default:
-				throw new Excepcion("Error, la función de selección indicada no se encuentra", 23008);
+				throw new Excepcion("Error, la función de selección indicada no se encuentra", Constantes.CodigoErrorFuncionSeleccionNoValida);
 			}
 
 			//Estandardizar todos los registros del grupo de duplicados con los datos del registro estandarizado
