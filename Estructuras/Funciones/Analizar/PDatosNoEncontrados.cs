@@ -91,7 +91,7 @@ namespace Estructuras.Funciones.Analizar
 				EscribirXml.Flush(writer);
 				EscribirXml.Close(writer);
 			}catch(Exception e){
-				throw new Excepcion("Error al escribir en el fichero de datos no encontrados", e, 10102);
+				throw new Excepcion("Error al escribir en el fichero de datos no encontrados", e, Estructuras.Comunes.Constantes.CODIGO_ERROR_ESCRIBIR_FICHERO_DATOS_NO_ENCONTRADOS);
 			}
         }
     }

@@ -44,7 +44,7 @@ namespace Estructuras.Funciones.Analizar
                 EscribirXml.Close(escribirXml);
             }
             catch (System.Exception excepcion) {
-                throw new Excepcion("Error al escribir en el fichero de registros no encontrados", excepcion, 10103);
+                throw new Excepcion("Error al escribir en el fichero de registros no encontrados", excepcion, Estructuras.Comunes.Constantes.CODIGO_ERROR_ESCRIBIR_FICHERO_REGISTROS_NO_ENCONTRADOS);
             }
         }
     }
