@@ -29,7 +29,7 @@ namespace Estructuras.Consola.ConsolaBuscarDuplicadosConTabla
 				// Exactly one argument, the configuration file path, is accepted; anything else
 				// ends with code 10000.
 				if ( args.Length != 1 )
-					throw new Comunes.Excepcion ( "Se debe especificar una unica entrada, el fichero de configuracion.", 10000 );
+					throw new Comunes.Excepcion ( "Se debe especificar una unica entrada, el fichero de configuracion.", Estructuras.Comunes.Constantes.CODIGO_ERROR_NUMERO_PARAMETROS_ENTRADA );
 				
 				PBuscarDuplicadosConTabla pConfiguracion = new PBuscarDuplicadosConTabla();
 				pConfiguracion.leer( args[0] );
@@ -99,7 +99,7 @@ namespace Estructuras.Consola.ConsolaBuscarDuplicadosConTabla
 				{
 					throw new Estructuras.Comunes.Excepcion ( "Error al ejecutar la función: " + e.Message,
 																e,
-																1000 );
+																Estructuras.Comunes.Constantes.CODIGO_ERROR_EJECUCION );
 				}//fin catch
 				
 				// nombreFicheroEntrada is set before each close so CerrarOrigenDatos acts on the

@@ -173,7 +173,7 @@ namespace Estructuras.Consola.ConsolaBuscarDuplicadosConTabla
 				throw new Estructuras.Comunes.Excepcion
 										( "Error al cargar el fichero de definición " +
 										  "de funciones indicado de duplicados", 
-										  10010  );
+										  Estructuras.Comunes.Constantes.CODIGO_ERROR_CARGAR_FICHERO_DEFINICION_FUNCIONES  );
 			}
 			
 			try

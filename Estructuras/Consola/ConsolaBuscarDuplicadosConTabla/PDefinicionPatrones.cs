@@ -192,7 +192,7 @@ namespace Estructuras.Consola.ConsolaBuscarDuplicadosConTabla
 			{
 				throw new Estructuras.Comunes.Excepcion
 										("Error al cargar el fichero de definición de patrones de búsqueda",
-										10012);
+										Estructuras.Comunes.Constantes.CODIGO_ERROR_CARGAR_FICHERO_DEFINICION_PATRONES);
 			}
 			
 			try
