@@ -155,11 +155,10 @@ namespace InterfazGrafico.LibreriaClases.Clases
         public void nuevo()
         {
             // crearDirectoriosTrabajo runs before guardar so the working folders exist before the
-            // file is written. Note that guardar runs before proyectoModificado here, so on a new
-            // project it writes only if the flag was already set. The applications path is the
-            // one saved in the main window's configuration file.
+            // file is written, and the project is marked as modified first so that guardar writes
+            // it. The applications path is the one saved in the main window's configuration file.
             RutaAplicaciones = ((FormPrincipal)FormPadre.MdiParent).RutaAplicaciones;
-            try { crearDirectoriosTrabajo(); guardar(); proyectoModificado(); }
+            try { crearDirectoriosTrabajo(); proyectoModificado(); guardar(); }
             catch (Exception e)
             { throw new ApplicationException("Error al crear el nuevo proyecto", e); }
         }
@@ -780,9 +779,9 @@ namespace InterfazGrafico.LibreriaClases.Clases
         /// <param name="combo">Combo a refrescar con los datos del proyecto</param>
         public void actualizarComboEstructuras(ComboBox combo)
         {
-            // Items are cleared before DataSource is set, and the first structure is selected when
-            // any exist.
-            combo.Items.Clear();
+            // Items are cleared before DataSource is first set (once bound, they can't be), and the
+            // first structure is selected when any exist.
+            if (combo.DataSource == null) combo.Items.Clear();
             combo.DataSource = FicherosEstructuras.obtenerNombresEstructuras();
             if (combo.Items.Count > 0)
                 combo.SelectedIndex = 0;
