@@ -163,6 +163,14 @@ namespace InterfazGrafico.Tests
             Aceptar(g2);
             Consola("ConsolaTransformarCondicional", control);
             Assert.Equal(new[] { "A01JUAN  ", "B02X     " }, File.ReadAllLines(d + "/salida.txt"));
+            // Una condición sin parametros en el fichero deja a la siguiente con los suyos al guardar
+            File.WriteAllText(control.Tipo.FicheroConfiguracion.Replace('\\', '/'), "<TransformarCondicional><entrada>" + d + "/entrada.txt</entrada><salida>" + d + "/salida.txt</salida>"
+                + "<estructura_entrada>" + d + "/e.xml</estructura_entrada><estructura_salida>" + d + "/e.xml</estructura_salida><configuracion><condiciones>"
+                + "<condicion><funcion>es_numero</funcion><campo>c</campo></condicion><condicion><funcion>contiene</funcion><campo>c</campo><parametros><parametro>B</parametro></parametros>"
+                + "<funcion_verdadero><funcion>mayusculas</funcion><campo_origen>n</campo_origen><campo_destino>n</campo_destino><parametros/></funcion_verdadero></condicion></condiciones></configuracion></TransformarCondicional>");
+            Aceptar(Abrir<FormTransformarCondicional>(control));
+            Consola("ConsolaTransformarCondicional", control);
+            Assert.Equal(new[] { "A01juan  ", "B02PEDRO " }, File.ReadAllLines(d + "/salida.txt"));
         }
 
         [Fact]

@@ -121,8 +121,8 @@ namespace InterfazGrafico.LibreriaClases.Propiedades
 					} catch (Exception) {
 						continue;
 					}
-					// From here every list except ListaParametrosCondiciones gets exactly one
-					// entry per accepted condition, keeping indices aligned for escribir.
+					// From here every list gets exactly one entry per accepted condition, keeping
+					// indices aligned for escribir.
 					if (!string.Empty.Equals(funcion)) {
 						this.ListaCondiciones.Add(funcion);
 						string campo = string.Empty;
@@ -134,9 +134,7 @@ namespace InterfazGrafico.LibreriaClases.Propiedades
 						this.ListaCamposCondiciones.Add(campo);
 						int numeroParametros = 0;
 						List<string> listaParametros = new List<string>();
-						// ListaParametrosCondiciones is added to only when the parameter count
-						// succeeds. If it throws, this list falls one entry short of the others
-						// and later indices shift.
+						// If the parameter count throws, the condition gets an empty list.
 						try {
 							numeroParametros = LeerXml.ObtenerNumeroNodosCampo(documento, "/TransformarCondicional/configuracion/condiciones", i, "./parametros");
 							for (int j=0;j<numeroParametros;j++) {
@@ -148,10 +146,10 @@ namespace InterfazGrafico.LibreriaClases.Propiedades
 								}
 								listaParametros.Add(parametro);
 							}
-							this.ListaParametrosCondiciones.Add(listaParametros);
 						} catch (Exception) {
 							listaParametros = new List<string>();
 						}
+						this.ListaParametrosCondiciones.Add(listaParametros);
 						// A missing or empty true-branch function still adds an empty entry, so
 						// the branch lists stay aligned with ListaCondiciones.
 						funcion = string.Empty;
