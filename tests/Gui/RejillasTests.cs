@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using InterfazGrafico.LibreriaClases;
@@ -54,13 +55,20 @@ namespace InterfazGrafico.Tests
                         + "/e.xml</estructura_entrada><estructura_salida>" + d + "/e.xml</estructura_salida><configuracion>" + claves + "<funciones/></configuracion></EstandarizarDuplicados>");
                     FormEstandarizarDuplicados f = Abrir<FormEstandarizarDuplicados>(control);
                     DataGridView g = Campo<DataGridView>(f, "dataGridViewConfiguracion");
+                    // Una fila que se borra antes de guardar y otra sin función no se llevan los campos de la siguiente
+                    Escribir(g, 0, "posicion", 2, "n");
+                    Escribir(g, 1, "1");
                     List<string[]> listas = Escribir(g, 0, "largo", 2, "n");
                     Assert.Equal(new[] { funciones.ListaFuncionesEstandarizacion, new List<string> { "k", "n", "v", "s" } }, listas.Select(l => l.ToList()));
                     // El botón de la fila abre sus campos a estandarizar
-                    Clic(g, 3, 0);
+                    Clic(g, 3, 2);
                     FormComparacionListasCampos campos = Esperar<FormComparacionListasCampos>();
                     EnHilo(() => Campo<DataGridView>(campos, "dataGridViewCampos")[1, 1].Value = "n");
                     Aceptar(campos);
+                    // El usuario borra la primera fila: clic en su cabecera y Supr
+                    Clic(g, -1, 0);
+                    EnHilo(() => typeof(DataGridView).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(g, new object[] { new KeyEventArgs(Keys.Delete) }));
+                    Assert.Equal(3, EnHilo(() => g.Rows.Count));
                     Aceptar(f);
                     Consola("ConsolaEstandarizarDuplicados", control);
                     Assert.Equal(new[] { "01JUAN PEDRO  ", "01JUAN PEDRO  ", "02LUIS        " }, File.ReadAllLines(d + "/salida.txt"));

@@ -149,11 +149,13 @@ namespace InterfazGrafico.LibreriaClases.Formularios
         /// </summary>
         private void dataGridViewConfiguracion_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)
         {
-            // La fila de nuevas entradas no está en las listas (Mono la quita y la vuelve a poner al enlazar la rejilla).
-            if (e.RowIndex >= Propiedades.ListaFuncionesEstandarizacion.Count) return;
+            // La fila de nuevas entradas no está en las listas (Mono la quita y la vuelve a poner al enlazar la rejilla),
+            // y una fila añadida desde que se guardó solo está en las de campos.
+            if (e.RowIndex >= Propiedades.ListaCamposDestinoEstandarizacion.Count) return;
             Propiedades.ListaCamposDestinoEstandarizacion.RemoveAt(e.RowIndex);
-            Propiedades.ListaCamposFuncionesEstandarizacion.RemoveAt(e.RowIndex);
             Propiedades.ListaCamposOrigenEstandarizacion.RemoveAt(e.RowIndex);
+            if (e.RowIndex >= Propiedades.ListaFuncionesEstandarizacion.Count) return;
+            Propiedades.ListaCamposFuncionesEstandarizacion.RemoveAt(e.RowIndex);
             Propiedades.ListaFuncionesEstandarizacion.RemoveAt(e.RowIndex);
             Propiedades.ListaParametrosEstandarizacion.RemoveAt(e.RowIndex);
         }
@@ -371,11 +373,14 @@ namespace InterfazGrafico.LibreriaClases.Formularios
             Propiedades.ListaParametrosEstandarizacion.Clear();
             foreach (DataGridViewRow fila in dataGridViewConfiguracion.Rows)
             {
-                // Rows without a function are skipped. For example, 3 rows with the middle one
-                // empty save 2 entries in each of the three lists.
-                if (fila.Cells[0].Value != null && !string.Empty.Equals(fila.Cells[0].Value.ToString()))
+                // Every row but the new one keeps its index, as in the destination and origin
+                // lists; a row without a function gets an empty one, which escribir skips.
+                if (!fila.IsNewRow)
                 {
-                    Propiedades.ListaFuncionesEstandarizacion.Add(fila.Cells[0].Value.ToString());
+                    if (fila.Cells[0].Value != null)
+                        Propiedades.ListaFuncionesEstandarizacion.Add(fila.Cells[0].Value.ToString());
+                    else
+                        Propiedades.ListaFuncionesEstandarizacion.Add(string.Empty);
                     // A missing parameter or field is saved as an empty string, so the three lists
                     // always stay the same length.
                     if (fila.Cells[1].Value != null)

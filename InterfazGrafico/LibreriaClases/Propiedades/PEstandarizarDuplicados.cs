@@ -273,6 +273,8 @@ namespace InterfazGrafico.LibreriaClases.Propiedades {
 
 				EscribirXml.InicioElemento(doc, "funciones");
 				for (int cnt = 0; cnt < ListaFuncionesEstandarizacion.Count; cnt++) {
+					// A grid row without a function keeps its place in the lists but is not written.
+					if (string.Empty.Equals(ListaFuncionesEstandarizacion[cnt])) continue;
 					EscribirXml.InicioElemento(doc, "funcion");
 					// The child element is named funcion, like its parent element, and leer reads
 					// it through ./funcion.
